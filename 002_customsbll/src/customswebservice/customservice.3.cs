@@ -1,0 +1,563 @@
+using System;
+using System.ComponentModel;
+using System.Web.Services;
+using System.Web.Services.Protocols;
+using System.Xml.Serialization;
+using System.Data;
+
+namespace customs_bll.customswebservice
+{
+    public partial class customservice : System.Web.Services.Protocols.SoapHttpClientProtocol
+    {
+        public event RenameFolderCompletedEventHandler RenameFolderCompleted
+        {
+            add
+            {
+                RenameFolderCompletedEventHandler renameFolderCompletedEventHandler = bd;
+                RenameFolderCompletedEventHandler renameFolderCompletedEventHandler2;
+                do
+                {
+                    renameFolderCompletedEventHandler2 = renameFolderCompletedEventHandler;
+                    RenameFolderCompletedEventHandler value2 = (RenameFolderCompletedEventHandler)System.Delegate.Combine(renameFolderCompletedEventHandler2, value);
+                    renameFolderCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bd, value2, renameFolderCompletedEventHandler2);
+                }
+                while ((object)renameFolderCompletedEventHandler != renameFolderCompletedEventHandler2);
+            }
+            remove
+            {
+                RenameFolderCompletedEventHandler renameFolderCompletedEventHandler = bd;
+                RenameFolderCompletedEventHandler renameFolderCompletedEventHandler2;
+                do
+                {
+                    renameFolderCompletedEventHandler2 = renameFolderCompletedEventHandler;
+                    RenameFolderCompletedEventHandler value2 = (RenameFolderCompletedEventHandler)System.Delegate.Remove(renameFolderCompletedEventHandler2, value);
+                    renameFolderCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bd, value2, renameFolderCompletedEventHandler2);
+                }
+                while ((object)renameFolderCompletedEventHandler != renameFolderCompletedEventHandler2);
+            }
+        }
+
+        public event GetFilesCompletedEventHandler GetFilesCompleted
+        {
+            add
+            {
+                GetFilesCompletedEventHandler getFilesCompletedEventHandler = be;
+                GetFilesCompletedEventHandler getFilesCompletedEventHandler2;
+                do
+                {
+                    getFilesCompletedEventHandler2 = getFilesCompletedEventHandler;
+                    GetFilesCompletedEventHandler value2 = (GetFilesCompletedEventHandler)System.Delegate.Combine(getFilesCompletedEventHandler2, value);
+                    getFilesCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref be, value2, getFilesCompletedEventHandler2);
+                }
+                while ((object)getFilesCompletedEventHandler != getFilesCompletedEventHandler2);
+            }
+            remove
+            {
+                GetFilesCompletedEventHandler getFilesCompletedEventHandler = be;
+                GetFilesCompletedEventHandler getFilesCompletedEventHandler2;
+                do
+                {
+                    getFilesCompletedEventHandler2 = getFilesCompletedEventHandler;
+                    GetFilesCompletedEventHandler value2 = (GetFilesCompletedEventHandler)System.Delegate.Remove(getFilesCompletedEventHandler2, value);
+                    getFilesCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref be, value2, getFilesCompletedEventHandler2);
+                }
+                while ((object)getFilesCompletedEventHandler != getFilesCompletedEventHandler2);
+            }
+        }
+
+        public event ComputeDataCompletedEventHandler ComputeDataCompleted
+        {
+            add
+            {
+                ComputeDataCompletedEventHandler computeDataCompletedEventHandler = bf;
+                ComputeDataCompletedEventHandler computeDataCompletedEventHandler2;
+                do
+                {
+                    computeDataCompletedEventHandler2 = computeDataCompletedEventHandler;
+                    ComputeDataCompletedEventHandler value2 = (ComputeDataCompletedEventHandler)System.Delegate.Combine(computeDataCompletedEventHandler2, value);
+                    computeDataCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bf, value2, computeDataCompletedEventHandler2);
+                }
+                while ((object)computeDataCompletedEventHandler != computeDataCompletedEventHandler2);
+            }
+            remove
+            {
+                ComputeDataCompletedEventHandler computeDataCompletedEventHandler = bf;
+                ComputeDataCompletedEventHandler computeDataCompletedEventHandler2;
+                do
+                {
+                    computeDataCompletedEventHandler2 = computeDataCompletedEventHandler;
+                    ComputeDataCompletedEventHandler value2 = (ComputeDataCompletedEventHandler)System.Delegate.Remove(computeDataCompletedEventHandler2, value);
+                    computeDataCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bf, value2, computeDataCompletedEventHandler2);
+                }
+                while ((object)computeDataCompletedEventHandler != computeDataCompletedEventHandler2);
+            }
+        }
+
+        public event StatFeeCompletedEventHandler StatFeeCompleted
+        {
+            add
+            {
+                StatFeeCompletedEventHandler statFeeCompletedEventHandler = bg;
+                StatFeeCompletedEventHandler statFeeCompletedEventHandler2;
+                do
+                {
+                    statFeeCompletedEventHandler2 = statFeeCompletedEventHandler;
+                    StatFeeCompletedEventHandler value2 = (StatFeeCompletedEventHandler)System.Delegate.Combine(statFeeCompletedEventHandler2, value);
+                    statFeeCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bg, value2, statFeeCompletedEventHandler2);
+                }
+                while ((object)statFeeCompletedEventHandler != statFeeCompletedEventHandler2);
+            }
+            remove
+            {
+                StatFeeCompletedEventHandler statFeeCompletedEventHandler = bg;
+                StatFeeCompletedEventHandler statFeeCompletedEventHandler2;
+                do
+                {
+                    statFeeCompletedEventHandler2 = statFeeCompletedEventHandler;
+                    StatFeeCompletedEventHandler value2 = (StatFeeCompletedEventHandler)System.Delegate.Remove(statFeeCompletedEventHandler2, value);
+                    statFeeCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bg, value2, statFeeCompletedEventHandler2);
+                }
+                while ((object)statFeeCompletedEventHandler != statFeeCompletedEventHandler2);
+            }
+        }
+
+        public event StatTabFeeCompletedEventHandler StatTabFeeCompleted
+        {
+            add
+            {
+                StatTabFeeCompletedEventHandler statTabFeeCompletedEventHandler = bh;
+                StatTabFeeCompletedEventHandler statTabFeeCompletedEventHandler2;
+                do
+                {
+                    statTabFeeCompletedEventHandler2 = statTabFeeCompletedEventHandler;
+                    StatTabFeeCompletedEventHandler value2 = (StatTabFeeCompletedEventHandler)System.Delegate.Combine(statTabFeeCompletedEventHandler2, value);
+                    statTabFeeCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bh, value2, statTabFeeCompletedEventHandler2);
+                }
+                while ((object)statTabFeeCompletedEventHandler != statTabFeeCompletedEventHandler2);
+            }
+            remove
+            {
+                StatTabFeeCompletedEventHandler statTabFeeCompletedEventHandler = bh;
+                StatTabFeeCompletedEventHandler statTabFeeCompletedEventHandler2;
+                do
+                {
+                    statTabFeeCompletedEventHandler2 = statTabFeeCompletedEventHandler;
+                    StatTabFeeCompletedEventHandler value2 = (StatTabFeeCompletedEventHandler)System.Delegate.Remove(statTabFeeCompletedEventHandler2, value);
+                    statTabFeeCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bh, value2, statTabFeeCompletedEventHandler2);
+                }
+                while ((object)statTabFeeCompletedEventHandler != statTabFeeCompletedEventHandler2);
+            }
+        }
+
+        public event StatFeeDetailCompletedEventHandler StatFeeDetailCompleted
+        {
+            add
+            {
+                StatFeeDetailCompletedEventHandler statFeeDetailCompletedEventHandler = bi;
+                StatFeeDetailCompletedEventHandler statFeeDetailCompletedEventHandler2;
+                do
+                {
+                    statFeeDetailCompletedEventHandler2 = statFeeDetailCompletedEventHandler;
+                    StatFeeDetailCompletedEventHandler value2 = (StatFeeDetailCompletedEventHandler)System.Delegate.Combine(statFeeDetailCompletedEventHandler2, value);
+                    statFeeDetailCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bi, value2, statFeeDetailCompletedEventHandler2);
+                }
+                while ((object)statFeeDetailCompletedEventHandler != statFeeDetailCompletedEventHandler2);
+            }
+            remove
+            {
+                StatFeeDetailCompletedEventHandler statFeeDetailCompletedEventHandler = bi;
+                StatFeeDetailCompletedEventHandler statFeeDetailCompletedEventHandler2;
+                do
+                {
+                    statFeeDetailCompletedEventHandler2 = statFeeDetailCompletedEventHandler;
+                    StatFeeDetailCompletedEventHandler value2 = (StatFeeDetailCompletedEventHandler)System.Delegate.Remove(statFeeDetailCompletedEventHandler2, value);
+                    statFeeDetailCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bi, value2, statFeeDetailCompletedEventHandler2);
+                }
+                while ((object)statFeeDetailCompletedEventHandler != statFeeDetailCompletedEventHandler2);
+            }
+        }
+
+        public event FeeAmtCompletedEventHandler FeeAmtCompleted
+        {
+            add
+            {
+                FeeAmtCompletedEventHandler feeAmtCompletedEventHandler = bj;
+                FeeAmtCompletedEventHandler feeAmtCompletedEventHandler2;
+                do
+                {
+                    feeAmtCompletedEventHandler2 = feeAmtCompletedEventHandler;
+                    FeeAmtCompletedEventHandler value2 = (FeeAmtCompletedEventHandler)System.Delegate.Combine(feeAmtCompletedEventHandler2, value);
+                    feeAmtCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bj, value2, feeAmtCompletedEventHandler2);
+                }
+                while ((object)feeAmtCompletedEventHandler != feeAmtCompletedEventHandler2);
+            }
+            remove
+            {
+                FeeAmtCompletedEventHandler feeAmtCompletedEventHandler = bj;
+                FeeAmtCompletedEventHandler feeAmtCompletedEventHandler2;
+                do
+                {
+                    feeAmtCompletedEventHandler2 = feeAmtCompletedEventHandler;
+                    FeeAmtCompletedEventHandler value2 = (FeeAmtCompletedEventHandler)System.Delegate.Remove(feeAmtCompletedEventHandler2, value);
+                    feeAmtCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bj, value2, feeAmtCompletedEventHandler2);
+                }
+                while ((object)feeAmtCompletedEventHandler != feeAmtCompletedEventHandler2);
+            }
+        }
+
+        public event FeeAmtDetailCompletedEventHandler FeeAmtDetailCompleted
+        {
+            add
+            {
+                FeeAmtDetailCompletedEventHandler feeAmtDetailCompletedEventHandler = bk;
+                FeeAmtDetailCompletedEventHandler feeAmtDetailCompletedEventHandler2;
+                do
+                {
+                    feeAmtDetailCompletedEventHandler2 = feeAmtDetailCompletedEventHandler;
+                    FeeAmtDetailCompletedEventHandler value2 = (FeeAmtDetailCompletedEventHandler)System.Delegate.Combine(feeAmtDetailCompletedEventHandler2, value);
+                    feeAmtDetailCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bk, value2, feeAmtDetailCompletedEventHandler2);
+                }
+                while ((object)feeAmtDetailCompletedEventHandler != feeAmtDetailCompletedEventHandler2);
+            }
+            remove
+            {
+                FeeAmtDetailCompletedEventHandler feeAmtDetailCompletedEventHandler = bk;
+                FeeAmtDetailCompletedEventHandler feeAmtDetailCompletedEventHandler2;
+                do
+                {
+                    feeAmtDetailCompletedEventHandler2 = feeAmtDetailCompletedEventHandler;
+                    FeeAmtDetailCompletedEventHandler value2 = (FeeAmtDetailCompletedEventHandler)System.Delegate.Remove(feeAmtDetailCompletedEventHandler2, value);
+                    feeAmtDetailCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bk, value2, feeAmtDetailCompletedEventHandler2);
+                }
+                while ((object)feeAmtDetailCompletedEventHandler != feeAmtDetailCompletedEventHandler2);
+            }
+        }
+
+        public event CustomsXMLCompletedEventHandler CustomsXMLCompleted
+        {
+            add
+            {
+                CustomsXMLCompletedEventHandler customsXMLCompletedEventHandler = bl;
+                CustomsXMLCompletedEventHandler customsXMLCompletedEventHandler2;
+                do
+                {
+                    customsXMLCompletedEventHandler2 = customsXMLCompletedEventHandler;
+                    CustomsXMLCompletedEventHandler value2 = (CustomsXMLCompletedEventHandler)System.Delegate.Combine(customsXMLCompletedEventHandler2, value);
+                    customsXMLCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bl, value2, customsXMLCompletedEventHandler2);
+                }
+                while ((object)customsXMLCompletedEventHandler != customsXMLCompletedEventHandler2);
+            }
+            remove
+            {
+                CustomsXMLCompletedEventHandler customsXMLCompletedEventHandler = bl;
+                CustomsXMLCompletedEventHandler customsXMLCompletedEventHandler2;
+                do
+                {
+                    customsXMLCompletedEventHandler2 = customsXMLCompletedEventHandler;
+                    CustomsXMLCompletedEventHandler value2 = (CustomsXMLCompletedEventHandler)System.Delegate.Remove(customsXMLCompletedEventHandler2, value);
+                    customsXMLCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bl, value2, customsXMLCompletedEventHandler2);
+                }
+                while ((object)customsXMLCompletedEventHandler != customsXMLCompletedEventHandler2);
+            }
+        }
+
+        public event SingleXMLCompletedEventHandler SingleXMLCompleted
+        {
+            add
+            {
+                SingleXMLCompletedEventHandler singleXMLCompletedEventHandler = bm;
+                SingleXMLCompletedEventHandler singleXMLCompletedEventHandler2;
+                do
+                {
+                    singleXMLCompletedEventHandler2 = singleXMLCompletedEventHandler;
+                    SingleXMLCompletedEventHandler value2 = (SingleXMLCompletedEventHandler)System.Delegate.Combine(singleXMLCompletedEventHandler2, value);
+                    singleXMLCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bm, value2, singleXMLCompletedEventHandler2);
+                }
+                while ((object)singleXMLCompletedEventHandler != singleXMLCompletedEventHandler2);
+            }
+            remove
+            {
+                SingleXMLCompletedEventHandler singleXMLCompletedEventHandler = bm;
+                SingleXMLCompletedEventHandler singleXMLCompletedEventHandler2;
+                do
+                {
+                    singleXMLCompletedEventHandler2 = singleXMLCompletedEventHandler;
+                    SingleXMLCompletedEventHandler value2 = (SingleXMLCompletedEventHandler)System.Delegate.Remove(singleXMLCompletedEventHandler2, value);
+                    singleXMLCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bm, value2, singleXMLCompletedEventHandler2);
+                }
+                while ((object)singleXMLCompletedEventHandler != singleXMLCompletedEventHandler2);
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Login", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet Login(string userno, string pwd)
+        {
+            object[] results = this.Invoke("Login", new object[] {
+                        userno,
+                        pwd});
+            return ((System.Data.DataSet)(results[0]));
+        }
+
+        public void LoginAsync(string userno, string pwd)
+        {
+            this.LoginAsync(userno, pwd, null);
+        }
+
+        public void LoginAsync(string userno, string pwd, object userState)
+        {
+            if ((this.LoginOperationCompleted == null))
+            {
+                this.LoginOperationCompleted = new System.Threading.SendOrPostCallback(this.OnLoginOperationCompleted);
+            }
+            this.InvokeAsync("Login", new object[] {
+                        userno,
+                        pwd}, this.LoginOperationCompleted, userState);
+        }
+
+        private void OnLoginOperationCompleted(object arg)
+        {
+            if ((this.l != null))
+            {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.l(this, new LoginCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/IsReg", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string IsReg()
+        {
+            object[] results = this.Invoke("IsReg", new object[0]);
+            return ((string)(results[0]));
+        }
+
+        public void IsRegAsync()
+        {
+            this.IsRegAsync(null);
+        }
+
+        public void IsRegAsync(object userState)
+        {
+            if ((this.IsRegOperationCompleted == null))
+            {
+                this.IsRegOperationCompleted = new System.Threading.SendOrPostCallback(this.OnIsRegOperationCompleted);
+            }
+            this.InvokeAsync("IsReg", new object[0], this.IsRegOperationCompleted, userState);
+        }
+
+        private void OnIsRegOperationCompleted(object arg)
+        {
+            if ((this.m != null))
+            {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.m(this, new IsRegCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/IPaddress", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string IPaddress()
+        {
+            object[] results = this.Invoke("IPaddress", new object[0]);
+            return ((string)(results[0]));
+        }
+
+        public void IPaddressAsync()
+        {
+            this.IPaddressAsync(null);
+        }
+
+        public void IPaddressAsync(object userState)
+        {
+            if ((this.IPaddressOperationCompleted == null))
+            {
+                this.IPaddressOperationCompleted = new System.Threading.SendOrPostCallback(this.OnIPaddressOperationCompleted);
+            }
+            this.InvokeAsync("IPaddress", new object[0], this.IPaddressOperationCompleted, userState);
+        }
+
+        private void OnIPaddressOperationCompleted(object arg)
+        {
+            if ((this.n != null))
+            {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.n(this, new IPaddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ReturnDataSet", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute(DataType = "base64Binary")]
+        public byte[] ReturnDataSet(string tempStrSQL, string tempTableName)
+        {
+            object[] results = this.Invoke("ReturnDataSet", new object[] {
+                        tempStrSQL,
+                        tempTableName});
+            return ((byte[])(results[0]));
+        }
+
+        public void ReturnDataSetAsync(string tempStrSQL, string tempTableName)
+        {
+            this.ReturnDataSetAsync(tempStrSQL, tempTableName, null);
+        }
+
+        public void ReturnDataSetAsync(string tempStrSQL, string tempTableName, object userState)
+        {
+            if ((this.ReturnDataSetOperationCompleted == null))
+            {
+                this.ReturnDataSetOperationCompleted = new System.Threading.SendOrPostCallback(this.OnReturnDataSetOperationCompleted);
+            }
+            this.InvokeAsync("ReturnDataSet", new object[] {
+                        tempStrSQL,
+                        tempTableName}, this.ReturnDataSetOperationCompleted, userState);
+        }
+
+        private void OnReturnDataSetOperationCompleted(object arg)
+        {
+            if ((this.p != null))
+            {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.p(this, new ReturnDataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ReturnDataTable", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute(DataType = "base64Binary")]
+        public byte[] ReturnDataTable(string tempStrSQL)
+        {
+            object[] results = this.Invoke("ReturnDataTable", new object[] {
+                        tempStrSQL});
+            return ((byte[])(results[0]));
+        }
+
+        public void ReturnDataTableAsync(string tempStrSQL)
+        {
+            this.ReturnDataTableAsync(tempStrSQL, null);
+        }
+
+        public void ReturnDataTableAsync(string tempStrSQL, object userState)
+        {
+            if ((this.ReturnDataTableOperationCompleted == null))
+            {
+                this.ReturnDataTableOperationCompleted = new System.Threading.SendOrPostCallback(this.OnReturnDataTableOperationCompleted);
+            }
+            this.InvokeAsync("ReturnDataTable", new object[] {
+                        tempStrSQL}, this.ReturnDataTableOperationCompleted, userState);
+        }
+
+        private void OnReturnDataTableOperationCompleted(object arg)
+        {
+            if ((this.q != null))
+            {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.q(this, new ReturnDataTableCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ExecuteSql", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int ExecuteSql(string tempStrSQL)
+        {
+            object[] results = this.Invoke("ExecuteSql", new object[] {
+                        tempStrSQL});
+            return ((int)(results[0]));
+        }
+
+        public void ExecuteSqlAsync(string tempStrSQL)
+        {
+            this.ExecuteSqlAsync(tempStrSQL, null);
+        }
+
+        public void ExecuteSqlAsync(string tempStrSQL, object userState)
+        {
+            if ((this.ExecuteSqlOperationCompleted == null))
+            {
+                this.ExecuteSqlOperationCompleted = new System.Threading.SendOrPostCallback(this.OnExecuteSqlOperationCompleted);
+            }
+            this.InvokeAsync("ExecuteSql", new object[] {
+                        tempStrSQL}, this.ExecuteSqlOperationCompleted, userState);
+        }
+
+        private void OnExecuteSqlOperationCompleted(object arg)
+        {
+            if ((this.r != null))
+            {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.r(this, new ExecuteSqlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetTableId", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public long GetTableId(string arg_tablename)
+        {
+            object[] results = this.Invoke("GetTableId", new object[] {
+                        arg_tablename});
+            return ((long)(results[0]));
+        }
+
+        public void GetTableIdAsync(string arg_tablename)
+        {
+            this.GetTableIdAsync(arg_tablename, null);
+        }
+
+        public void GetTableIdAsync(string arg_tablename, object userState)
+        {
+            if ((this.GetTableIdOperationCompleted == null))
+            {
+                this.GetTableIdOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetTableIdOperationCompleted);
+            }
+            this.InvokeAsync("GetTableId", new object[] {
+                        arg_tablename}, this.GetTableIdOperationCompleted, userState);
+        }
+
+        private void OnGetTableIdOperationCompleted(object arg)
+        {
+            if ((this.s != null))
+            {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.s(this, new GetTableIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetBillNo", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string GetBillNo(string arg_type)
+        {
+            object[] results = this.Invoke("GetBillNo", new object[] {
+                        arg_type});
+            return ((string)(results[0]));
+        }
+
+        public void GetBillNoAsync(string arg_type)
+        {
+            this.GetBillNoAsync(arg_type, null);
+        }
+
+        public void GetBillNoAsync(string arg_type, object userState)
+        {
+            if ((this.GetBillNoOperationCompleted == null))
+            {
+                this.GetBillNoOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetBillNoOperationCompleted);
+            }
+            this.InvokeAsync("GetBillNo", new object[] {
+                        arg_type}, this.GetBillNoOperationCompleted, userState);
+        }
+
+        private void OnGetBillNoOperationCompleted(object arg)
+        {
+            if ((this.t != null))
+            {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.t(this, new GetBillNoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ExcStr", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string ExcStr(string arg_sql)
+        {
+            object[] results = this.Invoke("ExcStr", new object[] {
+                        arg_sql});
+            return ((string)(results[0]));
+        }
+
+        public void ExcStrAsync(string arg_sql)
+        {
+            this.ExcStrAsync(arg_sql, null);
+        }
+    }
+}

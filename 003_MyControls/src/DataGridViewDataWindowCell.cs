@@ -1,0 +1,71 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace MyControls
+{
+	/// <summary>
+	/// Grid cell that edits through the drop-down lookup box; its value type is string and the
+	/// editor settings come from the owning column.
+	/// </summary>
+	public class DataGridViewDataWindowCell : DataGridViewTextBoxCell
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+		{
+			base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+			// Configuration is copied from the column on every edit, so changes made to the column
+			// take effect the next time a cell enters edit mode.
+			DataGridViewDataWindowEditingControl dataGridViewDataWindowEditingControl = base.DataGridView.EditingControl as DataGridViewDataWindowEditingControl;
+			DataGridViewDataWindowColumn dataGridViewDataWindowColumn = (DataGridViewDataWindowColumn)OwningColumn;
+			dataGridViewDataWindowEditingControl.SetColName = dataGridViewDataWindowColumn.SetColName;
+			dataGridViewDataWindowEditingControl.DisplayField = dataGridViewDataWindowColumn.DisplayField;
+			dataGridViewDataWindowEditingControl.SetFilterCol = dataGridViewDataWindowColumn.SetFilterCol;
+			dataGridViewDataWindowEditingControl.IsExists = dataGridViewDataWindowColumn.IsExists;
+			dataGridViewDataWindowEditingControl.Dt = dataGridViewDataWindowColumn.Dt;
+			// A negative row index means the shared template row, which has no value of its own to
+			// show.
+			if (base.RowIndex >= 0)
+			{
+				// A null cell value shows as an empty box instead of throwing.
+				dataGridViewDataWindowEditingControl.Text = ((
+					Value == null) ? "" : Value.ToString());
+			}
+		}
+
+		[Browsable(false)]
+		public override Type EditType
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return typeof(DataGridViewDataWindowEditingControl);
+			}
+		}
+
+		public override Type ValueType
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return typeof(string);
+			}
+		}
+
+		private DataGridViewDataWindowEditingControl EditingDataWindow
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				DataGridViewDataWindowEditingControl result = base.DataGridView.EditingControl as DataGridViewDataWindowEditingControl;
+				return result;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public DataGridViewDataWindowCell()
+		{
+		}
+	}
+}

@@ -1,0 +1,136 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.ComponentModel;
+using System.Windows.Forms;
+using fSxStKlmqHyEdGRUYu;
+
+namespace MyControls
+{
+	/// <summary>
+	/// Column that holds the lookup settings for all of its cells; each cell copies them into the
+	/// shared editing control when editing starts.
+	/// </summary>
+	public class DataGridViewDataWindowColumn : DataGridViewColumn
+	{
+		private DataTable dt;
+
+		private string setColName;
+
+		private string displayField;
+
+		private string setFilterCol;
+
+		private bool isExists;
+
+		[Browsable(true)]
+		[Category("N8")]
+		[Description("是否允许不存在的数据")]
+		public bool IsExists
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return isExists;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				isExists = value;
+			}
+		}
+
+		[Description("下拉表格显示列用逗号隔开")]
+		public string DisplayField
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return displayField;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				displayField = value;
+			}
+		}
+
+		[Description("设置取值列名")]
+		public string SetColName
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return setColName;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				setColName = value;
+			}
+		}
+
+		[Description("模糊查询关键字用逗号隔开")]
+		public string SetFilterCol
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return setFilterCol;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				setFilterCol = value;
+			}
+		}
+
+		[Description("数据源")]
+		public DataTable Dt
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return dt;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				dt = value;
+			}
+		}
+
+		/// <summary>
+		/// Only a DataGridViewDataWindowCell, or a type it can be assigned to, is accepted as the
+		/// template, so the cast in ComboBoxCellTemplate always holds.
+		/// </summary>
+		public override DataGridViewCell CellTemplate
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return base.CellTemplate;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				// Null passes this check and is handed to the base setter.
+				if (value != null && !value.GetType().IsAssignableFrom(typeof(DataGridViewDataWindowCell)))
+				{
+					throw new InvalidCastException(m4bpguG5abU260W8Ln.iAGT7PZUW(492));
+				}
+				base.CellTemplate = value;
+			}
+		}
+
+		private DataGridViewDataWindowCell ComboBoxCellTemplate
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (DataGridViewDataWindowCell)CellTemplate;
+			}
+		}
+	}
+}

@@ -1,0 +1,647 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using fSxStKlmqHyEdGRUYu;
+
+namespace MyControls
+{
+	/// <summary>
+	/// ComboBox whose own list is shrunk to 1x1 pixels and replaced by a pop-up grid over Dt,
+	/// filtered as the user types.
+	/// </summary>
+	public class DataWindow : ComboBox
+	{
+		public class AfterSelectorEventArgs : EventArgs
+		{
+			private int _rowIndex;
+
+			private int _columnIndex;
+
+			private DataRowView _row;
+
+			public int RowIndex
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return _rowIndex;
+				}
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				set
+				{
+					_rowIndex = value;
+				}
+			}
+
+			public int ColumnIndex
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return _columnIndex;
+				}
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				set
+				{
+					_columnIndex = value;
+				}
+			}
+
+			public DataRowView Row
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return _row;
+				}
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				set
+				{
+					_row = value;
+				}
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public AfterSelectorEventArgs(int rowIndex, int columnIndex, DataRowView currentrow)
+			{
+				_rowIndex = rowIndex;
+				_columnIndex = columnIndex;
+				_row = currentrow;
+			}
+		}
+
+		public delegate void AfterSelectorEventHandler(object sender, AfterSelectorEventArgs e);
+
+		private bool DataChanged;
+
+		private PopupControlHost _PopupControlHost;
+
+		private LookupContext _LookupContext;
+
+		private bool isInput;
+
+		private bool IsOpen;
+
+		private bool isDateTime;
+
+		private bool IsPaste;
+
+		private bool isExists;
+
+		private string displayField;
+
+		private string setcolName;
+
+		private string setFilterCol;
+
+		private DataTable dt;
+
+		private bool popautosize;
+
+		[Browsable(false)]
+		[Category("N8")]
+		[Description("是否允许下拉选择日期")]
+		public bool IsDateTime
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return isDateTime;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				isDateTime = value;
+			}
+		}
+
+		[Category("N8")]
+		[Description("是否允许不存在的数据")]
+		[Browsable(true)]
+		public bool IsExists
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return isExists;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				isExists = value;
+			}
+		}
+
+		[Category("N8")]
+		[Description("下拉表格显示列用逗号隔开")]
+		[Browsable(true)]
+		public string DisplayField
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return displayField;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				// An empty value falls back to a built-in default, so Split in the Dt setter
+				// always has text to work on.
+				displayField = value;
+				if (string.IsNullOrEmpty(displayField))
+				{
+					displayField = m4bpguG5abU260W8Ln.iAGT7PZUW(552);
+				}
+			}
+		}
+
+		[Category("N8")]
+		[Browsable(true)]
+		[Description("设置取值列名")]
+		public string SetColName
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return setcolName;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				setcolName = value;
+				if (string.IsNullOrEmpty(setcolName))
+				{
+					setcolName = m4bpguG5abU260W8Ln.iAGT7PZUW(598);
+				}
+			}
+		}
+
+		[Category("N8")]
+		[Description("模糊查询关键字用逗号隔开")]
+		[Browsable(true)]
+		public string SetFilterCol
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return setFilterCol;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				setFilterCol = value;
+				if (string.IsNullOrEmpty(setFilterCol))
+				{
+					setFilterCol = m4bpguG5abU260W8Ln.iAGT7PZUW(624);
+				}
+			}
+		}
+
+		[Category("N8")]
+		[Browsable(true)]
+		[Description("数据源")]
+		public DataTable Dt
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return dt;
+			}
+			// Set DisplayField, SetColName and PopAutosize before Dt, because the pop-up grid
+			// columns and size are built only here.
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				dt = value;
+				if (value == null)
+				{
+					return;
+				}
+				// Each non-null assignment builds a new context and host and does not dispose the
+				// earlier ones.
+				_LookupContext = new LookupContext();
+				if (popautosize)
+				{
+					_LookupContext.Size = new Size(base.Size.Width, 136);
+				}
+				_LookupContext.Dgv.Columns.Clear();
+				_LookupContext.Dgv.AutoGenerateColumns = false;
+				string[] array = displayField.Split(new char[1]
+				{
+					','
+				});
+				int num = 0;
+				DataGridViewTextBoxColumn dataGridViewTextBoxColumn;
+				foreach (string text in array)
+				{
+					// Column weights follow position: the first column gets 30 and the second and
+					// third get 60 each, so the first takes about a fifth of three columns. Later
+					// columns keep the default weight.
+					num++;
+					dataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
+					dataGridViewTextBoxColumn.Name = text;
+					dataGridViewTextBoxColumn.DataPropertyName = text;
+					_LookupContext.Dgv.Columns.Add(dataGridViewTextBoxColumn);
+					if (num == 1)
+					{
+						dataGridViewTextBoxColumn.FillWeight = 30f;
+					}
+					if (num == 2)
+					{
+						dataGridViewTextBoxColumn.FillWeight = 60f;
+					}
+					if (num == 3)
+					{
+						dataGridViewTextBoxColumn.FillWeight = 60f;
+					}
+				}
+				_LookupContext.Dgv.DataSource = dt;
+				_LookupContext.Dgv.MouseClick += Dgv_MouseClick;
+				_PopupControlHost = new PopupControlHost(_LookupContext);
+				_PopupControlHost.OpenFocused = false;
+				_PopupControlHost.DropShadowEnabled = false;
+				_PopupControlHost.AutoClose = false;
+				// The native list is shrunk to 1x1 pixels so that only the pop-up grid is visible.
+				base.DropDownHeight = 1;
+				base.DropDownWidth = 1;
+			}
+		}
+
+		[Category("N8")]
+		[Description("是否自动大小")]
+		[Browsable(true)]
+		public bool PopAutosize
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return popautosize;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				popautosize = value;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void Dgv_MouseClick(object sender, MouseEventArgs e)
+		{
+			SetData();
+		}
+
+		[method: MethodImpl(MethodImplOptions.NoInlining)]
+		public event AfterSelectorEventHandler AfterSelector;
+
+		/// <summary>
+		/// Builds one clause for each comma-separated filter column and joins them. The trailing
+		/// separator is trimmed off the end.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private string GetRowFilterString(string arg_text)
+		{
+			string text = "";
+			string[] array = setFilterCol.Split(new char[1]
+			{
+				','
+			});
+			// The typed text is escaped before it goes inside the quoted RowFilter literal, so a
+			// quote typed by the user does not break the expression.
+			arg_text = arg_text.Replace(m4bpguG5abU260W8Ln.iAGT7PZUW(678), m4bpguG5abU260W8Ln.iAGT7PZUW(684));
+			string[] array2 = array;
+			foreach (string text2 in array2)
+			{
+				text = text + m4bpguG5abU260W8Ln.iAGT7PZUW(692) + text2 + m4bpguG5abU260W8Ln.iAGT7PZUW(712) + arg_text + m4bpguG5abU260W8Ln.iAGT7PZUW(766);
+			}
+			return text.Trim().TrimEnd(m4bpguG5abU260W8Ln.iAGT7PZUW(782).ToCharArray());
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private string GetRowFilterString()
+		{
+			string text = base.Text.Replace(m4bpguG5abU260W8Ln.iAGT7PZUW(678), m4bpguG5abU260W8Ln.iAGT7PZUW(684));
+			string result = setcolName + m4bpguG5abU260W8Ln.iAGT7PZUW(790) + text + m4bpguG5abU260W8Ln.iAGT7PZUW(678);
+			return result;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void OnKeyPress(KeyPressEventArgs e)
+		{
+			// When IsPaste is set, the character is swallowed. This keeps pasted text out of the
+			// box while IsExists is false.
+			e.Handled = IsPaste;
+			base.OnKeyPress(e);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			if (!isExists)
+			{
+				// The flag is recomputed on every key press, so it only stays set for the key
+				// combination checked here.
+				if (e.Control && ((object)e.KeyCode).ToString().ToUpper() == m4bpguG5abU260W8Ln.iAGT7PZUW(798))
+				{
+					IsPaste = true;
+				}
+				else
+				{
+					IsPaste = false;
+				}
+			}
+			switch (e.KeyCode)
+			{
+			case Keys.Down:
+				MoveDown();
+				break;
+			case Keys.Return:
+				SetData();
+				// After Enter selects a row, a key is sent on to move input onward. The same key
+				// reaches this handler again.
+				SendKeys.Send(m4bpguG5abU260W8Ln.iAGT7PZUW(804));
+				break;
+			case Keys.Up:
+				MoveUp();
+				break;
+			case Keys.Tab:
+				SetData();
+				break;
+			case Keys.Right:
+			// Right arrow and any unlisted key mark the text as typed, which lets OnTextChanged
+			// filter and open the pop-up.
+			default:
+				isInput = true;
+				break;
+			}
+			base.OnKeyDown(e);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ShowPop()
+		{
+			int num = 0;
+			// Height example: 4 rows give 4*21+6 = 90 pixels. With more than 6 rows the height is
+			// capped at 136, the same as the autosize height.
+			if (_LookupContext.Dgv.Rows.Count <= 6)
+			{
+				num = _LookupContext.Dgv.Rows.Count * 21 + 6;
+			}
+			else
+			{
+				num = 136;
+			}
+			_LookupContext.Size = new Size(_LookupContext.Size.Width, num);
+			_PopupControlHost.Show(this);
+			IsOpen = true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void OnLeave(EventArgs e)
+		{
+			if (_PopupControlHost != null)
+			{
+				_PopupControlHost.Close();
+			}
+			// On leaving the box, typed text that matches no row is cleared when IsExists is
+			// false. Otherwise the current row is committed.
+			if (DataChanged && dt != null && base.Text != "")
+			{
+				if (!isExists)
+				{
+					dt.DefaultView.RowFilter = GetRowFilterString();
+					if (_LookupContext.Dgv.Rows.Count == 0)
+					{
+						isInput = false;
+						base.Text = "";
+					}
+					else
+					{
+						SetData();
+					}
+				}
+				DataChanged = false;
+			}
+			IsOpen = false;
+			isInput = false;
+			base.OnLeave(e);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void OnTextChanged(EventArgs e)
+		{
+			// Only typed text filters the list. Text set by code clears isInput first, so it does
+			// not reopen the pop-up.
+			if (dt != null && isInput)
+			{
+				dt.DefaultView.RowFilter = GetRowFilterString(base.Text);
+				if (_LookupContext.Dgv.Rows.Count > 0)
+				{
+					ShowPop();
+				}
+				DataChanged = true;
+			}
+			base.OnTextChanged(e);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void OnSizeChanged(EventArgs e)
+		{
+			if (popautosize && _LookupContext != null)
+			{
+				_LookupContext.Size = new Size(base.Size.Width, 136);
+			}
+			base.OnSizeChanged(e);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void OnDropDown(EventArgs e)
+		{
+			if (dt != null)
+			{
+				// The filter is cleared so that dropping down lists every row. If the text matches
+				// a row, that row is then selected.
+				dt.DefaultView.RowFilter = "";
+				ShowPop();
+				if (base.Text != "")
+				{
+					SetCurrentRow();
+				}
+				// Focus returns to the box because the pop-up opens without taking focus.
+				Focus();
+			}
+			else if (IsDateTime)
+			{
+				string defaultValue = m4bpguG5abU260W8Ln.iAGT7PZUW(818);
+				base.DropDownHeight = 1;
+				FrmDate frmDate = new FrmDate(this, defaultValue);
+				Point point = base.Parent.PointToScreen(base.Location);
+				int num = point.X;
+				int num2 = point.Y + base.Height;
+				// The date form is flipped left or above the box when it would run past the
+				// primary screen's working area.
+				if (point.X + frmDate.Width > Screen.PrimaryScreen.WorkingArea.Width)
+				{
+					num = point.X - frmDate.Width + base.Width;
+				}
+				if (point.Y + base.Height + frmDate.Height > Screen.PrimaryScreen.WorkingArea.Height)
+				{
+					num2 = point.Y - frmDate.Height;
+				}
+				frmDate.Location = new Point(num, num2);
+				frmDate.Owner = FindForm();
+				frmDate.Show();
+			}
+			base.OnDropDown(e);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			if (!isExists && e.Button == MouseButtons.Right)
+			{
+				// An empty context menu replaces the default one, which takes away right-click
+				// paste while IsExists is false.
+				base.ContextMenu = new ContextMenu();
+			}
+			base.OnMouseDown(e);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				if (_PopupControlHost != null)
+				{
+					_PopupControlHost.Dispose();
+					_PopupControlHost = null;
+				}
+				if (_LookupContext != null)
+				{
+					_LookupContext.Dispose();
+					_LookupContext = null;
+				}
+			}
+			base.Dispose(disposing);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void SetCurrentRow()
+		{
+			// Compares against the SetColName cell of each row. A null cell value would throw at
+			// ToString.
+			for (int i = 0; i < _LookupContext.Dgv.Rows.Count; i++)
+			{
+				if (base.Text == _LookupContext.Dgv[setcolName, i].Value.ToString())
+				{
+					_LookupContext.Dgv.CurrentCell = _LookupContext.Dgv[0, i];
+					break;
+				}
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected void SetData()
+		{
+			if (dt == null)
+			{
+				return;
+			}
+			if (_PopupControlHost != null)
+			{
+				_PopupControlHost.Close();
+			}
+			if (_LookupContext.Dgv.Rows.Count > 0)
+			{
+				// Text is only copied and AfterSelector only raised while the pop-up is open. Row
+				// and column indexes are passed as -1.
+				if (IsOpen)
+				{
+					// isInput is cleared before Text is set so the assignment does not refilter
+					// and reopen the pop-up.
+					isInput = false;
+					base.Text = _LookupContext.Dgv[setcolName, _LookupContext.Dgv.CurrentRow.Index].Value.ToString();
+					DataChanged = false;
+					DataRowView row = _LookupContext.Dgv.CurrentRow.DataBoundItem as DataRowView;
+					RaiseAfterSelector(this, new AfterSelectorEventArgs(-1, -1, row));
+				}
+				IsOpen = false;
+			}
+			else
+			{
+				isInput = false;
+				// With no matching rows, the text is kept only when IsExists allows values that
+				// are not in the table.
+				if (!isExists)
+				{
+					base.Text = "";
+				}
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void MoveUp()
+		{
+			if (dt != null && IsOpen && _LookupContext.Dgv.Rows.Count > 0 && _LookupContext.Dgv.CurrentCell.RowIndex > 0)
+			{
+				_LookupContext.Dgv.CurrentCell = _LookupContext.Dgv[_LookupContext.Dgv.CurrentCell.ColumnIndex, _LookupContext.Dgv.CurrentCell.RowIndex - 1];
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void MoveDown()
+		{
+			if (dt == null)
+			{
+				return;
+			}
+			// The first Down opens the full list. Each later Down moves one row and stops at the
+			// last row.
+			if (!IsOpen)
+			{
+				dt.DefaultView.RowFilter = "";
+				if (_LookupContext.Dgv.Rows.Count > 0)
+				{
+					ShowPop();
+					if (base.Text != "")
+					{
+						SetCurrentRow();
+					}
+				}
+			}
+			else if (dt != null && IsOpen && _LookupContext.Dgv.Rows.Count > 0 && _LookupContext.Dgv.CurrentCell.RowIndex < _LookupContext.Dgv.RowCount - 1)
+			{
+				_LookupContext.Dgv.CurrentCell = _LookupContext.Dgv[_LookupContext.Dgv.CurrentCell.ColumnIndex, _LookupContext.Dgv.CurrentCell.RowIndex + 1];
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected void OnAfterSelector(object sender, AfterSelectorEventArgs e)
+		{
+			if (this.AfterSelector != null)
+			{
+				this.AfterSelector(sender, e);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected virtual void RaiseAfterSelector(object sender, AfterSelectorEventArgs e)
+		{
+			OnAfterSelector(sender, e);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public DataWindow()
+		{
+			// By default, values not in the table are allowed, and the property strings start
+			// empty instead of null.
+			isExists = true;
+			displayField = "";
+			setcolName = "";
+			setFilterCol = "";
+		}
+	}
+}
