@@ -19,6 +19,8 @@ namespace CompressDataSet.Common
         /// <summary>
         /// Values follow declaration order; reordering members renumbers them.
         /// </summary>
-        NoCompression
+        NoCompression,
+
+        Fastest
     }
 }
