@@ -124,6 +124,12 @@ namespace MyControls
 			}
 		}
 
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public DataGridViewDataWindowColumn()
+			: base(new DataGridViewDataWindowCell())
+		{
+		}
+
 		private DataGridViewDataWindowCell ComboBoxCellTemplate
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
