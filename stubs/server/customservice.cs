@@ -1,0 +1,227 @@
+// Part of the stand-in for the company's web service (customservice): the web methods, named and
+// shaped as the client's proxy (002_customsbll/src/customswebservice) calls them.
+using System;
+using System.Data;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Web.Services;
+using CompressDataSet;
+using CompressDataSet.Common;
+
+namespace CustomsServer
+{
+    [WebService(Namespace = "http://tempuri.org/")]
+    [WebServiceBinding(Name = "customserviceSoap", ConformsTo = WsiProfiles.BasicProfile1_1)]
+    public class customservice : WebService
+    {
+        #region session
+
+        [WebMethod]
+        public DataSet Login(string userno, string pwd)
+        {
+            return Database.Use(c => Database.Fill(Database.Command(c,
+                "select userid, userno, username, userstatus, workgroupid, ifaudit, iftab, ifdel, salesrole"
+                + " from uf_tab_user where userno = @p0 and password = @p1", userno, pwd), "Table"));
+        }
+
+        // The licence question: this stand-in holds no licence, so the answer is always "not registered".
+        [WebMethod]
+        public string IsReg()
+        {
+            return "0";
+        }
+
+        // The address this service answers on.
+        [WebMethod]
+        public string IPaddress()
+        {
+            return Context.Request.ServerVariables["LOCAL_ADDR"];
+        }
+
+        #endregion
+
+        #region SQL
+
+        [WebMethod]
+        public byte[] ReturnDataSet(string tempStrSQL, string tempTableName)
+        {
+            return Pack(Query(tempStrSQL, string.IsNullOrEmpty(tempTableName) ? "Table" : tempTableName));
+        }
+
+        [WebMethod]
+        public byte[] ReturnDataTable(string tempStrSQL)
+        {
+            return Pack(Query(tempStrSQL, "Table"));
+        }
+
+        [WebMethod]
+        public int ExecuteSql(string tempStrSQL)
+        {
+            return Database.Use(c => Database.Command(c, SqlAdapter.Rewrite(tempStrSQL)).ExecuteNonQuery());
+        }
+
+        // "<rows affected>|OK", or "0|<error>".
+        [WebMethod]
+        public string ExcStr(string arg_sql)
+        {
+            try
+            {
+                return ExecuteSql(arg_sql) + "|OK";
+            }
+            catch (Exception e)
+            {
+                return "0|" + e.Message;
+            }
+        }
+
+        // The first column of the first row, "" when there is none.
+        [WebMethod]
+        public string ReturnString(string tempStrSQL)
+        {
+            DataSet ds = Query(tempStrSQL, "Table");
+            return ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0 ? Convert.ToString(ds.Tables[0].Rows[0][0]) : "";
+        }
+
+        // The next id for that name (a table's, or any other).
+        [WebMethod]
+        public long GetTableId(string arg_tablename)
+        {
+            return Database.Use(c => Database.Next(c,
+                "update uf_tab_tableid set lastid = lastid + 1 where tablename = @p0",
+                "insert into uf_tab_tableid (tablename, lastid) values (@p0, 1)",
+                "select lastid from uf_tab_tableid where tablename = @p0", arg_tablename));
+        }
+
+        // The next document number for that type: the type, the date, a four-digit number counted per day.
+        [WebMethod]
+        public string GetBillNo(string arg_type)
+        {
+            string day = DateTime.Now.ToString("yyyyMMdd");
+            long no = Database.Use(c => Database.Next(c,
+                "update uf_tab_billno set lastno = lastno + 1 where billtype = @p0 and billdate = @p1",
+                "insert into uf_tab_billno (billtype, billdate, lastno) values (@p0, @p1, 1)",
+                "select lastno from uf_tab_billno where billtype = @p0 and billdate = @p1", arg_type, day));
+            return arg_type + day + no.ToString("0000");
+        }
+
+        static DataSet Query(string sql, string tableName)
+        {
+            return Database.Use(c => Database.Fill(Database.Command(c, SqlAdapter.Rewrite(sql)), tableName));
+        }
+
+        // The way CallService.ByteToDataset reads it: DataSetSurrogate, BinaryFormatter, CompressionHelper.
+        static byte[] Pack(DataSet ds)
+        {
+            MemoryStream ms = new MemoryStream();
+            new BinaryFormatter().Serialize(ms, new DataSetSurrogate(ds));
+            return new CompressionHelper(CompressionLevel.Fastest).CompressToBytes(ms.ToArray());
+        }
+
+        #endregion
+
+        #region file store (paths relative to <data folder>/files, '\' or '/')
+
+        static string Local(string direct, string fileName = "")
+        {
+            string rel = ((direct ?? "") + "/" + (fileName ?? "")).Replace('\\', '/').Trim('/');
+            return Path.GetFullPath(Path.Combine(Database.FileRoot, rel));
+        }
+
+        [WebMethod]
+        public bool FileExists(string direct, string fileName)
+        {
+            return File.Exists(Local(direct, fileName));
+        }
+
+        // The file's bytes, GZip-compressed.
+        [WebMethod]
+        public byte[] Compress(string direct, string fileName)
+        {
+            byte[] data = File.ReadAllBytes(Local(direct, fileName));
+            MemoryStream ms = new MemoryStream();
+            using (System.IO.Compression.GZipStream zip = new System.IO.Compression.GZipStream(ms, System.IO.Compression.CompressionMode.Compress, true))
+                zip.Write(data, 0, data.Length);
+            return ms.ToArray();
+        }
+
+        // Writes the GZip-compressed data as that file; returns the file's length.
+        [WebMethod]
+        public int Decompress(byte[] data, string direct, string fileName)
+        {
+            string path = Local(direct, fileName);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            using (FileStream fs = new FileStream(path, FileMode.Create))
+            {
+                using (System.IO.Compression.GZipStream zip = new System.IO.Compression.GZipStream(new MemoryStream(data), System.IO.Compression.CompressionMode.Decompress))
+                    zip.CopyTo(fs);
+                return (int)fs.Length;
+            }
+        }
+
+        [WebMethod]
+        public void DelFile(string direct, string fileName)
+        {
+            File.Delete(Local(direct, fileName));
+        }
+
+        [WebMethod]
+        public void RenameFile(string direct, string olefilename, string newfilename)
+        {
+            File.Move(Local(direct, olefilename), Local(direct, newfilename));
+        }
+
+        // The folder's files: name, length, last write time.
+        [WebMethod]
+        public byte[] GetFiles(string direct)
+        {
+            DataSet ds = new DataSet("NewDataSet");
+            DataTable t = ds.Tables.Add("Table");
+            t.Columns.Add("name", typeof(string));
+            t.Columns.Add("length", typeof(long));
+            t.Columns.Add("lastwritetime", typeof(DateTime));
+            foreach (FileInfo f in new DirectoryInfo(Local(direct)).GetFiles())
+                t.Rows.Add(f.Name, f.Length, f.LastWriteTime);
+            ds.AcceptChanges();
+            return Pack(ds);
+        }
+
+        // 1 when made, 0 when it was there.
+        [WebMethod]
+        public int CreateFolder(string direct)
+        {
+            if (Directory.Exists(Local(direct))) return 0;
+            Directory.CreateDirectory(Local(direct));
+            return 1;
+        }
+
+        // 1 when removed with all it held, 0 when it was not there.
+        [WebMethod]
+        public int DelFolder(string direct)
+        {
+            if (!Directory.Exists(Local(direct))) return 0;
+            Directory.Delete(Local(direct), true);
+            return 1;
+        }
+
+        // The names of the folder's subfolders.
+        [WebMethod]
+        public string[] GetDirectories(string direct)
+        {
+            string[] dirs = Directory.GetDirectories(Local(direct));
+            for (int i = 0; i < dirs.Length; i++) dirs[i] = Path.GetFileName(dirs[i]);
+            Array.Sort(dirs, StringComparer.Ordinal);
+            return dirs;
+        }
+
+        // 1 when moved, 0 when there was no such folder.
+        [WebMethod]
+        public int RenameFolder(string OldDirect, string NewDirect)
+        {
+            if (!Directory.Exists(Local(OldDirect))) return 0;
+            Directory.Move(Local(OldDirect), Local(NewDirect));
+            return 1;
+        }
+
+        #endregion
+    }
+}
