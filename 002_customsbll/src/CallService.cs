@@ -660,7 +660,7 @@ namespace customs_bll
             if (columns.Length > 0)
             {
                 columnname = columns.ToString().Substring(0, columns.Length - 1);
-                values = tempstrvalue.ToString().Substring(0, tempstrvalue.Length - 7);
+                values = tempstrvalue.ToString().Substring(0, tempstrvalue.Length - 1);
                 sb.Append("INSERT INTO ");
                 sb.Append(tablename);
                 sb.Append(" (");

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Xml.XPath;
 using System.Data;
-using ReadData;
 using System.Web;
 namespace customs_bll
 {

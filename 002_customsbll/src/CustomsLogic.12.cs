@@ -1,14 +1,11 @@
 using System;
 using System.Data;
 using System.Text;
-using Global_Variable;
 
 namespace customs_bll
 {
-    public class CustomsLogic
+    public partial class CustomsLogic
     {
-        private CallService Op;
-
         public CustomsLogic()
         {
             Op = new CallService();

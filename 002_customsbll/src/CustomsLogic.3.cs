@@ -264,7 +264,7 @@ namespace customs_bll
                "Where CS_Customs.iStatus ='1' " +
                " and  (CS_CustomsForPerm.sCoCoId=(select sCoId from AppUserPower where AppUserId='{1}'))" +
                " )t where 1=1 {0}";
-            MainSql = string.Format(MainSql, arg_where, QuoteSqlText(GlobaVariable.Var.Userid));
+            MainSql = string.Format(MainSql, arg_where, QuoteSqlText(GlobaVariable.Var.Userid.ToString()));
 
             return Op.GetDt(MainSql);
         }
@@ -299,7 +299,7 @@ namespace customs_bll
             " left join CS_CustomsForPerm on CS_Customs.sId=CS_CustomsForPerm.sCustomsId"+
             " Left join (Select * from CS_CustomsForPerm,CS_Company where CS_CustomsForPerm.sCoCoId=CS_Company.sCoId) A on CS_Customs.sId=A.sCustomsId"+
             " where (CS_CustomsForPerm.sCoCoId <> (select sCoId from AppUserPower where AppUserId='{1}') )" + "{0}" + "Order By CS_Customs.dCreated desc";
-            MainSql = string.Format(MainSql, arg_where, QuoteSqlText(GlobaVariable.Var.Userid));
+            MainSql = string.Format(MainSql, arg_where, QuoteSqlText(GlobaVariable.Var.Userid.ToString()));
 
             return Op.GetDt(MainSql);
 

@@ -343,10 +343,5 @@ namespace customs_bll
             return success;
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
     }
 }

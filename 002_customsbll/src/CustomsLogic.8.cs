@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Xml;
-using GlobalVariable;
 namespace customs_bll
 {
     public partial class CustomsLogic
@@ -39,11 +38,6 @@ namespace customs_bll
             string update = "update RL_DECLAREBASE set r_opstatus='Q00',r_momo='企办审批不通过' where r_roadbillid={0}";
             update = string.Format(update, arg_customsid);
             this.Op.ExcStr(update);
-        }
-
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
         }
 
         /// <summary>

@@ -1,12 +1,8 @@
-using Global_Variable;
 using System;
 using System.Data;
-using erpservice;
 using System.Web;
 using System.Web.Services;
 using System.Web.Services.Protocols;
-using Global_Forms;
-using DataSetSurrogate;
 
 namespace customs_bll
 {

@@ -1,7 +1,7 @@
 using System;
 using ICSharpCode.SharpZipLib.Zip; //需加入SharpZipLibWinformDemo资料夹内的 ICSharpCode.SharpZipLib.DLL
 using System.IO;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 
 namespace customs_bll
 {

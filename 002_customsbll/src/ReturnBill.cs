@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Data;
-using Customs_dbService;
 
 namespace customs_bll
 {

@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
-using Global_Variable;
 namespace customs_bll.customswebservice
 {
     [GeneratedCode("System.Web.Services", "4.0.30319.36315")]

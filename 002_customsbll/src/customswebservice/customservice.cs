@@ -165,58 +165,58 @@ namespace customs_bll.customswebservice {
         }
         
 		/// <remarks/>
-		public event LoginCompletedEventHandler LoginCompleted;
+		public event LoginCompletedEventHandler LoginCompleted { add { l += value; } remove { l -= value; } }
 		
 		/// <remarks/>
-		public event IsRegCompletedEventHandler IsRegCompleted;
+		public event IsRegCompletedEventHandler IsRegCompleted { add { m += value; } remove { m -= value; } }
 		
 		/// <remarks/>
-		public event IPaddressCompletedEventHandler IPaddressCompleted;
+		public event IPaddressCompletedEventHandler IPaddressCompleted { add { n += value; } remove { n -= value; } }
 		
 		/// <remarks/>
-		public event ReturnDataSetCompletedEventHandler ReturnDataSetCompleted;
+		public event ReturnDataSetCompletedEventHandler ReturnDataSetCompleted { add { p += value; } remove { p -= value; } }
 		
 		/// <remarks/>
-		public event ReturnDataTableCompletedEventHandler ReturnDataTableCompleted;
+		public event ReturnDataTableCompletedEventHandler ReturnDataTableCompleted { add { q += value; } remove { q -= value; } }
 		
 		/// <remarks/>
-		public event ExecuteSqlCompletedEventHandler ExecuteSqlCompleted;
+		public event ExecuteSqlCompletedEventHandler ExecuteSqlCompleted { add { r += value; } remove { r -= value; } }
 		
 		/// <remarks/>
-		public event GetTableIdCompletedEventHandler GetTableIdCompleted;
+		public event GetTableIdCompletedEventHandler GetTableIdCompleted { add { s += value; } remove { s -= value; } }
 		
 		/// <remarks/>
-		public event GetBillNoCompletedEventHandler GetBillNoCompleted;
+		public event GetBillNoCompletedEventHandler GetBillNoCompleted { add { t += value; } remove { t -= value; } }
 		
 		/// <remarks/>
-		public event ExcStrCompletedEventHandler ExcStrCompleted;
+		public event ExcStrCompletedEventHandler ExcStrCompleted { add { u += value; } remove { u -= value; } }
 		
 		/// <remarks/>
-		public event GetServerDateCompletedEventHandler GetServerDateCompleted;
+		public event GetServerDateCompletedEventHandler GetServerDateCompleted { add { v += value; } remove { v -= value; } }
 		
 		/// <remarks/>
-		public event BatchAddCompletedEventHandler BatchAddCompleted;
+		public event BatchAddCompletedEventHandler BatchAddCompleted { add { w += value; } remove { w -= value; } }
 
 		/// <remarks/>
-		public event MulBatchAddCompletedEventHandler MulBatchAddCompleted;
+		public event MulBatchAddCompletedEventHandler MulBatchAddCompleted { add { x += value; } remove { x -= value; } }
 
 		/// <remarks/>
-		public event Still_AmtCompletedEventHandler Still_AmtCompleted;
+		public event Still_AmtCompletedEventHandler Still_AmtCompleted { add { y += value; } remove { y -= value; } }
 
 		/// <remarks/>
-		public event GatheringSummaryCompletedEventHandler GatheringSummaryCompleted;
+		public event GatheringSummaryCompletedEventHandler GatheringSummaryCompleted { add { z += value; } remove { z -= value; } }
 		
 		/// <remarks/>
-		public event PaySummaryCompletedEventHandler PaySummaryCompleted;
+		public event PaySummaryCompletedEventHandler PaySummaryCompleted { add { aa += value; } remove { aa -= value; } }
 		
 		/// <remarks/>
-		public event ProfitsCompletedEventHandler ProfitsCompleted;
+		public event ProfitsCompletedEventHandler ProfitsCompleted { add { ab += value; } remove { ab -= value; } }
 
 		/// <remarks/>
-		public event ReceiveReportCompletedEventHandler ReceiveReportCompleted;
+		public event ReceiveReportCompletedEventHandler ReceiveReportCompleted { add { ac += value; } remove { ac -= value; } }
 		
 		/// <remarks/>
-		public event InsertLogCompletedEventHandler InsertLogCompleted;
+		public event InsertLogCompletedEventHandler InsertLogCompleted { add { ad += value; } remove { ad -= value; } }
     }
 }
 
