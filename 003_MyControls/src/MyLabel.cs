@@ -20,7 +20,13 @@ namespace MyControls
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            base.OnPaint(e);
+            // The text is drawn here rather than by Label: Mono leaves out a line taller than the
+            // label (the main window's 16-pixel status labels in a 9.75-point font stayed empty).
+            int align = (int)TextAlign;
+            TextFormatFlags flags = TextFormatFlags.WordBreak
+                | ((align & 0x070) != 0 ? TextFormatFlags.VerticalCenter : (align & 0x700) != 0 ? TextFormatFlags.Bottom : 0)
+                | ((align & 0x222) != 0 ? TextFormatFlags.HorizontalCenter : (align & 0x444) != 0 ? TextFormatFlags.Right : 0);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, flags);
             if (showBordColor)
             {
                 ControlPaint.DrawBorder(e.Graphics, ClientRectangle, Color.Silver, ButtonBorderStyle.Solid);
