@@ -98,6 +98,30 @@ namespace Customs.Tests
         }
 
         [Fact]
+        public void ProgressThroughMyProgressPinsAtTheMaximumPastIt()
+        {
+            Var.Roletable = RoleWithout();
+            FrmFrame frame = Open();
+            try
+            {
+                MyControls.ProgressBar bar = Get<MyControls.ProgressBar>(frame, "Progress");
+                Customs.Public.MyProgress.MyShowProgress(10, true);
+                Assert.True(bar.Visible);
+                Assert.Equal(4, Customs.Public.MyProgress.MyPosition(4));
+                Assert.Equal(4, bar.Position);
+                Assert.Equal(10, Customs.Public.MyProgress.MyPosition(25));
+                Assert.Equal(10, bar.Position);
+                Customs.Public.MyProgress.MyShowProgress(0, false);
+                Assert.False(bar.Visible);
+            }
+            finally
+            {
+                frame.Close();
+                frame.Dispose();
+            }
+        }
+
+        [Fact]
         public void RoleFilterHidesWhatTheRoleDoesNotGrant_WorkExitAndNotctrStay()
         {
             string fee = Get<MyFlatButton>(new FrmFrame(), "Btn_Fee").Name;
