@@ -18,10 +18,10 @@ namespace CustomsServer
             string baseDir = AppDomain.CurrentDomain.BaseDirectory;
             int port = 1102;
             string data = Path.Combine(baseDir, "data");
-            for (int i = 0; i + 1 < args.Length; i += 2)
+            for (int i = 0; i < args.Length; i += 2)
             {
-                if (args[i] == "--port") port = int.Parse(args[i + 1]);
-                else if (args[i] == "--data") data = Path.GetFullPath(args[i + 1]);
+                if (args[i] == "--port" && i + 1 < args.Length) port = int.Parse(args[i + 1]);
+                else if (args[i] == "--data" && i + 1 < args.Length) data = Path.GetFullPath(args[i + 1]);
                 else { Console.Error.WriteLine("usage: CustomsServer.exe [--port N] [--data FOLDER]"); return 2; }
             }
 
