@@ -14,7 +14,13 @@ namespace MyControls
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
 		{
-			base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+			// Mono's DataGridViewTextBoxCell puts its own TextBox in as the editing control, whatever
+			// EditType says, so there the DataWindow is joined to the grid here instead.
+			bool mono = Type.GetType("Mono.Runtime") != null;
+			if (!mono)
+			{
+				base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+			}
 			// Configuration is copied from the column on every edit, so changes made to the column
 			// take effect the next time a cell enters edit mode.
 			DataGridViewDataWindowEditingControl dataGridViewDataWindowEditingControl = base.DataGridView.EditingControl as DataGridViewDataWindowEditingControl;
@@ -24,6 +30,11 @@ namespace MyControls
 			dataGridViewDataWindowEditingControl.SetFilterCol = dataGridViewDataWindowColumn.SetFilterCol;
 			dataGridViewDataWindowEditingControl.IsExists = dataGridViewDataWindowColumn.IsExists;
 			dataGridViewDataWindowEditingControl.Dt = dataGridViewDataWindowColumn.Dt;
+			if (mono)
+			{
+				dataGridViewDataWindowEditingControl.EditingControlDataGridView = base.DataGridView;
+				dataGridViewDataWindowEditingControl.ApplyCellStyleToEditingControl(dataGridViewCellStyle);
+			}
 			// A negative row index means the shared template row, which has no value of its own to
 			// show.
 			if (base.RowIndex >= 0)
@@ -32,6 +43,18 @@ namespace MyControls
 				dataGridViewDataWindowEditingControl.Text = ((
 					Value == null) ? "" : Value.ToString());
 			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override void PositionEditingControl(bool setLocation, bool setSize, System.Drawing.Rectangle cellBounds, System.Drawing.Rectangle cellClip, DataGridViewCellStyle cellStyle, bool singleVerticalBorderAdded, bool singleHorizontalBorderAdded, bool isFirstDisplayedColumn, bool isFirstDisplayedRow)
+		{
+			// Mono's DataGridViewTextBoxCell places only its own TextBox.
+			if (Type.GetType("Mono.Runtime") != null)
+			{
+				base.DataGridView.EditingControl.Bounds = cellBounds;
+				return;
+			}
+			base.PositionEditingControl(setLocation, setSize, cellBounds, cellClip, cellStyle, singleVerticalBorderAdded, singleHorizontalBorderAdded, isFirstDisplayedColumn, isFirstDisplayedRow);
 		}
 
 		[Browsable(false)]

@@ -15,7 +15,7 @@ namespace MyControls
     {
         private DataGridView MyView;
         private DataTable Mytable = new DataTable("SetCol");
-        private string FilePath = Application.StartupPath + "\\Saved\\";
+        private string FilePath = Path.Combine(Application.StartupPath, "Saved");
         private string FileName = "";
 
         private IContainer components;
@@ -39,7 +39,7 @@ namespace MyControls
             MyView = argView;
             // The form and grid names both go into the file name, so each grid on each form keeps
             // its own settings.
-            FileName = FilePath + "_" + argView.FindForm().Name + argView.Name + ".ini"; //配置文件路径及名称
+            FileName = Path.Combine(FilePath, "_" + argView.FindForm().Name + argView.Name + ".ini"); //配置文件路径及名称
         }
 
         private void FrmSetCol_Load(object sender, EventArgs e)
@@ -430,7 +430,8 @@ namespace MyControls
             ColVisible.DataPropertyName = "ColVisible";
             ColVisible.FalseValue = "0";
             ColVisible.FillWeight = 40F;
-            ColVisible.FlatStyle = FlatStyle.Popup;
+            // Mono's check box cells refuse Popup and throw.
+            if (Type.GetType("Mono.Runtime") == null) ColVisible.FlatStyle = FlatStyle.Popup;
             ColVisible.HeaderText = "显示";
             ColVisible.Name = "ColVisible";
             ColVisible.Resizable = DataGridViewTriState.True;

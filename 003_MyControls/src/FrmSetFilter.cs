@@ -23,14 +23,14 @@ namespace MyControls
         public FrmSetFilter(DataGridView argView, bool arg_filter)
         {
             Mytable = new DataTable("mytable");
-            FilePath = System.Windows.Forms.Application.StartupPath + "\\conf";
+            FilePath = Path.Combine(System.Windows.Forms.Application.StartupPath, "conf");
             FileName = "";
             strWhere = "";
             InitializeComponent();
             MyView = argView;
             // The template file is keyed by the owning form's name plus the grid's name. The grid
             // must already be on a form, and two grids with the same names share one template.
-            FileName = FilePath + "\\" + argView.FindForm().Name + argView.Name + ".xml";
+            FileName = Path.Combine(FilePath, argView.FindForm().Name + argView.Name + ".xml");
             isFilter = arg_filter;
             // With arg_filter false, the dialog only produces strWhere for report queries and
             // never touches the grid's rows.
@@ -124,11 +124,17 @@ namespace MyControls
                 // relation are dropped with them, which can leave the others unbalanced.
                 if (colname != "" && operatetext != "")
                 {
-                    // In and Not In rows add only the column and operator, with no value or
-                    // quotes, so the value cell is never read into the clause for these operators.
+                    // The first condition that is kept takes no relation, even when rows before
+                    // it were skipped.
+                    if (sb.Length == 0) { strrelate = ""; }
+                    // RowFilter knows only "<>"; SQL takes both.
+                    if (isFilter && operatetext == " !=") { operatetext = " <>"; }
+                    // In and Not In take the value as a comma-separated list, each item quoted
+                    // unless the column is a number: "a,b" becomes ('a','b').
                     if (operatetext == " In" || operatetext == " Not In")
                     {
-                        sb.Append( strrelate + leftkh + colname + operatetext + rightkh );
+                        string list = (coltype == "system.double" || coltype == "system.boolean") ? "(" + strvalue + ")" : "('" + strvalue.Replace(",", "','") + "')";
+                        sb.Append( strrelate + leftkh + colname + operatetext + list + rightkh );
                     }
                     else {
                         // Like and Not Like wrap the value on both sides. For example "abc"
@@ -325,9 +331,9 @@ namespace MyControls
                     {
                         string strType = "system.string";
                         // The type falls back to system.string when the grid column declares no
-                        // ValueType. Note that Name gives the short type name, for example
-                        // "string" or "int32".
-                        if (dvc.ValueType != null) { strType = dvc.ValueType.Name.ToLower(); }
+                        // ValueType. FullName gives the names the operator table and Btn_Ok_Click
+                        // use, for example "system.string" or "system.double".
+                        if (dvc.ValueType != null) { strType = dvc.ValueType.FullName.ToLower(); }
                         DataRow colrow = Coltable.NewRow();
                         colrow["ColText"] = dvc.HeaderText;
                         colrow["ColName"] = dvc.DataPropertyName;
@@ -467,7 +473,7 @@ namespace MyControls
             // One handler serves every picker column, so it branches on the current column's name,
             // lower-cased.
             string strCol = this.MainList.Columns[this.MainList.CurrentCell.ColumnIndex].Name.ToString().ToLower();
-            if (strCol == "colname")
+            if (strCol == "coltext")
             {////当查询左边的列名
                 DataRowView dataRowView = e.Row;
                 int i = this.MainList.CurrentRow.Index;

@@ -270,10 +270,9 @@ namespace MyControls
                 // terms are COMNAME like '%ab%' and PIN like '%ab%'.
                 str = str + "or  " + item + " like '%" + arg_text + "%'";
             }
-            // Every term is prefixed with "or  ", so the string starts with an "or" that has to be
-            // removed. TrimStart would fit that; TrimEnd only strips trailing 'o'/'r' characters,
-            // so the leading "or" stays and can also eat a trailing o or r from the typed text.
-            str = str.Trim().TrimEnd("or".ToCharArray());
+            // Every term is prefixed with "or  ", so the leading "or" is trimmed off; the two
+            // spaces after it stop the trim before the first column name.
+            str = str.Trim().TrimStart("or".ToCharArray());
             return str;
 
         }

@@ -224,9 +224,8 @@ namespace MyControls
         {
             string FilterText = "";
             string filtertext1 = base.Text.Replace("'", "''");
-            // This pattern only requires the text to appear at the end of the value, because the
-            // leading '%' has no trailing partner. So "12" matches "A12" but not "123".
-            FilterText = setcolName + " like '%" + filtertext1 + "'";
+            // An exact match on the key column, so "12" matches neither "A12" nor "123".
+            FilterText = setcolName + "='" + filtertext1 + "'";
 
             return FilterText;
         }

@@ -63,14 +63,14 @@ namespace MyControls
             // a non-numeric field, is swallowed, and the grid keeps its current layout.
             try
             {
-                // The layout file is looked up per form and grid name under MyView beside the
-                // executable. For example, form FrmOrder with grid dgv1 reads
-                // MyView\FrmOrderdgv1.xml. FindForm() is null until the grid is on a form, which
+                // The layout file is the one FrmSetCol saves, per form and grid name under Saved
+                // beside the executable. For example, form FrmOrder with grid dgv1 reads
+                // Saved\_FrmOrderdgv1.ini. FindForm() is null until the grid is on a form, which
                 // throws into the catch.
-                string filename = Application.StartupPath + @"\MyView\" + this.FindForm().Name + this.Name + ".xml";
+                string filename = System.IO.Path.Combine(Application.StartupPath, "Saved", "_" + this.FindForm().Name + this.Name + ".ini");
                 if (System.IO.File.Exists(filename))
                 {
-                    DataTable dt = new DataTable("MyDataGridView");
+                    DataTable dt = new DataTable("SetCol");
                     dt.ReadXml(filename);//导出XML到datatable
                     string strColName = "";
                     int idn = 0, vi = 0, wi = 0;
@@ -83,8 +83,8 @@ namespace MyControls
                         drs = dt.Select("ColName='" + strColName.Replace("'", "''") + "'");
                         if (drs.Length > 0)
                         {
-                            // Colvisibled holds 0 for hidden. Any other integer shows the column.
-                            vi = int.Parse(drs[0]["Colvisibled"].ToString());
+                            // ColVisible holds 0 for hidden. Any other integer shows the column.
+                            vi = int.Parse(drs[0]["ColVisible"].ToString());
                             if (vi == 0)
                             {
                                 dc.Visible = false;
@@ -93,16 +93,16 @@ namespace MyControls
                             {
                                 dc.Visible = true;
                             }
-                            idn = int.Parse(drs[0]["Colidn"].ToString());
+                            idn = int.Parse(drs[0]["Order"].ToString());
                             // DisplayIndex is applied column by column in grid order, so each
                             // assignment can shift the columns already placed. The saved indexes
                             // must form a valid range for the grid.
                             dc.DisplayIndex = idn;
-                            // Colwidth is optional so layout files without widths still load. A
+                            // ColWidth is optional so layout files without widths still load. A
                             // null or tiny width (2 or less) leaves the current width unchanged.
-                            if (dt.Columns.Contains("Colwidth"))
+                            if (dt.Columns.Contains("ColWidth"))
                             {
-                                wi = drs[0]["Colwidth"] == DBNull.Value ? 0 : int.Parse(drs[0]["Colwidth"].ToString());
+                                wi = drs[0]["ColWidth"] == DBNull.Value ? 0 : int.Parse(drs[0]["ColWidth"].ToString());
                                 if (wi > 2)
                                 {
                                     dc.Width = wi;

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -42,6 +43,12 @@ namespace MyControls
             Show(owner, new Point(0, owner.Height));
             if (!OpenFocused)
             {
+                // Mono's drop-down takes the keyboard when it is shown; the item-click path
+                // hands it back, so the keys reach the owner.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    OnItemClicked(new ToolStripItemClickedEventArgs(host));
+                }
                 owner.Focus();
             }
         }
