@@ -558,10 +558,8 @@ namespace Customs.Tests
             Call(cb, "OnLeave", EventArgs.Empty);
             Assert.Equal("C02", cb.Text);
 
-            DataTable cus = Customers();
-            cus.Rows.Add("AC01", "Other", "QT");
-            MyComTextBox tb = NewComTextBox(cus);
-            Typed(tb, "C0");
+            MyComTextBox tb = NewComTextBox(Customers());
+            Typed(tb, "01");
             Call(tb, "OnLeave", EventArgs.Empty);
             Assert.Equal("", tb.Text);
             Typed(tb, "C01");
