@@ -57,6 +57,55 @@ create table uf_tab_billno (
   primary key (billtype, billdate)
 );
 
+-- Defaults a new document takes (GetDefaultData: "D" reads DD_R_DEFAULT, "C" CD_R_DEFAULT; edited
+-- in FrmDefaultData and FrmDefaultCheckData, saved by the key id). GetDefaultData reads the first row.
+create table DD_R_DEFAULT (
+  id bigint primary key,
+  classmark_code varchar(50), ORIGIN varchar(50), I_PASS_NO varchar(50), PRNOTES_SBH varchar(50), I_VOYAGE_NO varchar(50),
+  flag varchar(10), I_PRNOTES_CATEGORY varchar(50), I_TRADE_NAME varchar(200), I_TRADE_COUNTRY varchar(50), I_TRADE_CODE varchar(50),
+  I_OWNER_NAME varchar(200), OWNER_CODE varchar(50), I_AGENT_FLAG varchar(10), I_AGENT_NAME varchar(200), AGENTS_CODE varchar(50),
+  I_BLADING_NO varchar(50), I_SHIP_NAME varchar(200), I_SHIP_COUNTRY varchar(50), CARRIER_AGENT_CODE varchar(50),
+  I_OWNER_ADDR varchar(200), I_OWNER_MAN varchar(50), I_TURN_COUNTRY varchar(50), I_MONEY varchar(50), I_STSJG varchar(50),
+  KD_DATE datetime, I_SH_TRADE_MODE varchar(50), USCI varchar(50), I_SAIL_TIME datetime, CBDZ_PORT_CODE varchar(50),
+  TRAFF_TYPE varchar(50), I_TRAF_NAME varchar(200), TRADE_MODE varchar(50), overseas_CODE varchar(50), overseas_NAME varchar(200),
+  I_GOODS_PLACE varchar(200), I_TRADE_CO varchar(50), I_OWNER_CO varchar(50), I_AGENT_CO varchar(50), I_CARRIER_CO varchar(50),
+  I_TRADE_ADDR varchar(200), I_TRADE_CUTMODE varchar(50), I_TRADE_CONTRY varchar(50), I_DEPART_CODE varchar(50),
+  I_EDOC_CODE_D varchar(50), ACCENDENCE_ID varchar(50), I_GOODS_NO varchar(50), I_GOODS_NAME varchar(200),
+  I_GOODS_SPEC varchar(200), I_SOURCE_CODE varchar(50), I_SOURCE_NAME varchar(200)
+);
+create table CD_R_DEFAULT (
+  id bigint primary key,
+  classmark_code varchar(50), ORIGIN varchar(50), I_PASS_NO varchar(50), PRNOTES_SBH varchar(50), I_VOYAGE_NO varchar(50),
+  flag varchar(10), I_PRNOTES_CATEGORY varchar(50), I_TRADE_NAME varchar(200), I_TRADE_COUNTRY varchar(50), I_TRADE_CODE varchar(50),
+  I_OWNER_NAME varchar(200), OWNER_CODE varchar(50), I_AGENT_FLAG varchar(10), I_AGENT_NAME varchar(200), AGENTS_CODE varchar(50),
+  I_BLADING_NO varchar(50), I_SHIP_NAME varchar(200), I_SHIP_COUNTRY varchar(50), CARRIER_AGENT_CODE varchar(50),
+  I_OWNER_ADDR varchar(200), I_OWNER_MAN varchar(50), I_TURN_COUNTRY varchar(50), I_MONEY varchar(50), I_STSJG varchar(50),
+  KD_DATE datetime, I_SH_TRADE_MODE varchar(50), USCI varchar(50), I_SAIL_TIME datetime, CBDZ_PORT_CODE varchar(50),
+  TRAFF_TYPE varchar(50), I_TRAF_NAME varchar(200), TRADE_MODE varchar(50), overseas_CODE varchar(50), overseas_NAME varchar(200),
+  I_GOODS_PLACE varchar(200), I_TRADE_CO varchar(50), I_OWNER_CO varchar(50), I_AGENT_CO varchar(50), I_CARRIER_CO varchar(50),
+  I_TRADE_ADDR varchar(200), I_TRADE_CUTMODE varchar(50), I_TRADE_CONTRY varchar(50), I_DEPART_CODE varchar(50),
+  I_EDOC_CODE_D varchar(50), ACCENDENCE_ID varchar(50), I_GOODS_NO varchar(50), I_GOODS_NAME varchar(200),
+  I_GOODS_SPEC varchar(200), I_SOURCE_CODE varchar(50), I_SOURCE_NAME varchar(200)
+);
+-- A road bill's defaults (FrmRoadDefault): no file names the table; RD_R_DEFAULT after the ones
+-- above, with the values OparateRoadBill.AddRow requires of a road bill.
+create table RD_R_DEFAULT (
+  id bigint primary key,
+  destnation_port varchar(50), traf_mode varchar(50), voyage_no varchar(50),
+  trade_code_scc varchar(50), trade_name_en varchar(200), trade_name_cn varchar(200), trade_no varchar(50)
+);
+
+-- Declarations (pt_Customs_h) and their returns to the warehouse for more data (OUT_CUSTOMS_RETRIEVE,
+-- CustomsLogic.Isretrieve); valid_ind '80360' marks a voided row. FrmNotRetrieve lists those without one.
+create table pt_Customs_h (
+  Pt_Customsid bigint primary key,
+  documentno varchar(50), consignno varchar(50), is_in_out varchar(10), valid_ind varchar(10)
+);
+create table OUT_CUSTOMS_RETRIEVE (
+  id bigint primary key,
+  Pt_Customsid bigint, valid_ind varchar(10)
+);
+
 -- Seed: one organization, one user.
 insert into uf_tab_organization (orgid, orgno, ShortName, Fullname, Englishname, Address, Tel, Fax, Email, EndDate, isTry)
   values (1, '0001', 'Demo', 'Demo Customs Broker Ltd.', 'Demo Customs Broker', '1 Harbour Road', '000-0000000', '000-0000001', 'office@example.com', '2020-12-31', '1');
@@ -65,3 +114,7 @@ insert into uf_tab_user (userid, userno, username, password, userstatus, workgro
 insert into WS_DBSITE (F_IP) values ('127.0.0.1');
 insert into uf_tab_tableid (tablename, lastid) values ('uf_tab_user', 1);
 insert into uf_tab_tableid (tablename, lastid) values ('uf_tab_organization', 1);
+-- One defaults row each, all values empty until edited.
+insert into DD_R_DEFAULT (id) values (1);
+insert into CD_R_DEFAULT (id) values (1);
+insert into RD_R_DEFAULT (id) values (1);

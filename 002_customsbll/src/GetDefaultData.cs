@@ -41,9 +41,9 @@ namespace customs_bll
             {
                 arg_row["D_DATE"] = CusDef.Rows[0]["D_DATE"];
             }
-            if (CusDef.Rows[0]["ISPCCARD"].ToString().Length > 0)
+            if (CusDef.Rows[0]["PCCARD_TYPE"].ToString().Length > 0)
             {
-                arg_row["PCCARD_TYPE"] = CusDef.Rows[0]["ISPCCARD"];
+                arg_row["PCCARD_TYPE"] = CusDef.Rows[0]["PCCARD_TYPE"];
             }
             if (CusDef.Rows[0]["I_PASS_NO"].ToString().Length > 0)
             {
@@ -132,10 +132,6 @@ namespace customs_bll
             if (CusDef.Rows[0]["I_STSJG"].ToString().Length > 0)
             {
                 arg_row["I_STSJG"] = CusDef.Rows[0]["I_STSJG"];
-            }
-            if (CusDef.Rows[0]["KD_DATE"].ToString().Length > 0)
-            {
-                arg_row["KD_DATE"] = CusDef.Rows[0]["KD_DATE"];
             }
             if (CusDef.Rows[0]["I_SH_TRADE_MODE"].ToString().Length > 0)
             {
@@ -235,7 +231,8 @@ namespace customs_bll
                        I_GOODS_PLACE,I_TRADE_CO,I_OWNER_CO,
                        I_AGENT_CO,I_CARRIER_CO,I_TRADE_ADDR,
                        I_TRADE_CUTMODE,I_OWNER_ADDR,I_TRADE_CONTRY,
-                       I_DEPART_CODE from " + who + "_R_DEFAULT");
+                       I_DEPART_CODE,I_EDOC_CODE_D,ACCENDENCE_ID,I_GOODS_NO,I_GOODS_NAME,
+                       I_GOODS_SPEC,I_SOURCE_CODE,I_SOURCE_NAME from " + who + "_R_DEFAULT");
         }
 
     }

@@ -61,7 +61,9 @@ namespace CustomsServer
                     }
                     if (depth == 0 && first == null) first = word;
                     prev = word;
-                    sb.Append(sql, i, end - i);
+                    // T-SQL's isnull(a, b) is SQLite's ifnull(a, b).
+                    if (word == "isnull" && end < sql.Length && sql[end] == '(') sb.Append("ifnull");
+                    else sb.Append(sql, i, end - i);
                     i = end;
                     continue;
                 }
