@@ -30,6 +30,74 @@ create table uf_tab_organization (
   isTry varchar(1)
 );
 
+-- The work page (UserMyWork).
+-- Tips: customers waiting for the first audit (CustomsLogic.showtip), messages to a user (systrendcount).
+create table all_kh (
+  serial varchar(50),
+  valid_ind varchar(10)
+);
+create table all_kp (
+  cke01 varchar(50),
+  valid_ind varchar(10)
+);
+create table all_remark (
+  REMARK_PERSON varchar(20),
+  is_read varchar(1),
+  valid_ind varchar(10)
+);
+-- A user's trends (CsLogic.RetrieveTrend: today's, "createtime > '<yyyymmdd>'"). createtime is text
+-- with the datetime collation (stubs/server/SqlAdapter.cs), so that it compares with a string as two
+-- dates, as SQL Server compares a datetime with a string (a datetime column would compare as a number).
+create table t_trends (
+  userid bigint,
+  title varchar(100),
+  memo varchar(500),
+  createtime varchar(23) collate datetime
+);
+-- Employees, their staff record and contracts (OparateEmp.BirthdayRemind, EmpContRemind).
+create table EmpInfo (
+  EmpId bigint primary key,
+  EmpNm varchar(50),
+  BirthdayDt datetime,
+  OaStaffId bigint
+);
+create table OaStaff (
+  OaStaffId bigint primary key,
+  EmpNm varchar(50),
+  Disabled varchar(1)
+);
+create table EmpContract (
+  EmpContractId bigint primary key,
+  EmpId bigint,
+  BeginDt datetime,
+  EndDt datetime
+);
+-- Commercial contracts and their latest situation (CsLogic.RemindContractList).
+create table comcontract (
+  comtitainid bigint primary key,
+  ComContractID bigint,
+  ComContractno varchar(50),
+  comsendprosynccode varchar(50),
+  traffic_no varchar(50),
+  situation_descript varchar(200),
+  update_time datetime,
+  PackageTotalNum decimal(18,2),
+  GoodsGrossWT decimal(18,3),
+  GoodsNetWT decimal(18,3),
+  unitprice decimal(18,4),
+  orderamount decimal(18,2),
+  stuffdate datetime,
+  boxnumber varchar(50),
+  lcno varchar(50),
+  currencycname varchar(50),
+  currencyename varchar(50),
+  sealnumber varchar(50),
+  emptycontainerreplyno varchar(50),
+  portofdestination varchar(100),
+  portofdeparture varchar(100),
+  containernumber varchar(50)
+);
+
 -- Which customers a user serves: GetOrgInfo fills Var.UserCs from these two.
 create table uf_tab_customs (
   customsid bigint primary key,

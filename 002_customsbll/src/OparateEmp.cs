@@ -94,10 +94,10 @@ namespace customs_bll
         {
             string sqlstr = "select * from ";
             sqlstr += "(select b.EmpNm as 姓名,'生日' as 提醒类型,'过生日了' as 备注";
-            sqlstr += ",Convert(Varchar(10),isnull(a.BirthdayDt,getdate())) as 日期";
+            sqlstr += ",Convert(Varchar(10),isnull(a.BirthdayDt,getdate()),120) as 日期";
             sqlstr += "  from EmpInfo a left join OaStaff b ";
             sqlstr += "  on a.OaStaffId=b.OaStaffId where b.Disabled ='0') as s ";
-            sqlstr += "where 日期=Convert(Varchar(10),getdate(),120)";
+            sqlstr += "where substring(日期,6,5)=substring(Convert(Varchar(10),getdate(),120),6,5)";
             return Op.GetDt(sqlstr);
         }
 

@@ -30,6 +30,7 @@ namespace CustomsServer
 
         static SqliteConnection Open(string file)
         {
+            SqlAdapter.Register();
             SqliteConnection c = new SqliteConnection("Data Source=" + file + ";Version=3;");
             c.Open();
             return c;

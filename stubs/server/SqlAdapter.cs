@@ -1,7 +1,10 @@
 // Part of the stand-in for the company's web service (customservice): turns the T-SQL the client
 // sends into SQLite's dialect, rewriting only what the jobs' SQL needs.
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
+using Mono.Data.Sqlite;
 
 namespace CustomsServer
 {
@@ -22,6 +25,7 @@ namespace CustomsServer
             StringBuilder sb = new StringBuilder(sql.Length + 8);
             int depth = 0;
             string first = null, prev = null;
+            Dictionary<int, string> limits = new Dictionary<int, string>();
             bool selected = false;
             for (int i = 0; i < sql.Length;)
             {
@@ -53,6 +57,7 @@ namespace CustomsServer
                     {
                         if (first != null && !Continues(first, prev, word, selected))
                         {
+                            Limit(sb, limits, 0);
                             sb.Append(';');
                             first = null;
                             selected = false;
@@ -60,7 +65,26 @@ namespace CustomsServer
                         if (word == "select") selected = true;
                     }
                     if (depth == 0 && first == null) first = word;
+                    // "select top N ..." is "select ... limit N": the limit goes where the statement ends.
+                    int n = Skip(sql, end);
+                    if (word == "top" && prev == "select" && n < sql.Length && char.IsDigit(sql[n]))
+                    {
+                        for (end = n; end < sql.Length && char.IsDigit(sql[end]); end++) { }
+                        limits[depth] = sql.Substring(n, end - n);
+                        i = end;
+                        continue;
+                    }
                     prev = word;
+                    // datediff(day, a, b), dateadd(day, n, d): SQLite would read the date part as a column.
+                    if ((word == "datediff" || word == "dateadd") && n < sql.Length && sql[n] == '(')
+                    {
+                        int p = Skip(sql, n + 1), q = p;
+                        while (q < sql.Length && char.IsLetter(sql[q])) q++;
+                        sb.Append(sql, i, p - i).Append('\'').Append(sql, p, q - p).Append('\'');
+                        depth++;
+                        i = q;
+                        continue;
+                    }
                     // T-SQL's isnull(a, b) is SQLite's ifnull(a, b).
                     if (word == "isnull" && end < sql.Length && sql[end] == '(') sb.Append("ifnull");
                     else sb.Append(sql, i, end - i);
@@ -68,8 +92,8 @@ namespace CustomsServer
                     continue;
                 }
                 else if (ch == '(') depth++;
-                else if (ch == ')') depth--;
-                else if (ch == ';') { first = null; selected = false; }
+                else if (ch == ')') { Limit(sb, limits, depth); depth--; }
+                else if (ch == ';') { Limit(sb, limits, 0); first = null; selected = false; }
 
                 if (!char.IsWhiteSpace(ch))
                 {
@@ -79,7 +103,22 @@ namespace CustomsServer
                 sb.Append(sql, i, end - i);
                 i = end;
             }
+            Limit(sb, limits, 0);
             return sb.ToString();
+        }
+
+        static int Skip(string sql, int i)
+        {
+            while (i < sql.Length && char.IsWhiteSpace(sql[i])) i++;
+            return i;
+        }
+
+        static void Limit(StringBuilder sb, Dictionary<int, string> limits, int depth)
+        {
+            string n;
+            if (!limits.TryGetValue(depth, out n)) return;
+            sb.Append("\nlimit ").Append(n);
+            limits.Remove(depth);
         }
 
         // "union select", "insert into t select", "with c as (...) select" stay one statement.
@@ -87,6 +126,124 @@ namespace CustomsServer
         {
             if (prev == "union" || prev == "all" || prev == "except" || prev == "intersect") return true;
             return word == "select" && !selected && (first == "insert" || first == "with");
+        }
+
+        static bool registered;
+
+        // The T-SQL functions the jobs' SQL calls, and the "datetime" collation; Database.Open calls
+        // this before each connection opens (Mono.Data.Sqlite binds them at Open, per AppDomain).
+        public static void Register()
+        {
+            lock (statementWords)
+            {
+                if (registered) return;
+                foreach (Type t in new[] { typeof(GetDate), typeof(VarChar), typeof(ConvertTo), typeof(DateDiff), typeof(DateAdd), typeof(DateTimeOrder) })
+                    SqliteFunction.RegisterFunction(t);
+                registered = true;
+            }
+        }
+
+        const string Stamp = "yyyy-MM-dd HH:mm:ss.fff";
+        static readonly string[] dateForms = { "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm",
+            "yyyy-MM-dd", "yyyy-MM-ddTHH:mm:ss.FFFFFFF", "yyyyMMdd", "yyyyMMdd HH:mm:ss" };
+
+        static bool TryDate(object v, out DateTime d)
+        {
+            return DateTime.TryParseExact(Convert.ToString(v, CultureInfo.InvariantCulture), dateForms,
+                CultureInfo.InvariantCulture, DateTimeStyles.None, out d);
+        }
+
+        static DateTime Date(object v)
+        {
+            DateTime d;
+            if (!TryDate(v, out d)) throw new FormatException("not a date: " + v);
+            return d;
+        }
+
+        static void DayPart(object part)
+        {
+            string p = Convert.ToString(part).ToLowerInvariant();
+            if (p != "day" && p != "dd" && p != "d") throw new NotSupportedException("date part " + part);
+        }
+
+        static bool AnyNull(object[] args)
+        {
+            return Array.Exists(args, a => a == null || a is DBNull);
+        }
+
+        // getdate(): now, as the text SQLite keeps dates in.
+        [SqliteFunction(Name = "getdate", Arguments = 0, FuncType = FunctionType.Scalar)]
+        public class GetDate : SqliteFunction
+        {
+            public override object Invoke(object[] args) { return DateTime.Now.ToString(Stamp, CultureInfo.InvariantCulture); }
+        }
+
+        // varchar(n) as convert's first argument: the length.
+        [SqliteFunction(Name = "varchar", Arguments = 1, FuncType = FunctionType.Scalar)]
+        public class VarChar : SqliteFunction
+        {
+            public override object Invoke(object[] args) { return args[0]; }
+        }
+
+        // convert(varchar(n), value[, style]): the value's text cut to n; a date with style 112
+        // (yyyymmdd) or 120 (yyyy-mm-dd hh:mi:ss) first. Without a style the stored text is kept:
+        // SQLite holds no type that tells a date from a string.
+        [SqliteFunction(Name = "convert", Arguments = -1, FuncType = FunctionType.Scalar)]
+        public class ConvertTo : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                if (AnyNull(args)) return DBNull.Value;
+                string text = Convert.ToString(args[1], CultureInfo.InvariantCulture);
+                DateTime d;
+                if (args.Length > 2 && TryDate(args[1], out d))
+                {
+                    int style = Convert.ToInt32(args[2]);
+                    if (style == 112) text = d.ToString("yyyyMMdd", CultureInfo.InvariantCulture);
+                    else if (style == 120) text = d.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+                    else throw new NotSupportedException("convert style " + style);
+                }
+                int length = Convert.ToInt32(args[0]);
+                return text.Length > length ? text.Substring(0, length) : text;
+            }
+        }
+
+        // datediff(day, a, b): the day boundaries from a to b.
+        [SqliteFunction(Name = "datediff", Arguments = 3, FuncType = FunctionType.Scalar)]
+        public class DateDiff : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                if (AnyNull(args)) return DBNull.Value;
+                DayPart(args[0]);
+                return (long)(Date(args[2]).Date - Date(args[1]).Date).TotalDays;
+            }
+        }
+
+        // dateadd(day, n, d): d moved by n days.
+        [SqliteFunction(Name = "dateadd", Arguments = 3, FuncType = FunctionType.Scalar)]
+        public class DateAdd : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                if (AnyNull(args)) return DBNull.Value;
+                DayPart(args[0]);
+                return Date(args[2]).AddDays(Convert.ToDouble(args[1])).ToString(Stamp, CultureInfo.InvariantCulture);
+            }
+        }
+
+        // The collation of the text date columns that customs.sql compares with strings: SQL Server
+        // compares a datetime with a string ("createtime > '20240518'") as two dates, so texts that
+        // read as dates compare as dates.
+        [SqliteFunction(Name = "datetime", FuncType = FunctionType.Collation)]
+        public class DateTimeOrder : SqliteFunction
+        {
+            public override int Compare(string param1, string param2)
+            {
+                DateTime x, y;
+                if (TryDate(param1, out x) && TryDate(param2, out y)) return x.CompareTo(y);
+                return string.CompareOrdinal(param1, param2);
+            }
         }
     }
 }
