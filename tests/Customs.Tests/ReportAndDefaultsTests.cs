@@ -189,13 +189,17 @@ namespace Customs.Tests
             {
                 Assert.IsType<customs.customsmanage.FrmDefaultData>(form);
                 DataGridView grid = Find<DataGridView>(form, "Dgv_Default");
+                MyButton save = Find<MyButton>(form, "Btn_Save");
+                // The anchored grid and buttons stay inside the dialog.
+                Assert.True(form.ClientRectangle.Contains(form.RectangleToClient(save.RectangleToScreen(save.ClientRectangle))));
+                Assert.True(form.ClientRectangle.Contains(form.RectangleToClient(grid.RectangleToScreen(grid.ClientRectangle))));
                 Type(grid, "classmark_code", "CM-01");
                 Type(grid, "ORIGIN", "CHN");
                 Type(grid, "KD_DATE", "2024-03-05");
                 Type(grid, "I_TRADE_NAME", "Harbour Trading");
                 Type(grid, "I_GOODS_NAME", "Copper wire");
                 Type(grid, "I_SOURCE_CODE", "142");
-                Assert.Equal(new[] { "保存成功" }, Messages(() => Find<MyButton>(form, "Btn_Save").PerformClick()));
+                Assert.Equal(new[] { "保存成功" }, Messages(() => save.PerformClick()));
                 form.Close();
             });
 

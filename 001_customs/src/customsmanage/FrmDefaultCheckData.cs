@@ -60,7 +60,9 @@ namespace customs.customsmanage
 
         private void InitializeComponent()
         {
-            this.MyPanel = new MyControls.MyPanel { Name = "MyPanel", Dock = DockStyle.Fill, BackColor = Color.WhiteSmoke, ForeColor = Color.Black, ShowBorder = true };
+            // The panel takes its docked size before the anchored grid and buttons join it, or their
+            // anchors keep the distances to the panel's default size and push them out of sight.
+            this.MyPanel = new MyControls.MyPanel { Name = "MyPanel", Size = new Size(600, 393), Dock = DockStyle.Fill, BackColor = Color.WhiteSmoke, ForeColor = Color.Black, ShowBorder = true };
             this.Dgv_Default = new DataGridView { Name = "Dgv_Default", Location = new Point(15, 15), Size = new Size(570, 330), TabIndex = 0,
                 Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right, AllowUserToAddRows = false, BackgroundColor = Color.White };
             this.Btn_Save = new MyControls.MyButton { Name = "Btn_Save", Location = new Point(415, 355), Size = new Size(80, 26), TabIndex = 1, Text = "保存", Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
