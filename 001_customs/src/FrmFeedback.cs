@@ -1,11 +1,15 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Customs.Public;
 
 namespace customs
 {
     /// <summary>
-    /// A message to the supplier (the main window's menu 信息反馈): subject and text.
+    /// A message to the supplier (the main window's menu 信息反馈): subject and text, sent like
+    /// FrmSendMail through the [Mail] account to the supplier's address, OrderP.ini [Other] Email
+    /// (kept with the contact values FrmAbout shows). An empty text is refused; a sent message
+    /// closes the form.
     /// </summary>
     public class FrmFeedback : FrmBase
     {
@@ -20,6 +24,20 @@ namespace customs
             InitializeComponent();
         }
 
+        private void Btn_Send_Click(object sender, EventArgs e)
+        {
+            if (Txt_Content.Text.Trim().Length == 0)
+            {
+                BaseOp.Msg("请输入反馈内容");
+                return;
+            }
+            if (FrmSendMail.Send(BaseOp.ReadIniData("Other", "Email", ""), Txt_Subject.Text, Txt_Content.Text))
+            {
+                this.DialogResult = DialogResult.OK;
+                this.Close();
+            }
+        }
+
         private void Btn_Cancel_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -32,6 +50,7 @@ namespace customs
             this.Txt_Content = new MyControls.MyTextBox { Name = "Txt_Content", Location = new Point(80, 52), Size = new Size(370, 180), TabIndex = 1, Multiline = true, ScrollBars = ScrollBars.Vertical };
             this.Btn_Send = new MyControls.MyButton { Name = "Btn_Send", Location = new Point(280, 245), Size = new Size(80, 26), TabIndex = 2, Text = "发送" };
             this.Btn_Cancel = new MyControls.MyButton { Name = "Btn_Cancel", Location = new Point(370, 245), Size = new Size(80, 26), TabIndex = 3, Text = "取消" };
+            this.Btn_Send.Click += new EventHandler(this.Btn_Send_Click);
             this.Btn_Cancel.Click += new EventHandler(this.Btn_Cancel_Click);
             this.MyPanel.Controls.AddRange(new Control[] {
                 new Label { Location = new Point(20, 22), Size = new Size(55, 20), Text = "主题" }, this.Txt_Subject,

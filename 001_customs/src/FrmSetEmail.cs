@@ -1,11 +1,15 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Customs.Public;
 
 namespace customs
 {
     /// <summary>
-    /// The mail account (设置邮箱): SMTP server, port, user, password and sender.
+    /// The mail account (设置邮箱): SMTP server, port, user, password and sender, kept in
+    /// OrderP.ini [Mail] (Smtp, Port, User, Pwd, From), where FrmSendMail and FrmFeedback read
+    /// them. The password is kept the way FrmSetUrl keeps the address (Encryptdes with its key).
+    /// Opening shows the kept values; saving writes them and closes; an empty server is refused.
     /// </summary>
     public class FrmSetEmail : FrmBase
     {
@@ -23,6 +27,32 @@ namespace customs
             InitializeComponent();
         }
 
+        private void FrmSetEmail_Load(object sender, EventArgs e)
+        {
+            Txt_Smtp.Text = BaseOp.ReadIniData("Mail", "Smtp", "");
+            Txt_Port.Text = BaseOp.ReadIniData("Mail", "Port", "25");
+            Txt_User.Text = BaseOp.ReadIniData("Mail", "User", "");
+            string pwd = BaseOp.ReadIniData("Mail", "Pwd", "");
+            Txt_Pwd.Text = pwd.Length > 0 ? BaseOp.Decryptdes(pwd, "CHANGEME") : "";
+            Txt_From.Text = BaseOp.ReadIniData("Mail", "From", "");
+        }
+
+        private void Btn_Save_Click(object sender, EventArgs e)
+        {
+            if (Txt_Smtp.Text.Trim().Length == 0)
+            {
+                BaseOp.Msg("请输入SMTP服务器");
+                return;
+            }
+            BaseOp.WriteIniData("Mail", "Smtp", Txt_Smtp.Text.Trim());
+            BaseOp.WriteIniData("Mail", "Port", Txt_Port.Text.Trim());
+            BaseOp.WriteIniData("Mail", "User", Txt_User.Text.Trim());
+            BaseOp.WriteIniData("Mail", "Pwd", Txt_Pwd.Text.Length > 0 ? BaseOp.Encryptdes(Txt_Pwd.Text, "CHANGEME") : "");
+            BaseOp.WriteIniData("Mail", "From", Txt_From.Text.Trim());
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
+
         private void Btn_Cancel_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -38,6 +68,7 @@ namespace customs
             this.Txt_From = new MyControls.MyTextBox { Name = "Txt_From", Location = new Point(110, 148), Size = new Size(200, 21), TabIndex = 4 };
             this.Btn_Save = new MyControls.MyButton { Name = "Btn_Save", Location = new Point(140, 188), Size = new Size(80, 26), TabIndex = 5, Text = "保存" };
             this.Btn_Cancel = new MyControls.MyButton { Name = "Btn_Cancel", Location = new Point(230, 188), Size = new Size(80, 26), TabIndex = 6, Text = "取消" };
+            this.Btn_Save.Click += new EventHandler(this.Btn_Save_Click);
             this.Btn_Cancel.Click += new EventHandler(this.Btn_Cancel_Click);
             this.MyPanel.Controls.AddRange(new Control[] {
                 new Label { Location = new Point(20, 22), Size = new Size(85, 20), Text = "SMTP服务器" }, this.Txt_Smtp,
@@ -52,6 +83,7 @@ namespace customs
             this.MinimizeBox = false;
             this.Name = "FrmSetEmail";
             this.Text = "设置邮箱";
+            this.Load += new EventHandler(this.FrmSetEmail_Load);
         }
     }
 }

@@ -353,6 +353,14 @@ namespace customs_bll
             return Service.GetVersion();
         }
         /// <summary>
+        /// 备份数据库（服务器端），返回备份文件
+        /// </summary>
+        /// <returns></returns>
+        public string BackupDataBase()
+        {
+            return Service.BackupDataBase();
+        }
+        /// <summary>
         /// 查询注册信息
         /// </summary>
         /// <param name="arg_cupid"></param>

@@ -16,12 +16,13 @@ namespace CustomsServer
     {
         #region session
 
+        // A sealed account (userstatus "0", FrmSeal) gets no row.
         [WebMethod]
         public DataSet Login(string userno, string pwd)
         {
             return Database.Use(c => Database.Fill(Database.Command(c,
                 "select userid, userno, username, userstatus, workgroupid, ifaudit, iftab, ifdel, salesrole"
-                + " from uf_tab_user where userno = @p0 and password = @p1", userno, pwd), "Table"));
+                + " from uf_tab_user where userno = @p0 and password = @p1 and ifnull(userstatus, '') <> '0'", userno, pwd), "Table"));
         }
 
         // The licence question: this stand-in holds no licence, so the answer is always "not registered".
@@ -168,6 +169,37 @@ namespace CustomsServer
         public void RenameFile(string direct, string olefilename, string newfilename)
         {
             File.Move(Local(direct, olefilename), Local(direct, newfilename));
+        }
+
+        // The program's update (FrmFileup): kept as Update/UpdateFile in the file store, each upload
+        // counting the version up by one.
+        [WebMethod]
+        public void InsertUpdateFile(byte[] bytes)
+        {
+            string path = Local("Update", "UpdateFile");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllBytes(path, bytes);
+            Database.Use(c => Database.Next(c,
+                "update uf_tab_tableid set lastid = lastid + 1 where tablename = @p0",
+                "insert into uf_tab_tableid (tablename, lastid) values (@p0, 1)",
+                "select lastid from uf_tab_tableid where tablename = @p0", "UpdateFile"));
+        }
+
+        // The number of updates uploaded, 0 before the first.
+        [WebMethod]
+        public int GetVersion()
+        {
+            return Database.Use(c => Convert.ToInt32(Database.Command(c,
+                "select ifnull(max(lastid), 0) from uf_tab_tableid where tablename = @p0", "UpdateFile").ExecuteScalar()));
+        }
+
+        // A copy of the database as backup/customs_<yyyyMMddHHmmss>.db in the data folder; its path.
+        [WebMethod]
+        public string BackupDataBase()
+        {
+            string file = Path.Combine(Database.DataFolder, "backup", "customs_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".db");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            return Database.Use(c => { File.Copy(Database.DbFile, file); return file; });
         }
 
         // The folder's files: name, length, last write time.

@@ -147,9 +147,20 @@ namespace Customs.Public
         {
         }
 
-        /// <summary>Backs up the company's database (UserSystem's 数据备份).</summary>
+        /// <summary>
+        /// Backs up the company's database (UserSystem's 数据备份, "Manual Backup Database"): the
+        /// server copies it to a dated backup file on its side, which the message names.
+        /// </summary>
         public static void BackupDataBase()
         {
+            try
+            {
+                Msg("备份完成：" + new CallService().BackupDataBase());
+            }
+            catch (Exception ex)
+            {
+                Msg("备份失败：" + ex.Message);
+            }
         }
     }
 }

@@ -1,13 +1,18 @@
 using System;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 using customs;
+using ZXing;
+using ZXing.Common;
 
 namespace Customs.Public
 {
     /// <summary>
-    /// Printing a bar code (条码生成 / 条码打印): the text to encode, the code's image and a print
-    /// button.
+    /// Printing a bar code (条码生成 / 条码打印, "Printing bar code entry"): 生成 draws the typed text
+    /// as a Code 128 barcode (ZXing.Net) with the text under it; 打印 does the same and shows the image
+    /// in a print preview, from which it is printed. An empty text is refused; text Code 128 can't hold
+    /// shows the encoder's error.
     /// </summary>
     public class FrmBarCode : FrmBase
     {
@@ -21,6 +26,43 @@ namespace Customs.Public
         public FrmBarCode()
         {
             InitializeComponent();
+        }
+
+        private void Btn_Create_Click(object sender, EventArgs e)
+        {
+            if (Txt_Code.Text.Trim().Length == 0)
+            {
+                BaseOp.Msg("请输入条码");
+                return;
+            }
+            BarcodeWriter writer = new BarcodeWriter
+            {
+                Format = BarcodeFormat.CODE_128,
+                Options = new EncodingOptions { Width = Pic_Code.Width - 10, Height = Pic_Code.Height - 10, Margin = 10 }
+            };
+            try
+            {
+                Pic_Code.Image = writer.Write(Txt_Code.Text.Trim());
+            }
+            catch (ArgumentException ex)
+            {
+                BaseOp.Msg(ex.Message);
+            }
+        }
+
+        private void Btn_Print_Click(object sender, EventArgs e)
+        {
+            // The image printed is the one of the text as it is now.
+            Pic_Code.Image = null;
+            Btn_Create_Click(sender, e);
+            if (Pic_Code.Image == null) return;
+            using (PrintDocument doc = new PrintDocument())
+            using (PrintPreviewDialog preview = new PrintPreviewDialog())
+            {
+                doc.PrintPage += (s, pe) => pe.Graphics.DrawImage(Pic_Code.Image, pe.MarginBounds.Location);
+                preview.Document = doc;
+                preview.ShowDialog(this);
+            }
         }
 
         private void Btn_Close_Click(object sender, EventArgs e)
@@ -37,6 +79,8 @@ namespace Customs.Public
                 SizeMode = PictureBoxSizeMode.CenterImage, BorderStyle = BorderStyle.FixedSingle };
             this.Btn_Print = new MyControls.MyButton { Name = "Btn_Print", Location = new Point(220, 188), Size = new Size(80, 26), TabIndex = 2, Text = "打印" };
             this.Btn_Close = new MyControls.MyButton { Name = "Btn_Close", Location = new Point(310, 188), Size = new Size(80, 26), TabIndex = 3, Text = "关闭" };
+            this.Btn_Create.Click += new EventHandler(this.Btn_Create_Click);
+            this.Btn_Print.Click += new EventHandler(this.Btn_Print_Click);
             this.Btn_Close.Click += new EventHandler(this.Btn_Close_Click);
             this.MyPanel.Controls.AddRange(new Control[] {
                 new Label { Location = new Point(20, 22), Size = new Size(55, 20), Text = "条码" }, this.Txt_Code,
