@@ -108,6 +108,13 @@ create table uf_tab_log_userkh (
   customsid bigint
 );
 
+-- Rights: the button Names each workgroup may see (FrmLogin loads the user's workgroup into
+-- Var.Roletable, SetItemRole shows the buttons named there).
+create table uf_tab_workgroup_right (
+  workgroupid bigint,
+  menuname varchar(100)
+);
+
 -- The service's address setting (FrmRegIp).
 create table WS_DBSITE (
   F_IP varchar(50)
@@ -180,6 +187,32 @@ insert into uf_tab_organization (orgid, orgno, ShortName, Fullname, Englishname,
 insert into uf_tab_user (userid, userno, username, password, userstatus, workgroupid, ifaudit, iftab, ifdel, salesrole)
   values (1, 'admin', 'Administrator', 'admin', '1', 1, '70130', '1', '1', null);
 insert into WS_DBSITE (F_IP) values ('127.0.0.1');
+-- Workgroup 1 (the seed user's): every toolbar button of the main window (their Names are hidden
+-- strings, so the placeholders H<n>) but H19626 (归档), and every named tile of the pages.
+-- Workgroup 2: the customs page alone.
+insert into uf_tab_workgroup_right (workgroupid, menuname) values
+  (1, 'H20110'), (1, 'H20052'), (1, 'H19992'), (1, 'H19934'), (1, 'H19880'), (1, 'H19834'), (1, 'H19788'), (1, 'H19738'),
+  (1, 'H19682'), (1, 'H19562'),
+  (1, 'FrmAutoImportExcel'), (1, 'FrmChartShow'), (1, 'FrmClientList'), (1, 'FrmContract'), (1, 'FrmCustomsDetail'),
+  (1, 'FrmCustomsDownList'), (1, 'FrmCustomsOperationList'), (1, 'FrmDefaultCheckData'), (1, 'FrmDefaultData'),
+  (1, 'FrmGoodsList'), (1, 'FrmInChecCustomsList'), (1, 'FrmInCustoms'), (1, 'FrmInCustomsOut'), (1, 'FrmInCustomsXmlList'),
+  (1, 'FrmInOutRelation'), (1, 'FrmMergeReportList'), (1, 'FrmOutChecCustomsList'), (1, 'FrmRoadBillList'),
+  (1, 'FrmRoadDefault'), (1, 'FrmSyscode'), (1, 'FrmVerifyingIn'),
+  (1, 'FrmAccreditationList'), (1, 'FrmAgentList'), (1, 'FrmAirCheckList'), (1, 'FrmCarryList'), (1, 'FrmSeaExitList'),
+  (1, 'FrmWmsList'),
+  (1, 'FrmAamT'), (1, 'FrmAccount_Log'), (1, 'FrmBankAccount'), (1, 'FrmBillIn'), (1, 'FrmBllOut'), (1, 'FrmBorrowList'),
+  (1, 'FrmBorrowReport'), (1, 'FrmBorrowSumReport'), (1, 'FrmClientRptQry'), (1, 'FrmCurrency'), (1, 'FrmCustomsList'),
+  (1, 'FrmFeeAudingList'), (1, 'FrmFeeIn'), (1, 'FrmFeeOut'), (1, 'FrmFeeStatusList'), (1, 'FrmFinancialQry'),
+  (1, 'FrmFinancialQry_custom'), (1, 'FrmManage'), (1, 'FrmNetProfits'), (1, 'FrmOtherFee'), (1, 'FrmPayForFeeList'),
+  (1, 'FrmPayName'), (1, 'FrmPaySumQry'), (1, 'FrmProfits'), (1, 'FrmReceiveSumQry'), (1, 'FrmRetrieveName'),
+  (1, 'FrmReturnList'), (1, 'FrmSupplieRptQry'), (1, 'FrmTurnMoneyList'), (1, 'FrmUserFeeReport'),
+  (1, 'FrmClientContractList'), (1, 'FrmCsProfit'), (1, 'FrmExSupper'), (1, 'FrmFee'), (1, 'FrmOverseassupplier'),
+  (1, 'FrmCheckCode'), (1, 'FrmCsFee'), (1, 'FrmDeclareList'), (1, 'FrmInstitutionalization'), (1, 'FrmSetfee'),
+  (1, 'Btn_CreatReport'), (1, 'Btn_DatabaseBackup'), (1, 'Btn_UpPrograme'), (1, 'FrmBillReport'), (1, 'FrmCompany'),
+  (1, 'FrmExportList'), (1, 'FrmImportList'), (1, 'FrmLog'), (1, 'FrmRegComputeList'), (1, 'FrmSetAudit'), (1, 'FrmSetNo'),
+  (1, 'FrmSysArg'), (1, 'FrmUserCs'), (1, 'FrmUserLogin'), (1, 'FrmUsers'), (1, 'FrmWorkGroup'),
+  (1, 'FrmFileList'), (1, 'FrmUpdateFee'),
+  (2, 'H20052');
 insert into uf_tab_tableid (tablename, lastid) values ('uf_tab_user', 1);
 insert into uf_tab_tableid (tablename, lastid) values ('uf_tab_organization', 1);
 -- One defaults row each, all values empty until edited.

@@ -1,6 +1,12 @@
 using System;
+using System.Data;
 using System.Drawing;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
+using customs_bll;
+using GlobaVariable;
 
 namespace customs
 {
@@ -21,6 +27,67 @@ namespace customs
         public FrmLogin()
         {
             InitializeComponent();
+        }
+
+        private void Btn_Login_Click(object sender, EventArgs e)
+        {
+            if (Txt_UserNo.Text.Trim() == "")
+            {
+                BaseOp.Msg("请输入用户编号!");
+                this.ActiveControl = Txt_UserNo;
+                return;
+            }
+            CallService cs = new CallService();
+            int count;
+            try
+            {
+                count = cs.Login(Txt_UserNo.Text.Trim(), Txt_Pwd.Text);
+            }
+            catch (WebException)
+            {
+                BaseOp.Msg("无法链接到服务器，请检查服务器设置!");
+                return;
+            }
+            if (count == 0)
+            {
+                BaseOp.Msg("用户编号或密码错误!");
+                this.ActiveControl = Txt_Pwd;
+                return;
+            }
+            // The licence check: the server is not registered.
+            if (count == 99)
+            {
+                BaseOp.Msg("系统未注册，请与服务商联系!");
+                return;
+            }
+            cs.GetOrgInfo();
+            LoadRights(cs);
+            Var.Computername = Dns.GetHostName();
+            IPAddress ip = Dns.GetHostAddresses(Var.Computername).FirstOrDefault(a => a.AddressFamily == AddressFamily.InterNetwork);
+            Var.ComputerIp = ip == null ? "" : ip.ToString();
+            // The main window takes the context over the way FrmFrame's logout hands it back.
+            FrmFrame f = new FrmFrame();
+            Program.context.MainForm = f;
+            this.Hide();
+            f.Show();
+            this.Close();
+        }
+
+        /// <summary>
+        /// The rights of the user's workgroup into Var.Roletable: one row per button Name it grants
+        /// (column menuname), as SetItemRole reads them.
+        /// </summary>
+        private static void LoadRights(CallService cs)
+        {
+            DataTable rights = cs.GetDt("select workgroupid, menuname from uf_tab_workgroup_right");
+            Var.Roletable = rights.Clone();
+            foreach (DataRow row in rights.Rows)
+            {
+                if (Convert.ToInt64(row["workgroupid"]) == Var.Workgroupid)
+                {
+                    Var.Roletable.ImportRow(row);
+                }
+            }
         }
 
         private void Btn_Cancel_Click(object sender, EventArgs e)
@@ -53,6 +120,7 @@ namespace customs
             this.Btn_Cancel = new MyControls.MyButton { Name = "Btn_Cancel", Location = new Point(205, 104), Size = new Size(80, 26), TabIndex = 3, Text = "取消" };
             this.Btn_SetUrl = new MyControls.MyButton { Name = "Btn_SetUrl", Location = new Point(40, 150), Size = new Size(110, 26), TabIndex = 4, Text = "设置服务器" };
             this.Btn_RegIp = new MyControls.MyButton { Name = "Btn_RegIp", Location = new Point(175, 150), Size = new Size(110, 26), TabIndex = 5, Text = "服务IP设置" };
+            this.Btn_Login.Click += new EventHandler(this.Btn_Login_Click);
             this.Btn_Cancel.Click += new EventHandler(this.Btn_Cancel_Click);
             this.Btn_SetUrl.Click += new EventHandler(this.Btn_SetUrl_Click);
             this.Btn_RegIp.Click += new EventHandler(this.Btn_RegIp_Click);

@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using customs_bll;
+using GlobaVariable;
 
 namespace customs
 {
@@ -22,6 +24,32 @@ namespace customs
             InitializeComponent();
         }
 
+        private void Btn_Ok_Click(object sender, EventArgs e)
+        {
+            if (Txt_NewPwd.Text == "")
+            {
+                BaseOp.Msg("新密码不能为空!");
+                this.ActiveControl = Txt_NewPwd;
+                return;
+            }
+            if (Txt_NewPwd.Text != Txt_RePwd.Text)
+            {
+                BaseOp.Msg("两次输入的新密码不一致!");
+                this.ActiveControl = Txt_RePwd;
+                return;
+            }
+            // The server changes the password only where the old one matches: no row, wrong password.
+            if (new CallService().ModfiyPwd(Txt_OldPwd.Text, Txt_NewPwd.Text) <= 0)
+            {
+                BaseOp.Msg("原密码错误!");
+                this.ActiveControl = Txt_OldPwd;
+                return;
+            }
+            Var.userpwd = Txt_NewPwd.Text;
+            BaseOp.Msg("密码修改成功!");
+            this.Close();
+        }
+
         private void Btn_Cancel_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -35,6 +63,7 @@ namespace customs
             this.Txt_RePwd = new MyControls.MyTextBox { Name = "Txt_RePwd", Location = new Point(115, 91), Size = new Size(170, 21), TabIndex = 2, PasswordChar = '*' };
             this.Btn_Ok = new MyControls.MyButton { Name = "Btn_Ok", Location = new Point(115, 130), Size = new Size(80, 26), TabIndex = 3, Text = "确定" };
             this.Btn_Cancel = new MyControls.MyButton { Name = "Btn_Cancel", Location = new Point(205, 130), Size = new Size(80, 26), TabIndex = 4, Text = "取消" };
+            this.Btn_Ok.Click += new EventHandler(this.Btn_Ok_Click);
             this.Btn_Cancel.Click += new EventHandler(this.Btn_Cancel_Click);
             this.MyPanel.Controls.AddRange(new Control[] {
                 new Label { Location = new Point(30, 27), Size = new Size(80, 20), Text = "原密码" }, this.Txt_OldPwd,

@@ -55,16 +55,16 @@ namespace customs
             string testurl;
             if (txt_url.Text.Contains("http://"))
             {
-                testurl = BaseOp.Decryptdes(txt_url.Text, "CHANGEME");
+                testurl = txt_url.Text;
             }
             else
             {
-                testurl = "http://" + BaseOp.Decryptdes(txt_url.Text, "CHANGEME");
+                testurl = "http://" + txt_url.Text;
             }
 
             if (txt_port.Text.Length > 0)
             {
-                testurl = testurl + ":" + BaseOp.Decryptdes(txt_port.Text, "CHANGEME");
+                testurl = testurl + ":" + txt_port.Text;
             }
 
             try

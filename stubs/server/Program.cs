@@ -52,6 +52,12 @@ namespace CustomsServer
                 rq.InputStream.CopyTo(body);
                 string path = rq.Url.AbsolutePath;
                 string page = path.StartsWith(VirtualDir + "/", StringComparison.OrdinalIgnoreCase) ? path.Substring(VirtualDir.Length + 1) : null;
+                // The renewal question of FrmSetUrl's test connection: no renewal here, an empty answer.
+                if (rq.HttpMethod == "GET" && path == "/Home/CheckPack")
+                {
+                    rs.ContentLength64 = 0;
+                    return;
+                }
                 if (page == null)
                 {
                     rs.StatusCode = 404;

@@ -4,6 +4,7 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using customs_bll;
+using GlobaVariable;
 
 namespace Customs.Public
 {
@@ -142,9 +143,23 @@ namespace Customs.Public
             return des;
         }
 
-        /// <summary>Ends the user's session (logout and exit call it).</summary>
+        /// <summary>
+        /// Ends the user's session (logout and exit call it): clears what the login set in Var,
+        /// the user (CallService.Login), the organization (GetOrgInfo), the rights and this
+        /// computer. The server's address and Orgno, read at the start, stay.
+        /// </summary>
         public static void SetLogOut()
         {
+            Var.Userid = 0L;
+            Var.Userno = Var.Username = Var.userpwd = Var.UserStatus = Var.SalesRole = null;
+            Var.ifaudit = Var.iftab = Var.ifdel = null;
+            Var.Workgroupid = 0L;
+            Var.Curshortname = Var.Fullname = Var.Englishname = Var.Address = Var.Tel = Var.Fax = Var.Email = null;
+            Var.EndDate = Var.isTry = null;
+            Var.Orgid = 0L;
+            Var.UserCs = null;
+            Var.Roletable = null;
+            Var.Computername = Var.ComputerIp = null;
         }
 
         /// <summary>
