@@ -20,15 +20,26 @@ namespace customs.customsmanage
         private MyControls.MyButton Btn_Save;
         private MyControls.MyButton Btn_Close;
         private DataTable Defaults;
+        private readonly string Table;
 
-        public FrmDefaultData()
+        public FrmDefaultData() : this("DD_R_DEFAULT", "FrmDefaultData", "基础数据下载")
         {
+        }
+
+        /// <summary>
+        /// The same dialog over another xx_R_DEFAULT table (FrmDefaultCheckData, FrmRoadDefault).
+        /// </summary>
+        protected FrmDefaultData(string table, string name, string text)
+        {
+            this.Table = table;
             InitializeComponent();
+            this.Name = name;
+            this.Text = text;
         }
 
         private void FrmDefaultData_Load(object sender, EventArgs e)
         {
-            this.Defaults = new CallService().GetDt("select * from DD_R_DEFAULT");
+            this.Defaults = new CallService().GetDt("select * from " + this.Table);
             this.Dgv_Default.DataSource = this.Defaults;
             this.Dgv_Default.Columns["id"].ReadOnly = true;
         }
@@ -42,7 +53,7 @@ namespace customs.customsmanage
                 BaseOp.Msg("没有修改的数据");
                 return;
             }
-            if (new CallService().SaveRow(this.Defaults, "DD_R_DEFAULT", "id") > 0)
+            if (new CallService().SaveRow(this.Defaults, this.Table, "id") > 0)
             {
                 this.Defaults.AcceptChanges();
                 BaseOp.Msg("保存成功");
@@ -73,8 +84,6 @@ namespace customs.customsmanage
             this.MyPanel.Controls.AddRange(new Control[] { this.Dgv_Default, this.Btn_Save, this.Btn_Close });
             this.ClientSize = new Size(602, 420);
             this.Controls.Add(this.MyPanel);
-            this.Name = "FrmDefaultData";
-            this.Text = "基础数据下载";
         }
     }
 }
