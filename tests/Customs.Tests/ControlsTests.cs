@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using MyControls;
 using Xunit;
+using static Customs.Tests.UiSupport;
 
 namespace Customs.Tests
 {
@@ -75,19 +76,6 @@ namespace Customs.Tests
             throw new MissingMethodException(method);
         }
 
-        private static T Field<T>(object target, string name)
-        {
-            for (Type t = target.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null)
-                {
-                    return (T)f.GetValue(target);
-                }
-            }
-            throw new MissingFieldException(name);
-        }
-
         private static T Find<T>(Form f, string name) where T : Control
         {
             return (T)f.Controls.Find(name, true)[0];
@@ -104,39 +92,6 @@ namespace Customs.Tests
             Rectangle r = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
             Call(grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, r.X + 5, r.Y + 5, 0));
             grid.ContextMenuStrip.Items[item].PerformClick();
-        }
-
-        /// <summary>
-        /// Runs open (which shows modal forms) and, as each form named in steps comes to the top,
-        /// hands it to that step. Forms still open after 20 s are closed so the test fails instead
-        /// of hanging.
-        /// </summary>
-        private static void Modal(Action open, params (string form, Action<Form> act)[] steps)
-        {
-            int next = 0;
-            bool busy = false;
-            DateTime until = DateTime.Now.AddSeconds(20);
-            using (Timer timer = new Timer { Interval = 30 })
-            {
-                timer.Tick += delegate
-                {
-                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => !f.InvokeRequired && f.Visible);
-                    if (DateTime.Now > until && top != null && top.Modal)
-                    {
-                        top.Close();
-                    }
-                    if (busy || next >= steps.Length || top == null || top.GetType().Name != steps[next].form)
-                    {
-                        return;
-                    }
-                    Action<Form> act = steps[next++].act;
-                    busy = true;
-                    top.BeginInvoke((Action)(() => { busy = false; act(top); }));
-                };
-                timer.Start();
-                open();
-            }
-            Assert.Equal(steps.Length, next);
         }
 
         private static void Click(Form f, string button)
@@ -176,7 +131,7 @@ namespace Customs.Tests
         private string RunTemplate(bool filter)
         {
             FrmSetFilter f = new FrmSetFilter(grid, filter);
-            Modal(() => f.ShowDialog(), ("FrmSetFilter", d => Click(d, "Btn_Ok")));
+            Drive(() => f.ShowDialog(), ("FrmSetFilter", d => Click(d, "Btn_Ok")));
             return f.strWhere;
         }
 
@@ -228,7 +183,7 @@ namespace Customs.Tests
         public void MulSelectMarksTheChosenRowRange()
         {
             grid.SelectColName = "Sel";
-            Modal(() => Menu("ItemMulSelect", "Code", 0), ("FrmMulSelect", d =>
+            Drive(() => Menu("ItemMulSelect", "Code", 0), ("FrmMulSelect", d =>
             {
                 Find<MyTextBox>(d, "TxtBgRow").Text = "2";
                 Find<MyTextBox>(d, "TxtEdRow").Text = "4";
@@ -242,7 +197,7 @@ namespace Customs.Tests
         {
             grid.SelectColName = "Sel";
             FrmMulSelect dialog = null;
-            Modal(() => Menu("ItemMulSelect", "Code", 0),
+            Drive(() => Menu("ItemMulSelect", "Code", 0),
                 ("FrmMulSelect", d => { dialog = (FrmMulSelect)d; Find<MyTextBox>(d, "TxtBgRow").Text = "0"; Click(d, "Btn_Ok"); }),
                 ("MessageBoxForm", m => m.Close()),
                 ("FrmMulSelect", d => { Find<MyTextBox>(d, "TxtBgRow").Text = "1"; Click(d, "Btn_Ok"); }),
@@ -323,7 +278,7 @@ namespace Customs.Tests
         [Fact]
         public void FilterHidesTheRowsThatDoNotMatchAndComesBackFromItsFile()
         {
-            Modal(() => Menu("ItemFilter", "Code", 0), ("FrmSetFilter", d =>
+            Drive(() => Menu("ItemFilter", "Code", 0), ("FrmSetFilter", d =>
             {
                 DataGridView list = ((FrmSetFilter)d).MainList;
                 Click(d, "Btn_Add");
@@ -338,7 +293,7 @@ namespace Customs.Tests
             Assert.True(File.Exists(filterFile));
 
             goods.DefaultView.RowFilter = "";
-            Modal(() => Menu("ItemFilter", "Code", 0), ("FrmSetFilter", d =>
+            Drive(() => Menu("ItemFilter", "Code", 0), ("FrmSetFilter", d =>
             {
                 DataGridView list = ((FrmSetFilter)d).MainList;
                 Assert.Equal(1, list.Rows.Count);
@@ -353,7 +308,7 @@ namespace Customs.Tests
         public void ReturnWhereGivesTheReportCondition()
         {
             string where = null;
-            Modal(() => where = grid.ReturnWhere(), ("FrmSetFilter", d =>
+            Drive(() => where = grid.ReturnWhere(), ("FrmSetFilter", d =>
             {
                 DataGridView list = ((FrmSetFilter)d).MainList;
                 Click(d, "Btn_Add");
@@ -395,7 +350,7 @@ namespace Customs.Tests
         {
             WriteTemplate(new[] { "Price", "system.double", " <", "abc", "" });
             FrmSetFilter f = new FrmSetFilter(grid, true);
-            Modal(() => f.ShowDialog(),
+            Drive(() => f.ShowDialog(),
                 ("FrmSetFilter", d => Click(d, "Btn_Ok")),
                 ("MessageBoxForm", m => m.Close()),
                 ("FrmSetFilter", d => { Assert.True(d.Visible); Click(d, "Btn_Close"); }));
@@ -408,7 +363,7 @@ namespace Customs.Tests
         [Fact]
         public void ColumnLayoutSavedInFrmSetColIsAppliedBySetCol()
         {
-            Modal(() => Menu("ItemDel", "Code", 0),
+            Drive(() => Menu("ItemDel", "Code", 0),
                 ("FrmSetCol", d =>
                 {
                     DataGridView list = ((FrmSetCol)d).MainList;
@@ -436,7 +391,7 @@ namespace Customs.Tests
             grid.Columns["Code"].Visible = false;
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "NoHead", HeaderText = "" });
             List<string> listed = null;
-            Modal(() => new FrmSetCol(grid).ShowDialog(), ("FrmSetCol", d =>
+            Drive(() => new FrmSetCol(grid).ShowDialog(), ("FrmSetCol", d =>
             {
                 DataGridView list = ((FrmSetCol)d).MainList;
                 listed = Enumerable.Range(0, list.Rows.Count).Select(i => (string)list["ColName", i].Value).ToList();
@@ -458,7 +413,7 @@ namespace Customs.Tests
             old.WriteXml(layoutFile, XmlWriteMode.WriteSchema);
             grid.Columns["GoodsName"].Width = 123;
             object width = null;
-            Modal(() => new FrmSetCol(grid).ShowDialog(), ("FrmSetCol", d =>
+            Drive(() => new FrmSetCol(grid).ShowDialog(), ("FrmSetCol", d =>
             {
                 width = ((FrmSetCol)d).MainList["ColWidth", 0].Value;
                 Click(d, "Btn_Close");
@@ -469,11 +424,11 @@ namespace Customs.Tests
         [Fact]
         public void RestoreDeletesTheSavedLayout()
         {
-            Modal(() => new FrmSetCol(grid).ShowDialog(),
+            Drive(() => new FrmSetCol(grid).ShowDialog(),
                 ("FrmSetCol", d => Click(d, "Btn_Ok")),
                 ("MessageBoxForm", m => m.Close()));
             Assert.True(File.Exists(layoutFile));
-            Modal(() => new FrmSetCol(grid).ShowDialog(),
+            Drive(() => new FrmSetCol(grid).ShowDialog(),
                 ("FrmSetCol", d => Click(d, "Btn_Retstore")),
                 ("MessageBoxForm", m => { m.DialogResult = DialogResult.Yes; }),
                 ("MessageBoxForm", m => m.Close()));

@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using customs;
 using customs_bll;
 using GlobaVariable;
 using MyControls;
 using Xunit;
+using static Customs.Tests.UiSupport;
 
 namespace Customs.Tests
 {
@@ -19,24 +19,7 @@ namespace Customs.Tests
     {
         public MainWindowTests(ServerFixture server)
         {
-            CallService cs = new CallService();
-            Assert.Equal(99, cs.Login("admin", "admin"));
-            Var.Orgno = "0001";
-            cs.GetOrgInfo();
-        }
-
-        static T Get<T>(object owner, string field)
-        {
-            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        static IEnumerable<Control> Buttons(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                if (c is ButtonBase) yield return c;
-                foreach (Control inner in Buttons(c)) yield return inner;
-            }
+            LoggedIn();
         }
 
         // A role granting every button of the main window and of its pages but the ones named.
@@ -67,10 +50,10 @@ namespace Customs.Tests
             FrmFrame frame = Open();
             try
             {
-                Assert.Equal(Var.Fullname, Get<MyLabel>(frame, "Lbl_Company").Text);
-                Assert.Equal("Administrator", Get<MyLabel>(frame, "Lbl_User").Text);
-                TabPage main = Get<TabPage>(frame, "TabMain");
-                QQTabControl tabs = Get<QQTabControl>(frame, "MyTabList");
+                Assert.Equal(Var.Fullname, Field<MyLabel>(frame, "Lbl_Company").Text);
+                Assert.Equal("Administrator", Field<MyLabel>(frame, "Lbl_User").Text);
+                TabPage main = Field<TabPage>(frame, "TabMain");
+                QQTabControl tabs = Field<QQTabControl>(frame, "MyTabList");
                 Assert.IsType<UserMyWork>(Assert.Single(main.Controls.Cast<Control>()));
 
                 var pages = new Dictionary<string, Type> {
@@ -80,7 +63,7 @@ namespace Customs.Tests
                     { "Btn_Work", typeof(UserMyWork) } };
                 foreach (var page in pages)
                 {
-                    MyFlatButton button = Get<MyFlatButton>(frame, page.Key);
+                    MyFlatButton button = Field<MyFlatButton>(frame, page.Key);
                     button.PerformClick();
                     Application.DoEvents();
                     Assert.Equal(button.Tag, main.Text);
@@ -104,7 +87,7 @@ namespace Customs.Tests
             FrmFrame frame = Open();
             try
             {
-                MyControls.ProgressBar bar = Get<MyControls.ProgressBar>(frame, "Progress");
+                MyControls.ProgressBar bar = Field<MyControls.ProgressBar>(frame, "Progress");
                 Customs.Public.MyProgress.MyShowProgress(10, true);
                 Assert.True(bar.Visible);
                 Assert.Equal(4, Customs.Public.MyProgress.MyPosition(4));
@@ -124,24 +107,24 @@ namespace Customs.Tests
         [Fact]
         public void RoleFilterHidesWhatTheRoleDoesNotGrant_WorkExitAndNotctrStay()
         {
-            string fee = Get<MyFlatButton>(new FrmFrame(), "Btn_Fee").Name;
-            string work = Get<MyFlatButton>(new FrmFrame(), "Btn_Work").Name;
+            string fee = Field<MyFlatButton>(new FrmFrame(), "Btn_Fee").Name;
+            string work = Field<MyFlatButton>(new FrmFrame(), "Btn_Work").Name;
             Var.Roletable = RoleWithout(fee, work, "FrmUsers", "Btn_1notctr");
             FrmFrame frame = Open();
             try
             {
-                Assert.False(Get<MyFlatButton>(frame, "Btn_Fee").Visible);
-                Assert.True(Get<MyFlatButton>(frame, "Btn_Cs").Visible);
+                Assert.False(Field<MyFlatButton>(frame, "Btn_Fee").Visible);
+                Assert.True(Field<MyFlatButton>(frame, "Btn_Cs").Visible);
                 // SetRole forces the home page and the way out visible whatever the role says.
-                Assert.True(Get<MyFlatButton>(frame, "Btn_Work").Visible);
-                Assert.True(Get<MyFlatButton>(frame, "Btn_Exit").Visible);
+                Assert.True(Field<MyFlatButton>(frame, "Btn_Work").Visible);
+                Assert.True(Field<MyFlatButton>(frame, "Btn_Exit").Visible);
 
-                Get<MyFlatButton>(frame, "Btn_System").PerformClick();
+                Field<MyFlatButton>(frame, "Btn_System").PerformClick();
                 Application.DoEvents();
-                Control system = Get<TabPage>(frame, "TabMain").Controls[0];
-                Assert.False(Get<MyFlatButton>(system, "FrmUsers").Visible);
-                Assert.True(Get<MyFlatButton>(system, "FrmCompany").Visible);
-                Assert.True(Get<MyFlatButton>(system, "Btn_1notctr").Visible);
+                Control system = Field<TabPage>(frame, "TabMain").Controls[0];
+                Assert.False(Field<MyFlatButton>(system, "FrmUsers").Visible);
+                Assert.True(Field<MyFlatButton>(system, "FrmCompany").Visible);
+                Assert.True(Field<MyFlatButton>(system, "Btn_1notctr").Visible);
             }
             finally
             {

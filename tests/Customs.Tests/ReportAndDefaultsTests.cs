@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using customs;
 using customs_bll;
 using GlobaVariable;
 using MyControls;
 using Xunit;
+using static Customs.Tests.UiSupport;
 
 namespace Customs.Tests
 {
@@ -18,27 +18,11 @@ namespace Customs.Tests
     [Collection("server")]
     public class ReportAndDefaultsTests
     {
-        readonly CallService cs = new CallService();
+        readonly CallService cs;
 
         public ReportAndDefaultsTests(ServerFixture server)
         {
-            Assert.Equal(99, cs.Login("admin", "admin"));
-            Var.Orgno = "0001";
-            cs.GetOrgInfo();
-        }
-
-        static T Get<T>(object owner, string field)
-        {
-            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        static IEnumerable<Control> Buttons(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                if (c is ButtonBase) yield return c;
-                foreach (Control inner in Buttons(c)) yield return inner;
-            }
+            cs = LoggedIn();
         }
 
         // Opens the main window with a role granting every button, shows the page of that toolbar
@@ -56,9 +40,9 @@ namespace Customs.Tests
             try
             {
                 Application.DoEvents();
-                Get<MyFlatButton>(frame, page).PerformClick();
+                Field<MyFlatButton>(frame, page).PerformClick();
                 Application.DoEvents();
-                Control shown = Get<TabPage>(frame, "TabMain").Controls[0];
+                Control shown = Field<TabPage>(frame, "TabMain").Controls[0];
                 Form[] before = Application.OpenForms.Cast<Form>().ToArray();
                 Buttons(shown).OfType<MyFlatButton>().Single(b => b.Name == tile).PerformClick();
                 Application.DoEvents();
@@ -71,26 +55,6 @@ namespace Customs.Tests
                 frame.Close();
                 frame.Dispose();
             }
-        }
-
-        // Runs act; each message box it shows is closed and its text returned.
-        static List<string> Messages(Action act)
-        {
-            List<string> texts = new List<string>();
-            using (Timer timer = new Timer { Interval = 30 })
-            {
-                timer.Tick += delegate
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToArray())
-                    {
-                        texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                act();
-            }
-            return texts;
         }
 
         static T Find<T>(Control owner, string name) where T : Control
@@ -273,7 +237,7 @@ namespace Customs.Tests
                 + " (9101, 8102, null), (9102, 8103, '80360')");
             FromTile("Btn_Cs", "FrmRetrieveName", (frame, form) =>
             {
-                QQTabControl tabs = Get<QQTabControl>(frame, "MyTabList");
+                QQTabControl tabs = Field<QQTabControl>(frame, "MyTabList");
                 Assert.Equal("FrmNotRetrieve", tabs.SelectedTab.Name);
                 Customs.FrmNotRetrieve list = Assert.IsType<Customs.FrmNotRetrieve>(Assert.Single(tabs.SelectedTab.Controls.Cast<Control>()));
                 DataGridView grid = Find<DataGridView>(list, "Dgv_List");

@@ -6,14 +6,13 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using customs;
 using customs_bll;
 using GlobaVariable;
 using MyControls;
 using Xunit;
-using Timer = System.Windows.Forms.Timer;
+using static Customs.Tests.UiSupport;
 
 namespace Customs.Tests
 {
@@ -33,11 +32,6 @@ namespace Customs.Tests
             Var.url = server.Url;
         }
 
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         static void Click(Form f, string button)
         {
             Field<Button>(f, button).PerformClick();
@@ -46,49 +40,6 @@ namespace Customs.Tests
         static void SetText(Form f, string box, string text)
         {
             Field<MyTextBox>(f, box).Text = text;
-        }
-
-        /// <summary>
-        /// Runs open (it may show modal forms) and pumps messages until each form named in steps has
-        /// come to the top of this thread's forms and been handed to its step; returns the text of
-        /// every message box met. A modal form still open after 20 s is closed and the run fails.
-        /// </summary>
-        static List<string> Drive(Action open, params (string form, Action<Form> act)[] steps)
-        {
-            List<string> said = new List<string>();
-            int next = 0;
-            bool busy = false;
-            DateTime until = DateTime.Now.AddSeconds(20);
-            using (Timer timer = new Timer { Interval = 30 })
-            {
-                timer.Tick += delegate
-                {
-                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => !f.InvokeRequired && f.Visible);
-                    if (DateTime.Now > until && top != null && top.Modal)
-                        top.Close();
-                    if (busy || next >= steps.Length || top == null || top.GetType().Name != steps[next].form)
-                        return;
-                    Action<Form> act = steps[next++].act;
-                    busy = true;
-                    top.BeginInvoke((Action)(() =>
-                    {
-                        busy = false;
-                        if (top.GetType().Name == "MessageBoxForm")
-                            said.Add(Field<string>(top, "msgbox_text"));
-                        act(top);
-                    }));
-                };
-                timer.Start();
-                open();
-                while ((next < steps.Length || busy) && DateTime.Now < until)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(10);
-                }
-            }
-            if (next < steps.Length)
-                throw new InvalidOperationException("step " + next + " (" + steps[next].form + ") never came; said: " + string.Join(" | ", said));
-            return said;
         }
 
         static void Close(Form m)
@@ -138,16 +89,6 @@ namespace Customs.Tests
             return "st" + id;
         }
 
-        // OrderP.ini as the program ships it (127.0.0.1, port 1102, org 0001), in a folder of its own.
-        static string ShippedIni()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "customs-start-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            string ini = Path.Combine(folder, "OrderP.ini");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OrderP.ini"), ini);
-            return ini;
-        }
-
         static string[] InDomain(Func<Isolated, string[]> job)
         {
             AppDomain domain = AppDomain.CreateDomain("customs", null,
@@ -165,11 +106,6 @@ namespace Customs.Tests
         /// <summary>The jobs that run in an AppDomain of their own; each returns what it saw.</summary>
         public class Isolated : MarshalByRefObject
         {
-            static void UseIni(string ini)
-            {
-                typeof(OparateIni).GetField("iniFilePath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, ini);
-            }
-
             // Program.Main: what the login finds in Var; with a port, FrmSetUrl saves 127.0.0.1 and it.
             public string[] Start(string ini, string port)
             {

@@ -13,6 +13,7 @@ using customs.setsystem;
 using customs_bll;
 using GlobaVariable;
 using Xunit;
+using static Customs.Tests.UiSupport;
 using BaseOp = Customs.Public.BaseOp;
 
 namespace Customs.Tests
@@ -23,21 +24,14 @@ namespace Customs.Tests
     public class SystemDialogsTests : IDisposable
     {
         readonly ServerFixture server;
-        static readonly FieldInfo iniFile = typeof(OparateIni).GetField("iniFilePath", BindingFlags.NonPublic | BindingFlags.Static);
-        readonly object shippedIni = iniFile.GetValue(null);
+        readonly string shippedIni;
 
         public SystemDialogsTests(ServerFixture server)
         {
             this.server = server;
-            // OparateIni keeps OrderP.ini beside the program (Application.StartupPath), which under
-            // the test host is the host's folder: each test works on a copy of the shipped one.
-            string ini = Path.Combine(TempFolder(), "OrderP.ini");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OrderP.ini"), ini);
-            iniFile.SetValue(null, ini);
-            CallService cs = new CallService();
-            Assert.Equal(99, cs.Login("admin", "admin"));
-            Var.Orgno = "0001";
-            cs.GetOrgInfo();
+            // Each test works on a copy of the shipped OrderP.ini.
+            shippedIni = UseIni(ShippedIni());
+            LoggedIn();
             Var.Roletable = new DataTable();
             Var.Roletable.Columns.Add("menuname");
             foreach (string name in new[] { "Btn_DatabaseBackup", "Btn_UpPrograme" })
@@ -46,23 +40,18 @@ namespace Customs.Tests
 
         public void Dispose()
         {
-            iniFile.SetValue(null, shippedIni);
-        }
-
-        static T Get<T>(object owner, string field)
-        {
-            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            UseIni(shippedIni);
         }
 
         static void Click(object owner, string button)
         {
-            Get<Button>(owner, button).PerformClick();
+            Field<Button>(owner, button).PerformClick();
             Application.DoEvents();
         }
 
         static void Type(object owner, string box, string text)
         {
-            Get<Control>(owner, box).Text = text;
+            Field<Control>(owner, box).Text = text;
         }
 
         // A page inside a shown form, as the main window's tab holds it.
@@ -73,49 +62,6 @@ namespace Customs.Tests
             host.Show();
             Application.DoEvents();
             return host;
-        }
-
-        // Runs act on the form of type T once the next action opens it (a modal one blocks that
-        // action until act closes it).
-        static void WhenOpen<T>(Action<T> act) where T : Form
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null) return;
-                timer.Stop();
-                timer.Dispose();
-                act(form);
-            };
-            timer.Start();
-        }
-
-        // Runs act, closing each message box it shows; the texts shown.
-        static List<string> Messages(Action act)
-        {
-            List<string> texts = new List<string>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
-                {
-                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                    box.Close();
-                }
-            };
-            timer.Start();
-            try
-            {
-                act();
-                Application.DoEvents();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return texts;
         }
 
         static string TempFolder()
@@ -190,7 +136,7 @@ namespace Customs.Tests
                     Type(f, "Txt_Content", "The fee report shows no rows.");
                     Click(f, "Btn_Send");
                 });
-                Get<ToolStripMenuItem>(frame, "信息反馈ToolStripMenuItem").PerformClick();
+                Field<ToolStripMenuItem>(frame, "信息反馈ToolStripMenuItem").PerformClick();
 
                 string mail = File.ReadAllText(Assert.Single(Directory.GetFiles(mailbox)));
                 Assert.Contains("Subject: Report prints blank", mail);
@@ -214,7 +160,7 @@ namespace Customs.Tests
                 FrmBarCode barcode = Assert.Single(system.OwnedForms.OfType<FrmBarCode>());
                 Type(barcode, "Txt_Code", "CUS-2024-0042");
                 Click(barcode, "Btn_Create");
-                Image image = Get<PictureBox>(barcode, "Pic_Code").Image;
+                Image image = Field<PictureBox>(barcode, "Pic_Code").Image;
                 Assert.Equal("CUS-2024-0042", new ZXing.BarcodeReader().Decode((Bitmap)image).Text);
 
                 // The preview draws the page (with no printer Mono shows an error instead).
@@ -249,7 +195,7 @@ namespace Customs.Tests
                 Click(system.Controls[0], "Btn_sealnotctr");
                 FrmSeal seal = Assert.Single(system.OwnedForms.OfType<FrmSeal>());
                 Application.DoEvents();
-                DataGridView grid = Get<DataGridView>(seal, "Dgv_User");
+                DataGridView grid = Field<DataGridView>(seal, "Dgv_User");
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["userno"].Value == "sealtest").Cells["userno"];
 
                 Click(seal, "Btn_Seal");
@@ -290,7 +236,7 @@ namespace Customs.Tests
                 page.GetType().GetMethod("button1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { page, EventArgs.Empty });
                 Application.DoEvents();
                 FrmUrlDown down = Assert.Single(Application.OpenForms.OfType<FrmUrlDown>());
-                Assert.Equal("版本：" + (before + 1), Get<Label>(down, "Lbl_Version").Text);
+                Assert.Equal("版本：" + (before + 1), Field<Label>(down, "Lbl_Version").Text);
                 string saved = Path.Combine(folder, "downloaded.exe");
                 Type(down, "Txt_Path", saved);
                 Click(down, "Btn_Down");

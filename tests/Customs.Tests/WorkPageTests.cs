@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using customs;
 using customs_bll;
 using GlobaVariable;
 using MyControls;
 using Xunit;
+using static Customs.Tests.UiSupport;
 
 namespace Customs.Tests
 {
@@ -24,10 +24,7 @@ namespace Customs.Tests
 
         public WorkPageTests(ServerFixture server)
         {
-            CallService cs = new CallService();
-            Assert.Equal(99, cs.Login("admin", "admin"));
-            Var.Orgno = "0001";
-            cs.GetOrgInfo();
+            LoggedIn();
             if (seeded) return;
             seeded = true;
             string[] rows = {
@@ -60,11 +57,6 @@ namespace Customs.Tests
         static string[] Column(DataTable t, string column)
         {
             return t.Rows.Cast<DataRow>().Select(r => r[column].ToString()).ToArray();
-        }
-
-        static T Get<T>(object owner, string field)
-        {
-            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         [Fact]
@@ -113,11 +105,9 @@ namespace Customs.Tests
         public void PageShowsTipsAndListsRefreshesOnTheWorkTabAndTakesANewTipTimer()
         {
             // OparateIni keeps OrderP.ini beside the program, under the test host the host's folder: a copy here.
-            FieldInfo iniFile = typeof(OparateIni).GetField("iniFilePath", BindingFlags.NonPublic | BindingFlags.Static);
-            object shippedIni = iniFile.GetValue(null);
             string ini = Path.Combine(Path.GetTempPath(), "workpage-" + Guid.NewGuid().ToString("N") + ".ini");
             File.WriteAllText(ini, "[Explain]\nTipTimer=40s\n");
-            iniFile.SetValue(null, ini);
+            string shippedIni = UseIni(ini);
             Var.Roletable = new DataTable();
             Var.Roletable.Columns.Add("menuname");
             FrmFrame frame = new FrmFrame();
@@ -125,26 +115,26 @@ namespace Customs.Tests
             Application.DoEvents();
             try
             {
-                TabPage main = Get<TabPage>(frame, "TabMain");
+                TabPage main = Field<TabPage>(frame, "TabMain");
                 UserMyWork page = Assert.IsType<UserMyWork>(main.Controls[0]);
-                Assert.Contains("有  2  ", Get<Label>(page, "Lbl_Tip").Text);
-                Assert.Contains("消息：2 条", Get<Label>(page, "Lbl_Tip").Text);
+                Assert.Contains("有  2  ", Field<Label>(page, "Lbl_Tip").Text);
+                Assert.Contains("消息：2 条", Field<Label>(page, "Lbl_Tip").Text);
                 Func<string, string, string[]> shown = (grid, column) =>
-                    Column((DataTable)Get<DataGridView>(page, grid).DataSource, column);
+                    Column((DataTable)Field<DataGridView>(page, grid).DataSource, column);
                 Assert.Equal(new[] { "WP trend today" }, shown("Dg_Trend", "title"));
                 Assert.Equal(new[] { "WP birthday today" }, shown("Dg_Birthday", "姓名"));
                 Assert.Equal(new[] { "WP contract ends in 1 day" }, shown("Dg_EmpCont", "姓名"));
                 Assert.Equal(new[] { "WP-C today" }, shown("Dg_Contract", "ComContractno"));
-                Assert.Equal(1, Get<DataGridView>(page, "Dg_Trend").Rows.Count);
+                Assert.Equal(1, Field<DataGridView>(page, "Dg_Trend").Rows.Count);
 
-                Timer timer = Get<Timer>(page, "TipTimer");
+                Timer timer = Field<Timer>(page, "TipTimer");
                 Assert.True(timer.Enabled);
                 Assert.Equal(40000, timer.Interval);
 
                 new CallService().ExecuteSql("insert into t_trends (userid, title, memo, createtime) values (1,'WP trend added',''," + D(DateTime.Now) + ")");
                 try
                 {
-                    QQTabControl tabs = Get<QQTabControl>(frame, "MyTabList");
+                    QQTabControl tabs = Field<QQTabControl>(frame, "MyTabList");
                     Customs.Public.BaseOp.Addtab(new Form { Name = "WpOther", Text = "other" });
                     Assert.NotSame(main, tabs.SelectedTab);
                     tabs.SelectedTab = main;
@@ -155,25 +145,19 @@ namespace Customs.Tests
                     new CallService().ExecuteSql("delete from t_trends where title = 'WP trend added'");
                 }
 
-                Timer answer = new Timer { Interval = 100 };
-                answer.Tick += (s, e) =>
+                WhenOpen<FrmSeTipTimer>(dialog =>
                 {
-                    FrmSeTipTimer dialog = Application.OpenForms.OfType<FrmSeTipTimer>().FirstOrDefault();
-                    if (dialog == null) return;
-                    answer.Stop();
-                    Get<RadioButton>(dialog, "RBt10m").Checked = true;
-                    Get<Button>(dialog, "Btn_ok").PerformClick();
-                };
-                answer.Start();
-                Get<Button>(page, "Btn_SetTipTimer").PerformClick();
-                answer.Dispose();
+                    Field<RadioButton>(dialog, "RBt10m").Checked = true;
+                    Field<Button>(dialog, "Btn_ok").PerformClick();
+                });
+                Field<Button>(page, "Btn_SetTipTimer").PerformClick();
                 Assert.Equal(600000, timer.Interval);
                 Assert.True(timer.Enabled);
                 Assert.Equal("10m", BaseOp.ReadIniData("Explain", "TipTimer", ""));
             }
             finally
             {
-                iniFile.SetValue(null, shippedIni);
+                UseIni(shippedIni);
                 File.Delete(ini);
                 frame.Close();
                 frame.Dispose();
