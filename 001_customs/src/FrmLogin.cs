@@ -37,6 +37,7 @@ namespace customs
                 this.ActiveControl = Txt_UserNo;
                 return;
             }
+            ReadServer();
             CallService cs = new CallService();
             int count;
             try
@@ -95,6 +96,22 @@ namespace customs
             this.Close();
         }
 
+        /// <summary>The web service's path on the server, as in 002's Settings default.</summary>
+        private const string ServicePath = "/CustomsDbService/customservice.asmx";
+
+        /// <summary>
+        /// Var.url from the server's address as FrmSetUrl saves it ([Config] Url and Port), read
+        /// each time the login window calls the server, so that a new address counts at once.
+        /// </summary>
+        private static void ReadServer()
+        {
+            string url = BaseOp.ReadIniData("Config", "Url", "");
+            string port = BaseOp.ReadIniData("Config", "Port", "");
+            url = url.Length > 0 ? BaseOp.Decryptdes(url, "CHANGEME") : url;
+            port = port.Length > 0 ? ":" + BaseOp.Decryptdes(port, "CHANGEME") : port;
+            Var.url = (url.Contains("http://") ? url : "http://" + url) + port + ServicePath;
+        }
+
         private void Btn_SetUrl_Click(object sender, EventArgs e)
         {
             using (FrmSetUrl frm = new FrmSetUrl())
@@ -105,6 +122,7 @@ namespace customs
 
         private void Btn_RegIp_Click(object sender, EventArgs e)
         {
+            ReadServer();
             using (FrmRegIp frm = new FrmRegIp())
             {
                 frm.ShowDialog();

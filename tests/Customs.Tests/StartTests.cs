@@ -22,14 +22,29 @@ namespace Customs.Tests
     // own rights load. Program.Main and Exit run in an AppDomain of their own (Mono's
     // Application.Exit closes every form of every thread; OrderP.ini's path is a static there).
     [Collection("server")]
-    public class StartTests
+    public class StartTests : IDisposable
     {
         readonly ServerFixture server;
+        readonly string ini = ShippedIni(), shippedIni;
 
         public StartTests(ServerFixture server)
         {
             this.server = server;
             Var.url = server.Url;
+            // The login reads the server's address from OrderP.ini: a copy that names this server.
+            shippedIni = UseIni(ini);
+            SavePort(server.Port.ToString());
+        }
+
+        public void Dispose()
+        {
+            UseIni(shippedIni);
+            Directory.Delete(Path.GetDirectoryName(ini), true);
+        }
+
+        static void SavePort(string port)
+        {
+            BaseOp.WriteIniData("Config", "Port", BaseOp.Encryptdes(port, "CHANGEME"));
         }
 
         static void Click(Form f, string button)
@@ -106,20 +121,23 @@ namespace Customs.Tests
         /// <summary>The jobs that run in an AppDomain of their own; each returns what it saw.</summary>
         public class Isolated : MarshalByRefObject
         {
-            // Program.Main: what the login finds in Var; with a port, FrmSetUrl saves 127.0.0.1 and it.
-            public string[] Start(string ini, string port)
+            // Program.Main with OrderP.ini naming a stopped port: the login fails, FrmSetUrl saves
+            // 127.0.0.1 and the server's port, the same login logs in again; what was said, then Var.
+            public string[] Start(string ini, string stopped, string port)
             {
                 UseIni(ini);
-                List<string> seen = new List<string>();
-                var steps = new List<(string, Action<Form>)> {
-                    ("FrmLogin", f => { seen.Add(Var.url); seen.Add(Var.Orgno); Click(f, port == null ? "Btn_Cancel" : "Btn_SetUrl"); }) };
-                if (port != null)
-                {
-                    steps.Add(("FrmSetUrl", f => { SetText(f, "txt_url", "127.0.0.1"); SetText(f, "txt_port", port); Click(f, "mybutton1"); }));
-                    steps.Add(("MessageBoxForm", Close));
-                    steps.Add(("FrmLogin", f => Click(f, "Btn_Cancel")));
-                }
-                return seen.Concat(Drive(Program.Main, steps.ToArray())).ToArray();
+                SavePort(stopped);
+                Action<Form> login = f => { SetText(f, "Txt_UserNo", "admin"); SetText(f, "Txt_Pwd", "admin"); Click(f, "Btn_Login"); };
+                List<string> said = Drive(Program.Main,
+                    ("FrmLogin", login),
+                    ("MessageBoxForm", Close),
+                    ("FrmLogin", f => Click(f, "Btn_SetUrl")),
+                    ("FrmSetUrl", f => { SetText(f, "txt_url", "127.0.0.1"); SetText(f, "txt_port", port); Click(f, "mybutton1"); }),
+                    ("MessageBoxForm", Close),
+                    ("FrmLogin", login),
+                    ("MessageBoxForm", Close),
+                    ("FrmLogin", f => Click(f, "Btn_Cancel")));
+                return said.Concat(new[] { Var.url, Var.Orgno }).ToArray();
             }
 
             // Exit from the main window: "No" keeps it, "Yes" ends the program's loop and the session.
@@ -152,14 +170,17 @@ namespace Customs.Tests
         }
 
         [Fact]
-        public void StartReadsTheServerFromOrderPIni_SetUrlSavesANewPortThatTheNextStartUses()
+        public void TheLoginReadsTheServerFromOrderPIni_ANewPortSavedBySetUrlCountsAtTheNextLogin()
         {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            string stopped = ((IPEndPoint)probe.LocalEndpoint).Port.ToString();
+            probe.Stop();
             string ini = ShippedIni();
             try
             {
-                Assert.Equal(new[] { "http://127.0.0.1:1102/CustomsDbService/customservice.asmx", "0001", "修改服务器成功,请重新登录系统!!!" },
-                    InDomain(d => d.Start(ini, server.Port.ToString())));
-                Assert.Equal(new[] { server.Url, "0001" }, InDomain(d => d.Start(ini, null)));
+                Assert.Equal(new[] { "无法链接到服务器，请检查服务器设置!", "修改服务器成功,请重新登录系统!!!", "系统未注册，请与服务商联系!", server.Url, "0001" },
+                    InDomain(d => d.Start(ini, stopped, server.Port.ToString())));
             }
             finally
             {
