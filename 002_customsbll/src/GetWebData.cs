@@ -55,6 +55,15 @@ namespace customs_bll
         }
 
         /// <summary>
+        /// The address of an outside service, from OrderP.ini [WebData]: HsQuery (the HS-code
+        /// service's dyn page), Tariff (the customs tariff query page).
+        /// </summary>
+        private static string Address(string key)
+        {
+            return OparateIni.ReadIniData("WebData", key, "");
+        }
+
+        /// <summary>
         /// Posts hsCode as a form body with the import flag set. Any failure (network, HTTP error,
         /// encoding) is swallowed and yields an empty string, so callers get no matches rather than
         /// an exception.
@@ -140,7 +149,7 @@ namespace customs_bll
                 }
 
 
-                string strContent = GetPostContent("http://jck.customs.gov.cn/hscxWAction.do?method=query4WithTax", hsCode);
+                string strContent = GetPostContent(Address("Tariff") + "?method=query4WithTax", hsCode);
 
                 // Clearing happens only on the scrape path. On a cache hit the new row is added to
                 // whatever rows are already in dtResult.
@@ -232,9 +241,8 @@ namespace customs_bll
                 long Declareitemid = Op.GetTableId("DeclareItem");
                 del["DeclareItemid"] = Declareitemid;
                 del["Islocal"] = 1;
-                // AddDate is written as a fixed literal rather than the current time. The 360-day
-                // filter above compares against this value.
-                del["AddDate"] = "2000-01-01";
+                // AddDate is the time of the lookup: the 360-day filter above compares against it.
+                del["AddDate"] = DateTime.Now;
                 del["DeclareItemHsCode"] = dr2["DeclareItemHsCode"];
                 del["DeclareItemGoodsNo"] = dr2["DeclareItemGoodsNo"];
                 del["DeclareItemGoodsSpec"] = dr2["DeclareItemGoodsSpec"];
@@ -272,7 +280,7 @@ namespace customs_bll
             try
             {
 
-                string strContent = GetPostContent("http://jck.customs.gov.cn/hscxWAction.do?method=query4WithTax", hsCode);
+                string strContent = GetPostContent(Address("Tariff") + "?method=query4WithTax", hsCode);
 
                 // Clears before filling, so this method always returns exactly one row on success.
                 dtResult.Rows.Clear();
@@ -500,8 +508,6 @@ namespace customs_bll
                 }
                 else
                 {
-                    // GetHsCode can return null when the reply yields no keys. dt2.Rows would then
-                    // throw, and the method returns null through the catch.
                     DataTable dt2 = GetHsCode(hsCode);
                     DataRow dr = dtResult.NewRow();
                     dtResult.Rows.Add(dr);
@@ -541,7 +547,7 @@ namespace customs_bll
                         long Declareitemid = Op.GetTableId("DeclareItem");
                         del["DeclareItemid"] = Declareitemid;
                         del["Islocal"] = 1;
-                        del["AddDate"] = "2000-01-01";
+                        del["AddDate"] = DateTime.Now;
                         del["DeclareItemHsCode"] = dr["DeclareItemHsCode"];
                         del["DeclareItemGoodsNo"] = dr["DeclareItemGoodsNo"];
                         del["DeclareItemGoodsSpec"] = dr["DeclareItemGoodsSpec"];
@@ -575,7 +581,7 @@ namespace customs_bll
         public DataTable GetCiqNo()
         {
             /////////////////////调用动态WebServices代码/////////////////////////
-            string url = "http://203.0.113.10:40008/hsquery/services/dyn?method=selectPdCode";
+            string url = Address("HsQuery") + "?method=selectPdCode";
             System.Uri httpUrl = new Uri(url);
 
             System.Net.WebRequest request = System.Net.WebRequest.Create(httpUrl);
@@ -606,9 +612,8 @@ namespace customs_bll
                 dr["HSCode"] = temp.Substring(0, 10);
                 if (temp.Length > 10)
                 {
-                    // Takes characters 9 to 11. This overlaps the last character of the
-                    // 10-character HSCode kept above, and needs at least 12 characters.
-                    dr["DeclareItemHsCode"] = temp.Substring(9, 3);
+                    // The CIQ suffix: what follows the 10-character HSCode kept above.
+                    dr["DeclareItemHsCode"] = temp.Substring(10);
                 }
 
             }
@@ -623,7 +628,7 @@ namespace customs_bll
         public DataTable GetAllHsCode()
         {
             /////////////////////调用动态WebServices代码/////////////////////////
-            string url = "http://203.0.113.10:40008/hsquery/services/dyn?method=getHscodes";
+            string url = Address("HsQuery") + "?method=getHscodes";
             System.Uri httpUrl = new Uri(url);
 
             System.Net.WebRequest request = System.Net.WebRequest.Create(httpUrl);
@@ -654,7 +659,7 @@ namespace customs_bll
         public DataTable GetHsCode(string arg_hscode)
         {
             /////////////////////调用动态WebServices代码/////////////////////////
-            string url = "http://203.0.113.10:40008/hsquery/services/dyn?method=queryHsInfo&hscode={0}";
+            string url = Address("HsQuery") + "?method=queryHsInfo&hscode={0}";
             url = string.Format(url, arg_hscode);
             System.Uri httpUrl = new Uri(url);
 
@@ -677,55 +682,18 @@ namespace customs_bll
         }
 
         /// <summary>
-        /// Hand-rolled parser for a flat JSON array. It cannot handle nested arrays. Column names
-        /// come from the first match, surrounding quotes are removed, and values have full-width
-        /// commas and colons converted and quotes stripped. Returns null when no "key:" pattern is
-        /// found.
+        /// A flat JSON array of objects as a table: a column per key, a row per object, values
+        /// with full-width commas and colons converted. An empty array gives an empty table.
         /// </summary>
         private static DataTable JsonToDt(string strJson)
         {
-            // "},{" becomes "},*{" so that '*' marks object boundaries for the Split('*') below.
-            // Brackets are dropped, which is why nested arrays cannot survive.
-            strJson = strJson.Replace("},{", "},*{").Replace("[", "").Replace("]", "").ToString();
-            //"},{"替换为"},*{"是为了下一步分割时候方便处理，因为"*"符号可以自定义处理 
-            Regex regF = new Regex(@"(?<={)[^:]+(?=:\[{)", RegexOptions.IgnoreCase);
-            //取得表名：不可能处理嵌套[{}]--如果要处理，请先手工清理而非程序上清理。
-            string tbName = regF.Match(strJson).Value;
-            DataTable dt = null;
-            Regex regC = new Regex(@"[^{},]+(?=:)");
-            MatchCollection mc = regC.Matches(strJson);
-            for (int i = 0; i < mc.Count; i++)
+            DataTable dt = Newtonsoft.Json.JsonConvert.DeserializeObject<DataTable>(strJson);
+            foreach (DataRow dr in dt.Rows)
             {
-                string strRow = mc[i].Value;
-                string[] strRows = strRow.Split('*');
-                if (dt == null)
+                for (int j = 0; j < dt.Columns.Count; j++)
                 {
-                    dt = new DataTable();
-                    dt.TableName = tbName;
-                    foreach (string str in strRows)
-                    {
-                        DataColumn dc = new DataColumn();
-                        string[] strCell = str.Split('#');
-                        // Substring(0, 1) throws on an empty key, so every matched key must have
-                        // at least one character.
-                        if (strCell[0].Substring(0, 1) == "\"")
-                        {
-                            int a = strCell[0].Length;
-                            dc.ColumnName = strCell[0].Substring(1, a - 2);
-                        }
-                        else
-                        {
-                            dc.ColumnName = strCell[0];
-                        }
-                        dt.Columns.Add(dc);
-                    }
+                    if (dr[j] is string) dr[j] = ((string)dr[j]).Replace("，", ",").Replace("：", ":");
                 }
-                DataRow dr = dt.NewRow();
-                for (int j = 0; j < strRows.Length; j++)
-                {
-                    dr[j] = strRows[j].Split('#')[1].Trim().Replace("，", ",").Replace("：", ":").Replace("\"", "");
-                }
-                dt.Rows.Add(dr);
             }
             return dt;
         }
@@ -741,7 +709,7 @@ namespace customs_bll
             {
                 string strContent = string.Empty;
 
-                string  requestUrl = "http://jck.customs.gov.cn/hscxWAction.do?method=query4WithTax&iEport=I&hsCode={0}";
+                string  requestUrl = Address("Tariff") + "?method=query4WithTax&iEport=I&hsCode={0}";
 
                 requestUrl = string.Format(requestUrl, hsCode);
 
@@ -914,7 +882,7 @@ namespace customs_bll
 
                 string strContent = string.Empty;
 
-                string requestUrl = "http://jck.customs.gov.cn/hscxWAction.do?method=query4WithTax&iEport=I&hsCode={0}";
+                string requestUrl = Address("Tariff") + "?method=query4WithTax&iEport=I&hsCode={0}";
 
                 requestUrl = string.Format(requestUrl, hsCode);
 
@@ -1038,7 +1006,7 @@ namespace customs_bll
                 long Declareitemid = Op.GetTableId("DeclareItem");
                 del["DeclareItemid"] = Declareitemid;
                 del["Islocal"] = 1;
-                del["AddDate"] = "2000-01-01";
+                del["AddDate"] = DateTime.Now;
                 del["DeclareItemHsCode"] = dr2["DeclareItemHsCode"];
                 del["DeclareItemGoodsNo"] = dr2["DeclareItemGoodsNo"];
                 del["DeclareItemGoodsSpec"] = dr2["DeclareItemGoodsSpec"];

@@ -65,7 +65,7 @@ namespace Customs_Bll
         {
             try
             {
-                string content = GetPostContent("http://203.0.113.10/bsk_commodity_search/customs_comm.action", hsCode);
+                string content = GetPostContent(customs_bll.OparateIni.ReadIniData("WebData", "Commodity", ""), hsCode);
                 
                 DataTable dt_table = new DataTable("tb_HSDeclarAct");
                 dt_table.Columns.Add("ProdNameC");

@@ -58,6 +58,9 @@ namespace CustomsServer
                     rs.ContentLength64 = 0;
                     return;
                 }
+                // The outside services the client's HS-code lookups read (HsService).
+                if (HsService.Answer(rq, rs, body.ToArray()))
+                    return;
                 if (page == null)
                 {
                     rs.StatusCode = 404;
