@@ -54,23 +54,42 @@ create table t_trends (
   memo varchar(500),
   createtime varchar(23) collate datetime
 );
--- Employees, their staff record and contracts (OparateEmp.BirthdayRemind, EmpContRemind).
+-- Employees, their staff record and contracts (OparateEmp.BirthdayRemind, EmpContRemind; the
+-- employee records of OparateEmp: EmpNo..InsertDt as InsertEmpRow fills them; the department as a
+-- transfer and the two pay standards as a pay change leave them, P_Emp_Move/PayAdj_approve).
 create table EmpInfo (
   EmpId bigint primary key,
   EmpNm varchar(50),
   BirthdayDt datetime,
-  OaStaffId bigint
+  OaStaffId bigint,
+  EmpNo varchar(50),
+  State varchar(20),
+  Sign varchar(1),
+  DeptId bigint,
+  DeptNm varchar(50),
+  Sex varchar(10),
+  InsertId varchar(50),
+  Label varchar(50),
+  InsertDt datetime,
+  PropertyAStandard int,
+  PropertyBStandard int
 );
+-- A staff account (OaStaff: its name, as the record lists show the input and counter person);
+-- OparateEmp.DelUser disables it.
 create table OaStaff (
   OaStaffId bigint primary key,
   EmpNm varchar(50),
-  Disabled varchar(1)
+  Disabled varchar(1),
+  OaStaff varchar(50)
 );
 create table EmpContract (
   EmpContractId bigint primary key,
   EmpId bigint,
   BeginDt datetime,
-  EndDt datetime
+  EndDt datetime,
+  ContractTime varchar(20),
+  ProbationPeriod varchar(20),
+  ProbationPeriodEndDt datetime
 );
 -- Commercial contracts and their latest situation (CsLogic.RemindContractList).
 create table comcontract (
@@ -219,3 +238,64 @@ insert into uf_tab_tableid (tablename, lastid) values ('uf_tab_organization', 1)
 insert into DD_R_DEFAULT (id) values (1);
 insert into CD_R_DEFAULT (id) values (1);
 insert into RD_R_DEFAULT (id) values (1);
+
+-- Employee records (OparateEmpCheck, OparateEmpMove, OparateEmpPayAdj): an appraisal, a transfer
+-- (to NewDeptId/NewDeptNm) and a pay change (to the two standards); Sign '0' until approved ('1'),
+-- Active 'checked'; InsertId and CounterId are OaStaff ids. EmpTrans records each approval; the
+-- appraisal list shows an employee's latest TransLabel.
+create table EmpCheck (
+  EmpCheckId bigint primary key,
+  EmpId bigint,
+  Active varchar(10),
+  Sign varchar(1),
+  InsertDt datetime,
+  InsertId bigint,
+  CounterId bigint
+);
+create table EmpMove (
+  EmpMoveId bigint primary key,
+  EmpId bigint,
+  NewDeptId bigint,
+  NewDeptNm varchar(50),
+  Active varchar(10),
+  Sign varchar(1),
+  InsertDt datetime,
+  InsertId bigint,
+  CounterId bigint
+);
+create table EmpPayAdj (
+  EmpPayAdjId bigint primary key,
+  EmpId bigint,
+  PropertyAStandard int,
+  PropertyBStandard int,
+  Active varchar(10),
+  Sign varchar(1),
+  InsertDt datetime,
+  InsertId bigint,
+  CounterId bigint
+);
+create table EmpTrans (
+  EmpTransId bigint primary key,
+  EmpId bigint,
+  InsertDt datetime,
+  TransLabel varchar(50)
+);
+-- Rewards and penalties, training (OparateEmpRandp, OparateEmpTrain: Status 'N', 'C' once audited),
+-- an employee's work history (OparateEmpWork).
+create table EmpRandp (
+  EmpRandpID bigint primary key,
+  endflag varchar(1),
+  Remark varchar(500),
+  Status varchar(1),
+  Updated datetime
+);
+create table EmpTrain (
+  EmpTrainID bigint primary key,
+  endflag varchar(1),
+  Status varchar(1),
+  Updated datetime
+);
+create table empWork (
+  empworkid bigint primary key,
+  empid bigint
+);

@@ -110,7 +110,7 @@ namespace customs_bll
         {
             string sqlstr = "select * from ";
             sqlstr += "(select c.EmpNm as 姓名,'合同到期' as 提醒类型,'员工合同将在3天内到期' as 备注";
-            sqlstr += ",(case when Datediff(day,getdate(),EndDt)=0 then Convert(Varchar(10),EndDt) when Datediff(day,getdate(),EndDt)=1 then Convert(Varchar(10),dateadd(day,-1,EndDt)) else Convert(Varchar(10),dateadd(day,-2,EndDt)) end) as 日期";
+            sqlstr += ",(case when Datediff(day,getdate(),EndDt)=0 then Convert(Varchar(10),EndDt,120) when Datediff(day,getdate(),EndDt)=1 then Convert(Varchar(10),dateadd(day,-1,EndDt),120) else Convert(Varchar(10),dateadd(day,-2,EndDt),120) end) as 日期";
             sqlstr += "  from (select max(BeginDt) as beg,EmpId from EmpContract group by EmpId) b inner join ";
             sqlstr += "  EmpContract a on a.EmpId=b.EmpId and a.BeginDt=b.beg left join empinfo c ";
             sqlstr += " on a.EmpId=c.EmpId) d ";

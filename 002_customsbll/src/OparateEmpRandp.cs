@@ -24,7 +24,7 @@ namespace customs_bll
             l_row["endflag"] = "N";
             l_row["Remark"] = "";
             l_row["Status"] = "N";
-            l_row["Updated"] = DateTime.Now.ToString("yyyy/MM/dd hh:mm");
+            l_row["Updated"] = DateTime.Now.ToString("yyyy/MM/dd HH:mm");
             l_ds.Tables[0].Rows.Add(l_row);
             return l_ds;
         }

@@ -75,6 +75,13 @@ namespace CustomsServer
                         continue;
                     }
                     prev = word;
+                    // T-SQL's "delete t where ..." is "delete from t where ...".
+                    if (word == "delete" && !(string.Compare(sql, n, "from", 0, 4, true) == 0 && (n + 4 == sql.Length || !char.IsLetterOrDigit(sql[n + 4]) && sql[n + 4] != '_')))
+                    {
+                        sb.Append(sql, i, end - i).Append(" from");
+                        i = end;
+                        continue;
+                    }
                     // datediff(day, a, b), dateadd(day, n, d): SQLite would read the date part as a column.
                     if ((word == "datediff" || word == "dateadd") && n < sql.Length && sql[n] == '(')
                     {

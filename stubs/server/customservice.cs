@@ -58,7 +58,7 @@ namespace CustomsServer
         [WebMethod]
         public int ExecuteSql(string tempStrSQL)
         {
-            return Database.Use(c => Database.Command(c, SqlAdapter.Rewrite(tempStrSQL)).ExecuteNonQuery());
+            return Database.Use(c => Procedures.Run(c, tempStrSQL) ?? Database.Command(c, SqlAdapter.Rewrite(tempStrSQL)).ExecuteNonQuery());
         }
 
         // "<rows affected>|OK", or "0|<error>".
@@ -87,10 +87,15 @@ namespace CustomsServer
         [WebMethod]
         public long GetTableId(string arg_tablename)
         {
-            return Database.Use(c => Database.Next(c,
+            return Database.Use(c => NextId(c, arg_tablename));
+        }
+
+        public static long NextId(Mono.Data.Sqlite.SqliteConnection c, string name)
+        {
+            return Database.Next(c,
                 "update uf_tab_tableid set lastid = lastid + 1 where tablename = @p0",
                 "insert into uf_tab_tableid (tablename, lastid) values (@p0, 1)",
-                "select lastid from uf_tab_tableid where tablename = @p0", arg_tablename));
+                "select lastid from uf_tab_tableid where tablename = @p0", name);
         }
 
         // The next document number for that type: the type, the date, a four-digit number counted per day.
@@ -179,10 +184,7 @@ namespace CustomsServer
             string path = Local("Update", "UpdateFile");
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.WriteAllBytes(path, bytes);
-            Database.Use(c => Database.Next(c,
-                "update uf_tab_tableid set lastid = lastid + 1 where tablename = @p0",
-                "insert into uf_tab_tableid (tablename, lastid) values (@p0, 1)",
-                "select lastid from uf_tab_tableid where tablename = @p0", "UpdateFile"));
+            Database.Use(c => NextId(c, "UpdateFile"));
         }
 
         // The number of updates uploaded, 0 before the first.
