@@ -219,3 +219,63 @@ insert into uf_tab_tableid (tablename, lastid) values ('uf_tab_organization', 1)
 insert into DD_R_DEFAULT (id) values (1);
 insert into CD_R_DEFAULT (id) values (1);
 insert into RD_R_DEFAULT (id) values (1);
+
+-- Import declarations (OparateImport): the header, found by Customsdeclarationid (RetrieveRow, DelBill,
+-- ClearDef/Setdef) and saved by ImportID, its goods lines (IniImportdetail's columns), the list's
+-- views (v_z_customs_import: the declarations flagged 'I', as AddRow flags them) and what the list
+-- joins: the port's records of a declaration and the logistics entries of an import.
+create table BIZ_CUSTOMDECL (
+  Customsdeclarationid bigint primary key,
+  ImportID bigint, state varchar(10), createtime datetime, modifier int, modifytime varchar(30), decl_state int,
+  flag varchar(10), invatt varchar(50), customsid varchar(50), creater varchar(50), note varchar(500), ia_flag varchar(1),
+  message_type int, storetype varchar(20), storeid bigint, stationid varchar(50)
+);
+create table BIZ_CUSTOMDECL_GOODS (
+  CustomsdeclarationgoodsId bigint primary key,
+  Customsdeclarationid bigint, dealno int, ImportDetailID bigint, ImportID bigint, state varchar(10), oindex int,
+  shoindex int, ctnertype varchar(20), num int, ctnertypename varchar(50), ctnerno varchar(20), weight varchar(20),
+  note varchar(500), volume varchar(20)
+);
+create view v_z_customs_import as select * from BIZ_CUSTOMDECL where ia_flag = 'I';
+create view v_z_customs_importdetail as select * from BIZ_CUSTOMDECL_GOODS;
+create table v_s_portetpsrecord (
+  costomsdeclarationid varchar(50), stationid varchar(50), opername varchar(50)
+);
+-- Also the source of a new road bill (OparateRoadBill.AddRow: outbound, with port, transport and trader).
+create table v_z_customs_logiistics (
+  importid bigint, logisticscode varchar(30), receiverregno varchar(50), receivername varchar(200),
+  os_ie_type varchar(1), destnation_port varchar(50), traf_mode varchar(50), voyage_no varchar(50),
+  trade_code_scc varchar(50), trade_name_en varchar(200), trade_name_cn varchar(200), trade_no varchar(50)
+);
+
+-- CIQ export checks (OparateExport): the header and its lines; ClearDef/Setdef set a line's regdefqty
+-- by exreg01 and a column the caller names.
+create table ciqexportchk (
+  exportid bigint primary key,
+  status varchar(10), exportno varchar(20), grosswt decimal(18,4), certinvqty decimal(18,4), certnum varchar(50),
+  invqty varchar(20), cutaccqty varchar(20), custoqty varchar(20), lockstockqty varchar(20), regaccqty varchar(20),
+  indefqty varchar(20), cutdefqty varchar(50), regdefqty varchar(20), createtime datetime
+);
+create table ciqexportchkdetail (
+  exportdetailid bigint primary key,
+  exportid bigint, status varchar(10), certifyitemno decimal(18,4), preitemno decimal(18,4), certpackqty decimal(18,4),
+  usedqty varchar(20), netwt varchar(20), netunits varchar(20), conv varchar(20), usedunits varchar(20),
+  regdefqty varchar(20), exreg01 bigint
+);
+
+-- Road bills (OparateRoadBill): the bill with its list, log and seal rows, the list's view, the
+-- reviewers' marks (isRead) and the queue of messages to send (ReadyXml, ReReadyXml).
+create table biz_intf_roadbill (
+  RoadBillID bigint primary key,
+  OS_IE_TYPE varchar(1), MESSAGE_TYPE varchar(10), creater bigint, state int, VALIDDATETIME datetime, createtime datetime,
+  MSGSTATUS varchar(10), FLAG varchar(1), SYNCFLAG varchar(1), errcode varchar(10), WOPERATETYPE varchar(1), sendflag varchar(1)
+);
+create table biz_intf_roadbilllist (RoadBillListID bigint primary key, RoadBillID bigint);
+create table biz_intf_roadbilllog (RoadBillLogID bigint primary key, RoadBillID bigint);
+create table biz_intf_roadbillseal (RoadSealDetailID bigint primary key, RoadBillID bigint);
+create view v_z_customs_roadbill as select * from biz_intf_roadbill;
+create table Biz_Layer_Visa (RoadBillID bigint);
+create table biz_syncdata (
+  CATEGORY varchar(20), BUSINESS_KEY bigint, ASSOCIATE_KEY varchar(10), CREATERTIME datetime, CREATER bigint,
+  FLAG varchar(1), WOPERATETYPE varchar(1), CREATESTATE int, useraction int
+);

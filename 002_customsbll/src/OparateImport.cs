@@ -80,10 +80,10 @@ namespace customs_bll
 
         public DataTable RetrieveList(string Arg_where)
         {
-            string StrSql = "select b.opername,c.receiverregno,c.receivername,a.* from v_z_customs_import a left join v_z_customs_importdetail e on" +
+            string StrSql = "select distinct b.opername,c.receiverregno,c.receivername,a.* from v_z_customs_import a left join v_z_customs_importdetail e on" +
                 " a.importid=e.importid left join v_s_portetpsrecord b on a.customsid=b.costomsdeclarationid and a.stationid=b.stationid left join v_z_customs_logiistics c on " +
                 "a.importid=c.importid and c.logisticscode not in('DESNATION_PORT','TRAF_FORM','TRAF_MODE','TRANS_MODE','VOYAGE_NO') where 1<>1 " + Arg_where +
-                " GROUP BY a.importid order by b.opername,a.ImportID desc ";
+                " order by b.opername,a.ImportID desc ";
             return Op.GetDt(StrSql);
         }
 
@@ -122,7 +122,7 @@ namespace customs_bll
         public int Setdef(string arg_storetype, long arg_csid, long arg_importid)
         {
             int flag;
-            string strsql = "update BIZ_CUSTOMDECL set storetype=storetype where customsdeclarationid=" + arg_csid.ToString() + " and storetype='" + (arg_storetype ?? "").Replace("'", "''") + "'";
+            string strsql = "update BIZ_CUSTOMDECL set storetype='" + (arg_storetype ?? "").Replace("'", "''") + "' where customsdeclarationid=" + arg_csid.ToString();
             strsql = strsql + " and importid=" + arg_importid.ToString();
             flag = Op.ExcStr(strsql);
             return flag;

@@ -137,7 +137,7 @@ namespace CustomsServer
             lock (statementWords)
             {
                 if (registered) return;
-                foreach (Type t in new[] { typeof(GetDate), typeof(VarChar), typeof(ConvertTo), typeof(DateDiff), typeof(DateAdd), typeof(DateTimeOrder) })
+                foreach (Type t in new[] { typeof(GetDate), typeof(VarChar), typeof(ConvertTo), typeof(DateDiff), typeof(DateAdd), typeof(DateTimeOrder), typeof(Now) })
                     SqliteFunction.RegisterFunction(t);
                 registered = true;
             }
@@ -245,5 +245,9 @@ namespace CustomsServer
                 return string.CompareOrdinal(param1, param2);
             }
         }
+
+        // MySQL's now() (OparateRoadBill.ReadyXml): getdate().
+        [SqliteFunction(Name = "now", Arguments = 0, FuncType = FunctionType.Scalar)]
+        public class Now : GetDate { }
     }
 }
