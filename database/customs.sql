@@ -219,3 +219,118 @@ insert into uf_tab_tableid (tablename, lastid) values ('uf_tab_organization', 1)
 insert into DD_R_DEFAULT (id) values (1);
 insert into CD_R_DEFAULT (id) values (1);
 insert into RD_R_DEFAULT (id) values (1);
+
+-- External documents (BillLogic): header and goods lines. RetrieveRow and DelBill take only the
+-- lines of type '102' and nothing the client writes sets it: a line is of type '102' unless told.
+create table entry_bill_m (
+  bill_m_id bigint primary key,
+  bill_type varchar(10), bill_date varchar(20), bill_no varchar(50), bp_id bigint, some_no varchar(50),
+  entry_ID varchar(50), themail_price varchar(50), dclr_ucc varchar(50), trade_ucc varchar(50), inout_date varchar(20),
+  appr_date varchar(20), audit_by varchar(50), check_by varchar(50), input_by varchar(50), seal_by varchar(50),
+  print_date varchar(20), file_no varchar(50), wrap_type varchar(10), ebank_batch varchar(50), e_batch varchar(50),
+  sub_status varchar(10), ro_by varchar(50), country_id varchar(50), CodeTS varchar(50), gg_code varchar(50)
+);
+create table entry_bill_d (
+  row_id bigint primary key,
+  bill_m_id bigint, type varchar(10) default '102', goods_no bigint, customs_goodsno varchar(50), content varchar(200),
+  unit varchar(20), qty numeric, currency varchar(10), price numeric, color varchar(50), brand varchar(50),
+  one_price varchar(50), country_id varchar(50), CodeTS varchar(50), gg_code varchar(50), bill_d_pre_stockin_id bigint,
+  stock_qty bigint, bill_d_qty bigint, prod_id varchar(50), in_unit varchar(20), custom_unit varchar(20),
+  custom_ccy varchar(10), spqc varchar(200), custom_qty varchar(50), finance_id varchar(50), gg varchar(200),
+  bill_amount varchar(50), sub_status varchar(10)
+);
+-- The customers (storebos_id) a restricted user may see the documents of (BillLogic.CreateWhere).
+create table usercs (
+  userid bigint,
+  storebos_id bigint
+);
+-- A document's mails (BillLogic: DelBill, UpdateEmail), finance lines (Financial, DeleFeeRowList,
+-- CanIfDeleRowList) and its approval row (isAuditing, SetAuditing).
+create table billmcsamas (
+  srcid bigint
+);
+create table billmcs (
+  srcid bigint,
+  emailstatus varchar(10)
+);
+create table financial_m (
+  finance_id bigint,
+  shpr_cons_id bigint,
+  type varchar(10)
+);
+create table financial_d (
+  id bigint,
+  finance_id bigint,
+  finance_m_id bigint,
+  type varchar(10)
+);
+create table acquit_m (
+  srcid varchar(50),
+  type varchar(10),
+  checkby varchar(50),
+  status varchar(10)
+);
+
+-- Import bill documents (BorrowLogic); createtime holds the maker's name.
+create table import_billdoc (
+  ibilldocid bigint primary key,
+  ibilldocnumber bigint, signdate varchar(20), serverstatus varchar(10), initdate datetime, totalcharges double,
+  customno double, llorg varchar(100), createtime varchar(50), bankaccount varchar(50), legalqty varchar(50),
+  dump1 varchar(50), dump2 varchar(50), custombrants varchar(50), weight varchar(50), taxcode varchar(50),
+  brandid varchar(100), others varchar(200), inspectiondate varchar(20), totalweight double, totalpackage double
+);
+
+-- Transfers (TurnMoneyLogic); Istate 0 marks a deleted one.
+create table T_TurnMoneyMain (
+  IID bigint primary key,
+  Icompanyid varchar(10), Iadddatetime datetime, Idatetime datetime, Istate int, Iusercode int,
+  Ioutcheck1 varchar(50), Iauditingtime varchar(23), Iauditinger varchar(50), Ioutcheckledger varchar(50),
+  Iremarks varchar(200), Ibillno varchar(50), Istatus varchar(10), Iincheck1 varchar(50), Iincheckledger varchar(50),
+  Iassociatedbill varchar(50), Iauditing varchar(10)
+);
+
+-- Other fees (OtherfeeLogic): the bill and its items (deleted 1 marks a deleted one), the fees
+-- confirmed on it (AuditRowList), and the lookups RetrieveRowList joins.
+create table MT_OTHERFEE (
+  billid bigint primary key,
+  billstatus varchar(10), indate varchar(20), outdate varchar(20), checkflag int, deleted int, userid varchar(50),
+  customno varchar(50), shipname varchar(100), customid varchar(50), phone varchar(50), shipid varchar(50),
+  feeid varchar(50), billno varchar(50), Port varchar(50), linkman varchar(50), email varchar(100), operatorid bigint
+);
+create table MT_OTHERFEE_ITEM (
+  billitemid bigint primary key,
+  billid bigint, billstatus varchar(10), deleted int, remark varchar(200)
+);
+create table BS_Otherfee (
+  billid bigint,
+  feename varchar(100), amount numeric, currency varchar(10), confirmflag varchar(1)
+);
+create table mt_custom (
+  billid bigint primary key,
+  billno varchar(50)
+);
+create table mt_ship (
+  shipid bigint primary key,
+  name varchar(100)
+);
+create table user_info (
+  userid bigint primary key,
+  shortname varchar(50),
+  realname varchar(50)
+);
+
+-- Returns (ReturnBill): the return and its lines; ischeck 1 marks an audited one.
+create table J_Return_M (
+  RetrunM_ID bigint primary key,
+  Importer bigint, Remark varchar(200), Status varchar(10), ApplyDate datetime, IsAccord int, IsTrace int,
+  ReturnReason varchar(200), ImporterName varchar(50), AccordReason varchar(200), GoodsAdress varchar(200),
+  FinancialNo varchar(50), BillNo varchar(50), DriverInfo varchar(100), CarInfo varchar(100), GoodsAdressBe varchar(200),
+  OutPort varchar(50), EntPorttime varchar(20), ischeck int
+);
+create table U_Return_List (
+  ReturnList_ID bigint primary key,
+  RetrunM_ID bigint, CustomerSchedule_ID bigint, Status varchar(10), IsTrace int, InPort int, InPortReqdate int,
+  Goods varchar(50), CustomerNo varchar(50), FinancialNo varchar(50), Reqid bigint, SendBill varchar(50), IsAccord int,
+  RuleReason varchar(200), RuleReasoncustomer varchar(200), Dicstorewarehouseid bigint, Furwardingcompanyid bigint,
+  Dictransitorwarehouseid bigint
+);

@@ -58,6 +58,8 @@ namespace customs_bll
         /// <param name="@arg_table">数据表名</param>
         public void IniBill_d(DataTable arg_table)
         {
+            arg_table.Columns.Add("row_id", System.Type.GetType("System.Int64"));
+            arg_table.Columns.Add("bill_m_id", System.Type.GetType("System.Int64"));
             arg_table.Columns.Add("one_price", System.Type.GetType("System.String"));  //单价
             arg_table.Columns.Add("country_id", System.Type.GetType("System.String"));  //原产国
             arg_table.Columns.Add("CodeTS", System.Type.GetType("System.String"));  //商品须入TS海关商品编码
@@ -185,7 +187,7 @@ namespace customs_bll
             DataRow lvl_ins = null;
             foreach (DataRow cp in arg_row)
             {
-                lvl_row = arg_table.Select("ex_code_no=" + cp["bill_d_qty"].ToString());
+                lvl_row = arg_table.Select("goods_no=" + cp["goods_no"].ToString());
                 if (lvl_row.Length == 0)
                 {
                     lvl_ins = arg_table.NewRow();
@@ -222,7 +224,7 @@ namespace customs_bll
             m_sql = "delete from billmcsamas where srcid=" + arg_Bill_mid.ToString();
             d_sql_inv = "delete from entry_bill_d where bill_m_id= " + arg_Bill_mid.ToString() + " and type='102'";
 
-            m_sql = m_sql + "; " + d_sql_inv;
+            m_sql = m_sql + "; " + d_sql_inv + "; delete from entry_bill_m where bill_m_id=" + arg_Bill_mid.ToString();
             Op.ExecuteSql(m_sql);
         }
 

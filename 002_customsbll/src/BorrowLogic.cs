@@ -39,7 +39,8 @@ namespace customs_bll
         public DataSet InsertRow()
         {
             long result;
-            string nowdate = Op.GetServerDate().ToString("yyyyMMdd");
+            DateTime now = Op.GetServerDate();
+            string nowdate = now.ToString("yyyyMMdd");
             DataSet re_set = new DataSet();
             DataTable re_table = new DataTable();
             IniBorrow(re_table);
@@ -52,7 +53,7 @@ namespace customs_bll
             re_row["createtime"] = Var.Username;
             re_row["dump1"] = "0";
             re_row["signdate"] = nowdate;
-            re_row["initdate"] = nowdate;            
+            re_row["initdate"] = now.Date;            
             re_row["brandid"] = "进口报关申办";  
             re_row["dump2"] = "无";
             re_row["customno"] = 1;  

@@ -119,7 +119,7 @@ namespace customs_bll
 			string strBase = @" SELECT m.billno , customno ,shipname, indate , m.customid 
                                ,b.feename ,b.amount,b.currency 
                          FROM(
-                              SELECT m.* ,c.billno as customno ,s.name as shipname,null customid ,0 accuracy
+                              SELECT m.* ,c.billno as customno ,s.name as shipname,0 accuracy
                                      FROM MT_OTHERFEE m left join mt_custom c on c.billid=m.customid left join mt_ship s on s.shipid=m.shipid 	
                                             WHERE 1=1  
                                                 AND isnull(m.billstatus,'D')  in ('D' )                      
@@ -219,7 +219,7 @@ namespace customs_bll
         {
             long id;
             string safeId = long.TryParse(arg_ID, out id) ? id.ToString() : "null";
-            string Sql = @"SELECT * FROM MT_OTHERFEE where billid =" + safeId + " ";
+            string Sql = @"SELECT billstatus FROM MT_OTHERFEE where billid =" + safeId + " ";
             return Op.GetValue(Sql);
         }
 

@@ -116,8 +116,8 @@ namespace customs_bll
         {
 
             string strsql = "select  t.* from J_Return_M t where t.RetrunM_ID=" + arg_Return_MID.ToString();
-            string str = "select t.ReturnList_ID, t.Reqid, t.SendBill, t.InPort, t.InPortReqdate, t.IsAccord,t.customernoasaccom CustomerNo,t.RuleReason,t.RuleReasoncustomer," +
-            "t.Goodsmany Goods,t.Retrunm_Id,t.Dicstorewarehouseid,t.Furwardingcompanyid,t.Dictransitorwarehouseid,t.CustomerSchedule_ID  " +
+            string str = "select t.ReturnList_ID, t.Reqid, t.SendBill, t.InPort, t.InPortReqdate, t.IsAccord,t.CustomerNo,t.RuleReason,t.RuleReasoncustomer," +
+            "t.Goods,t.Status,t.FinancialNo,t.IsTrace,t.Retrunm_Id,t.Dicstorewarehouseid,t.Furwardingcompanyid,t.Dictransitorwarehouseid,t.CustomerSchedule_ID  " +
             "from U_Return_List t where t.RetrunM_ID=" + arg_Return_MID.ToString() + ";";
             DataSet set = new DataSet();
             DataTable dtM = Op.GetDt(strsql).Copy();
@@ -241,7 +241,7 @@ namespace customs_bll
         /// <returns>已退运的备案信息</returns>
         public DataTable Still_Amt(Int64 arg_csid)
         {
-            string strsql = "select t.sendbill ,sum(t.Goodsmany) amt from U_Return_List t where t.customerschedule_id=" +
+            string strsql = "select t.sendbill ,sum(t.Goods) amt from U_Return_List t where t.customerschedule_id=" +
                 arg_csid.ToString() + " group by t.sendbill ";
             return Op.GetDt(strsql);
         }

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace CustomsServer
@@ -12,7 +13,7 @@ namespace CustomsServer
     {
         public static string Rewrite(string sql)
         {
-            return SplitBatch(sql ?? "");
+            return SplitBatch(Aliases(sql ?? ""));
         }
 
         static readonly string[] statementWords = { "select", "insert", "update", "delete" };
@@ -244,6 +245,18 @@ namespace CustomsServer
                 if (TryDate(param1, out x) && TryDate(param2, out y)) return x.CompareTo(y);
                 return string.CompareOrdinal(param1, param2);
             }
+        }
+
+        // Oracle's table alias in "delete from t a where ..." and "update t a set a.c = v where a.k = ...":
+        // SQLite takes it after "as", and no alias on the columns SET names.
+        static readonly Regex aliasedDelete = new Regex(@"\bdelete\s+from\s+([\w.]+)\s+(?!(?:as|where)\b)(\w+)\s+(?=where\b)", RegexOptions.IgnoreCase);
+        static readonly Regex aliasedUpdate = new Regex(@"\bupdate\s+([\w.]+)\s+(?!(?:as|set)\b)(\w+)\s+set\b(.*?)(?=\bwhere\b|;|$)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+
+        static string Aliases(string sql)
+        {
+            sql = aliasedDelete.Replace(sql, "delete from $1 as $2 ");
+            return aliasedUpdate.Replace(sql, m => "update " + m.Groups[1].Value + " as " + m.Groups[2].Value + " set"
+                + Regex.Replace(m.Groups[3].Value, @"\b" + Regex.Escape(m.Groups[2].Value) + @"\.", ""));
         }
     }
 }
