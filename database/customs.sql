@@ -31,14 +31,17 @@ create table uf_tab_organization (
 );
 
 -- The work page (UserMyWork).
--- Tips: customers waiting for the first audit (CustomsLogic.showtip), messages to a user (systrendcount).
+-- Tips: customers waiting for the first audit (CustomsLogic.showtip), messages to a user (systrendcount);
+-- a customer's payer and contacts (CustomsLogic.Returnclientinfo).
 create table all_kh (
   serial varchar(50),
-  valid_ind varchar(10)
+  valid_ind varchar(10),
+  billto varchar(50), billtoname varchar(200), MULCURRENCY varchar(10)
 );
 create table all_kp (
   cke01 varchar(50),
-  valid_ind varchar(10)
+  valid_ind varchar(10),
+  cke51 varchar(200), cke52 varchar(50), SALER1 varchar(50), custfax1 varchar(50), custtel1 varchar(50), mulcurrency varchar(10)
 );
 create table all_remark (
   REMARK_PERSON varchar(20),
@@ -219,3 +222,158 @@ insert into uf_tab_tableid (tablename, lastid) values ('uf_tab_organization', 1)
 insert into DD_R_DEFAULT (id) values (1);
 insert into CD_R_DEFAULT (id) values (1);
 insert into RD_R_DEFAULT (id) values (1);
+
+-- CustomsLogic, SQL Server side (issue 18).
+-- Cross-border orders and their goods lines (CustomsLogic.cs/.2: Handbook*, CusTmss): lines with
+-- comefrom 'CK' and 'DK'. The same customs table holds the supply-chain declarations of .5 (CsProfit,
+-- CustomsDetail, InOutRelation, ComputeDate, SetCwStatus), keyed by customid.
+create table customs (
+  customs_id bigint, customs_type varchar(20), customs_code varchar(50), last_update_date datetime,
+  customid bigint, customsid varchar(50), contractno varchar(50), gdsseqno varchar(20), is_in_out varchar(10),
+  customstypename varchar(50), orderdate datetime, consigncompany varchar(200), contractmain varchar(200), curryrate decimal(18,4),
+  stockdate datetime, goodscode varchar(50), goodsmodel varchar(200), goodsname varchar(200), goodscolor varchar(50),
+  country varchar(50), flowcode varchar(20), flowdescription varchar(200), qtygoods decimal(18,3), unitcode varchar(20),
+  unitname varchar(20), declaremoney decimal(18,2), unitprice decimal(18,4), customsprice decimal(18,4), declprice decimal(18,4),
+  licenseno varchar(50), licensedate datetime, decldate datetime, remark varchar(500), useremail varchar(100),
+  username varchar(50), custstate varchar(20), firsid bigint, mainid bigint, agentid bigint, agentname varchar(200),
+  sleevedecl varchar(10), mainfeenum decimal(18,2), qtygoodsgfirst decimal(18,3), goodsfeenum decimal(18,2),
+  agentfeenum decimal(18,2), mainfeenoagent decimal(18,2), onefee decimal(18,2), goodsfeerecstate varchar(10),
+  goodsfeepaystate varchar(10), enggoodsfee decimal(18,2), firstrecstate varchar(10), firstpaystate varchar(10),
+  declexrate decimal(18,4), declarecost decimal(18,2), grossproceeds decimal(18,2), productpay decimal(18,2),
+  buycarriage decimal(18,2), buytax decimal(18,2), labourcharges decimal(18,2), freightcharges decimal(18,2),
+  softservice decimal(18,2), elecfinance decimal(18,2), portforeigncost decimal(18,2), agencyservice decimal(18,2),
+  otherfee decimal(18,2), handlingcosts decimal(18,2), borrowitems decimal(18,2), advanceotherfee decimal(18,2),
+  profit decimal(18,2), declaregross decimal(18,2), isbest varchar(1), isnotgoal varchar(1), isclearcustoms varchar(1),
+  auditstatus varchar(10), qtygoodsfirst decimal(18,3), firstafterconvert decimal(18,2), normaltime varchar(50),
+  mustfqgoodstotal decimal(18,2), mainfeegoodstotal decimal(18,2), exceedfee decimal(18,2), printpaperdate datetime,
+  isbacktax varchar(1), customs_status varchar(20), customs_status_time varchar(50), customs_status_recorder varchar(50)
+);
+create table customs_detail (
+  customs_detail_id bigint primary key, customs_id bigint, "1ea02430_e363_4e21_9f69_0ce98e886c33" bigint, object_id bigint,
+  index_no int, comefrom varchar(10), table_type bigint, calculation_parameter varchar(200), customs_detail_type_object_id varchar(50),
+  customs_code varchar(50), main1 varchar(200), main2 varchar(200), main3 varchar(200), main4 varchar(200), main5 varchar(200),
+  main6 varchar(200), main7 varchar(200), main8 varchar(200), main9 varchar(200), main10 varchar(200), main11 varchar(200),
+  main12 varchar(200), main13 varchar(200), main14 varchar(200), main15 varchar(200), attribute01 varchar(200),
+  attribute02 varchar(200), attribute04 varchar(200), attribute05 varchar(200), attribute06 varchar(200), attribute07 datetime,
+  attribute08 varchar(200), attribute09 varchar(200), attribute10 varchar(200), attribute11 varchar(200), attribute12 datetime,
+  attribute13 varchar(200)
+);
+
+-- CS_Customs declarations (CustomsLogic.3): the header, its goods lines, trucks, bills, dates,
+-- the companies it is shown to (CS_CustomsForPerm; a user's company in AppUserPower), fees,
+-- contracts and truck numbers; companies and trucks for the names InsertRow shows.
+create table CS_Customs (
+  sId bigint primary key, sDocType varchar(10), sCoId varchar(50), sIvDoc varchar(50), sCarDocNo varchar(50),
+  sTruckNo varchar(50), sTrailerNo varchar(50), sDrvName varchar(50), sDrvID varchar(50), sDrvCellPhone varchar(50),
+  sDueDate datetime, sCustomNo varchar(50), sCustomPlace varchar(50), iPortType int, sCiqEntryId varchar(50),
+  iCiqEntryIdUnion int, iDeclType int, sCustomFileNo varchar(50), sCiqFileNo varchar(50), sKindFileNo varchar(50),
+  sCustomFileName varchar(100), sPortCode varchar(50), sAgencyName varchar(200), sEmsNo varchar(50), sContrNoMachine varchar(50),
+  sOwnEmsNo varchar(50), sOwnContrNo varchar(50), sBillNo varchar(50), sTranCorp varchar(200), sTranName varchar(200),
+  dValueRmb decimal(18,2), dValueUsd decimal(18,2), sBondAured varchar(50), sMabd varchar(50), sAuditMan varchar(50),
+  sAuditDate varchar(50), dDutyRmb decimal(18,2), dTaxRmb decimal(18,2), dClearingCharge decimal(18,2),
+  dPaidAnyDutyCharge decimal(18,2), dTariffRewrite decimal(18,2), sTariffRewriteCurr varchar(10), dScExRate decimal(18,4),
+  sCostHouse varchar(50), sPlaceTrade varchar(50), sGoodsGroup varchar(50), sGoodsBrand varchar(50), sGoodsSpecifi varchar(200),
+  sGoodsWeight varchar(50), sBondArea varchar(50), sGoodTrademark varchar(50), sGoodsModel varchar(200), sTaxrebateType varchar(50),
+  sClearanceType varchar(50), sPortTran varchar(50), sCusTran varchar(50), sCiqTran varchar(50), dLimitDate datetime,
+  sCheckCustoms varchar(50), sCheckStorage varchar(50), sCiqCheckAll varchar(10), sCusCheckAll varchar(10),
+  iStatus int, iIfGear int, iIfOnBill int, sDelFlag varchar(1), dInputDate datetime, dActDate datetime,
+  iSzType int, iSzFlag int, iSzFusType int, dGearFee decimal(18,2), sGearCoId varchar(50), dOtherFee decimal(18,2),
+  sOtherCoId varchar(50), dCoFee decimal(18,2), sCoCoId varchar(50), dGeneralFee decimal(18,2),
+  sCreatedBy varchar(50), sCreatedName varchar(50), dCreated datetime, sUpdatedBy varchar(50), dUpdated datetime, sMark varchar(500)
+);
+create table CS_Company (
+  sCoId varchar(50) primary key, sCoName varchar(200), sDrvName varchar(50), sDrvID varchar(50), sDrvCellPhone varchar(50)
+);
+create table CS_Truck (sTruckNo varchar(50) primary key, sOilYear varchar(4), sOilMonth varchar(2));
+create table CS_Customsdetail (
+  sId bigint primary key, sCustomsId bigint, sTruckNo varchar(50), iOperator int,
+  I_EDOC_CODE_D varchar(50), ACCENDENCE_ID varchar(50), I_GOODS_NO varchar(50), I_GOODS_NAME varchar(200),
+  I_GOODS_SPEC varchar(200), I_SOURCE_CODE varchar(50), I_SOURCE_NAME varchar(200)
+);
+create table CS_Customsstruck (sId bigint primary key, sCustomsId bigint, iOperator int);
+create table CS_Customsbill (sId bigint primary key, sCustomsId bigint, iOperator int);
+create table CS_InputDate (sId bigint primary key, sCustomsId bigint);
+create table CS_CustomsForPerm (sId bigint primary key, sCustomsId bigint, sCoCoId varchar(50));
+create table CS_CustomsFee (sId bigint primary key, sCustomsId bigint);
+create table Cs_Contrac (sId bigint primary key, sCustomsId bigint);
+create table Cs_TruckSN (sId bigint primary key, sCustomsId bigint);
+create table AppUserPower (AppUserId varchar(20), sCoId varchar(50));
+
+-- The session's code table (CallService.GetOrgInfo loads it into Var.SysCodeTable for
+-- CustomsLogic.Codeview/Codename and DataToCode): a code's type, its id and its name.
+create table uf_tab_syscode (codetype varchar(50), codeid varchar(50), codename varchar(200));
+
+-- Fee records (CustomsLogic.RetrieveFeeList, ComputAmt sums amt1..amt13 into the totals).
+create table BASE_CUSTOMS_COST_RECORD (
+  Invoice_no varchar(50), chargedtype varchar(20),
+  amt1 decimal(18,2), amt2 decimal(18,2), amt3 decimal(18,2), amt4 decimal(18,2), amt5 decimal(18,2), amt6 decimal(18,2),
+  amt7 decimal(18,2), amt8 decimal(18,2), amt9 decimal(18,2), amt10 decimal(18,2), amt11 decimal(18,2), amt12 decimal(18,2),
+  amt13 decimal(18,2), SUB_TOTAL_AMT decimal(18,2), SUB_TOTAL_AMT2 decimal(18,2), TOTAL_AMT decimal(18,2),
+  Total_amt2 decimal(18,2), AMT90 decimal(18,2)
+);
+-- Goods (CustomsLogic.GoodsNoCount/GoodsNameCount/SelectGoods*/SelectRows): PT_KP_GOODINFO_M the catalogue
+-- (pd01 number, pd02 name, pd04 type, the bill that brought it; the named columns are those CopyRows
+-- copies), pt_kp_gys the suppliers; GET_PT_KP_SAMPLE_M is the catalogue with its supplier, as
+-- SelectGoods' union reads the two alike.
+create table PT_KP_GOODINFO_M (
+  pd01 varchar(50), pd02 varchar(200), pd04 varchar(20), pd05 varchar(50), pd07 varchar(50), pd41 varchar(50),
+  billid bigint, billdate datetime, Valid_Ind varchar(10),
+  商品料号 varchar(50), 中文名称 varchar(200), HSCODE编码 varchar(20), 申报要素 varchar(500), 备案序号 varchar(20),
+  HS完整编码 varchar(20), 报关单位 varchar(20), 规格型号 varchar(200), 款号 varchar(50), 颜色 varchar(50), 币制 varchar(10),
+  单价 decimal(18,4), 数量 decimal(18,3), 总价 decimal(18,2), 货名 varchar(200), 产地 varchar(50), HS备案号 varchar(50),
+  应缴税金 decimal(18,2), 法定单位 varchar(20), 法定数量 decimal(18,3), 第二单位 varchar(20), 备注 varchar(500),
+  第二数量 decimal(18,3), 用途 varchar(50), 征免方式 varchar(50), 最终目的国 varchar(50), 成交方式 varchar(20), "0" varchar(50)
+);
+create table pt_kp_gys (cpb01 varchar(50), cpb07 varchar(200));
+create view GET_PT_KP_SAMPLE_M as select a.*, b.cpb07 from PT_KP_GOODINFO_M a left outer join pt_kp_gys b on a.pd01 = b.cpb01;
+
+-- Supply chain (CustomsLogic.5). The server's other databases ([scmdata].[dbo].x, [list].[dbo].x) are
+-- one name each here (the stand-in drops the prefix): contract items and stock, contracts, goods in and
+-- out, and the tables its functions read: f_goodstype (goods_type), f_attro_name (attro), f_flowcode (flow).
+create table capa_item (item_no varchar(50), gds_seq_no varchar(20), capa_subtype varchar(20));
+create table capa_stock (goods_code bigint, stock_places bigint, track_code bigint, stock_count decimal(18,3));
+create table Contract (contractno varchar(50), CreateUser varchar(50), createtime datetime);
+create table T_opendata00 (Username varchar(50), OwnerID varchar(50));
+create table inoutrelation (contractgoodid bigint);
+create table contractgoods (contractgoodid bigint, contractno varchar(50), gdsseqno varchar(20));
+create table in_out (in_out_cd varchar(10), in_out_name varchar(50));
+create table checkresult (customid bigint, checkresult varchar(20));
+create table goods_type (goodscode varchar(50), goodstype varchar(50));
+create table attro (attro_cd varchar(20), attro_name varchar(50));
+create table flow (flowcode varchar(20), flowname varchar(50));
+-- A declaration's events (customsta), its order, finance staff (cw1), lateness (QT_CWConLates).
+create table customsta (customid bigint, type varchar(20), address varchar(200), time datetime);
+create table ordermain (contractno varchar(50), handno varchar(50), CreateTime datetime);
+create table cw1 (username varchar(50), cwname varchar(50));
+create table QT_CWConLates (customid bigint, result varchar(50), senttimelength varchar(20), istatustime varchar(50));
+create table StatisticsTable (customid bigint, invoiceno varchar(50));
+-- Order fees and their types; FeetList is the two joined.
+create table ordersfee (
+  FeeTypeID bigint, is_in_out varchar(10), CreateUser varchar(50), CreateTime datetime,
+  tcl_Consignee varchar(50), tcl_Users_id bigint
+);
+create table feetype (FeeTypeID bigint, feetype varchar(50));
+create view FeetList as select ordersfee.*, feetype.feetype from ordersfee join feetype on ordersfee.FeeTypeID = feetype.FeeTypeID;
+
+-- Overseas logistics (CustomsLogic.12): unshipped waybills by their unique code, customers,
+-- senders and receivers (office_log), bills to merge (Reconciliation).
+create table OVERSEAS_UNSHIPPED_DETAILS (
+  Uniquementcode varchar(50), DocDate datetime, AgentNames varchar(200), Kind varchar(200), office_description varchar(200),
+  office_tel varchar(50), office_license varchar(200), Remark varchar(500), DocWeight decimal(18,3), DocVolume decimal(18,3),
+  clientno varchar(50), fd_clientno varchar(50), HoudaiCode varchar(20), NARCode varchar(20), portscode varchar(20),
+  OrderNo varchar(50), FlightDate datetime, ArriveDate datetime, DocPiece int, Terms varchar(50), Mop varchar(50),
+  ClientBrk varchar(50), downloadurl varchar(200), ishaveorg varchar(1), TackingKind varchar(50)
+);
+create table Client (
+  Clientno varchar(50), ChildSonClientNames varchar(50), tcl_servicetype int, type int, tcl_auditstatus int,
+  customs_declare_clientno varchar(50), customs_declare_fd_clientno varchar(50), baoguanweight decimal(18,3),
+  baoguanvolume decimal(18,3), customcurrency varchar(10), customfee decimal(18,2), customkind varchar(50),
+  customnumber varchar(50), declarecontent varchar(200), declareelement varchar(500)
+);
+create table office_log (
+  office_description varchar(200), office_license varchar(200), office_tel varchar(50), office_other varchar(500),
+  office_type1 int, tcl_auditstatus int, TCL_Auditing datetime
+);
+create table Reconciliation (
+  tcl_reconciliationid bigint, Statusid int, Remove int, IsPayment int, State varchar(20)
+);

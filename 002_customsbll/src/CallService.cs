@@ -200,6 +200,7 @@ namespace customs_bll
             Var.UserCs = GetDt("select c.csid from uf_tab_log_userkh a"
                 + " join uf_tab_customs c on a.customsid = c.customsid"
                 + " where a.userid = " + Var.Userid + "");
+            Var.SysCodeTable = GetDt("select codetype, codeid, codename, codetype as sType, codename as sCodeName from uf_tab_syscode");
         }
         /// <summary>
         /// 字节转DataSet

@@ -43,7 +43,9 @@ namespace customs_bll
             v_sql.Append(" IsNull(CS_Customs.sCusTran,'') as sCusTran,IsNull(CS_Customs.sCiqTran,'') as sCiqTran,CS_Customs.dLimitDate,");
             v_sql.Append(" CS_Customs.sCheckCustoms,CS_Customs.sCheckStorage,");
             v_sql.Append(" CS_Customs.sCiqCheckAll,CS_Customs.sCusCheckAll,CS_Customs.sCreatedBy,CS_Customs.dCreated,");
-            v_sql.Append(" CS_Customs.sUpdatedBy,CS_Customs.dUpdated,CS_Customs.sMark");
+            v_sql.Append(" CS_Customs.sUpdatedBy,CS_Customs.dUpdated,CS_Customs.sMark,");
+            v_sql.Append(" CS_Customs.iStatus,CS_Customs.iIfGear,CS_Customs.iIfOnBill,CS_Customs.sCreatedName,CS_Customs.sDelFlag,CS_Customs.dInputDate,CS_Customs.dActDate,");
+            v_sql.Append(" CS_Customs.iSzType,CS_Customs.dGearFee,CS_Customs.sGearCoId,CS_Customs.dOtherFee,CS_Customs.sOtherCoId,CS_Customs.dCoFee,CS_Customs.sCoCoId,CS_Customs.dGeneralFee,CS_Customs.iSzFlag,CS_Customs.iSzFusType");
             v_sql.Append(" from CS_Customs");
             v_sql.Append(" left join CS_Company on CS_Customs.sCoId=CS_Company.sCoId");
             v_sql.Append(" left join CS_Truck on CS_Customs.sTruckNo=CS_Truck.sTruckNo");
@@ -134,7 +136,8 @@ namespace customs_bll
             v_sql.Append(" IsNull(CS_Customs.sCusTran,'') as sCusTran,IsNull(CS_Customs.sCiqTran,'') as sCiqTran,IsNull(CS_Customs.dLimitDate,'1900-01-01') as dLimitDate,");
             v_sql.Append(" IsNull(CS_Customs.sCheckCustoms,'') as sCheckCustoms,IsNull(CS_Customs.sCheckStorage,'') as sCheckStorage,");
             v_sql.Append(" IsNull(CS_Customs.sCiqCheckAll,0) as sCiqCheckAll,IsNull(CS_Customs.sCusCheckAll,0) as sCusCheckAll,IsNull(CS_Customs.sCreatedBy,'') as sCreatedBy,IsNull(CS_Customs.dCreated,'1900-01-01') as dCreated,");
-            v_sql.Append(" IsNull(CS_Customs.sUpdatedBy,'') as sUpdatedBy,IsNull(CS_Customs.dUpdated,'1900-01-01') as dUpdated,IsNull(CS_Customs.sMark,'') as sMark");
+            v_sql.Append(" IsNull(CS_Customs.sUpdatedBy,'') as sUpdatedBy,IsNull(CS_Customs.dUpdated,'1900-01-01') as dUpdated,IsNull(CS_Customs.sMark,'') as sMark,");
+            v_sql.Append(" CS_Customs.iStatus,CS_Customs.iIfGear,CS_Customs.iIfOnBill,CS_Customs.sCreatedName,CS_Customs.sDelFlag,CS_Customs.dInputDate,CS_Customs.iSzType,CS_Customs.dCoFee,CS_Customs.dActDate,CS_Customs.sCustomFileName");
             v_sql.Append(" from CS_Customs ");
             v_sql.Append(" left join CS_Company Customer on CS_Customs.sCoId=Customer.sCoId");
             v_sql.Append(" where 1=0");
@@ -449,7 +452,7 @@ namespace customs_bll
             sqa.Append(Op.SaveSql(arg_set.Tables[4], "CS_InputDate", "sId"));
             sqa.Append(Op.SaveSql(arg_set.Tables[5], "CS_CustomsForPerm", "sId"));
             sqa.Append(Op.SaveSql(arg_set.Tables[6], "CS_CustomsFee", "sId"));
-            sqa.Append(Op.SaveSql(arg_set.Tables[7], "CS_Customsbill", "sId"));
+            sqa.Append(Op.SaveSql(arg_set.Tables[7], "Cs_Contrac", "sId"));
             sqa.Append(Op.SaveSql(arg_set.Tables[8], "Cs_TruckSN", "sId"));
 
 

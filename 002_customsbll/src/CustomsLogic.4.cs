@@ -86,7 +86,7 @@ namespace customs_bll
         #region 获取列表
         public DataTable RetrieveFeeList(string arg_type, string arg_where) {
             string str;
-            str = "select * from " + "BASE_CUSTOMS_COST_RECORD a " + arg_where + " order by a.Invoice_no," + "  " + " where chargedtype='" + SqlText(arg_type) + "'";
+            str = "select * from " + "BASE_CUSTOMS_COST_RECORD a where chargedtype='" + SqlText(arg_type) + "' " + arg_where + " order by a.Invoice_no";
             return Op.GetDt(str);
         }
 
@@ -191,7 +191,7 @@ namespace customs_bll
             +" ,Undertake_by_name =isnull(all_kp.cke51,'') ,tax_id=isnull(all_kp.cke52,'')"
             +" ,contact =isnull(all_kp.SALER1,'') ,Fax_cust = isnull(all_kp.custfax1,'') ,tel_cust = isnull(all_kp.custtel1,'')"
             + " from ALL_KH, all_kp where all_kh.serial = all_kp.cke01 and all_kh.serial = '" + SqlText(arg_no) + "'"
-            + " and all_kh.MULCURRENCY =case when all_kh.valid_ind='9' then all_kp.mulcurrency else  all_kh.MULCURRENCY end and all_kh.MULCURRENCY = '" + SqlText(arg_no) + "'";
+            + " and all_kh.MULCURRENCY =case when all_kh.valid_ind='9' then all_kp.mulcurrency else  all_kh.MULCURRENCY end and all_kh.MULCURRENCY = '" + SqlText(arg_supper_type) + "'";
             rows = Op.GetDt(sql).Select("");
             return rows;
         }

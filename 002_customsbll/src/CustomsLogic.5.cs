@@ -171,7 +171,7 @@ from customs
 left outer join 
 (select customid,type,address
 from customsta
-left outer join
+inner join
 (select customid as cid, max(time) as mtime from customsta group by customid)t_mtime
 on customsta.customid=t_mtime.cid and customsta.time=t_mtime.mtime
 )customsta
@@ -181,7 +181,7 @@ ROW_NUMBER()over(order by CreateTime) as rowId,
 customsid,customs.customid,ordermain.handno as handno,  customstypename,customs.contractno, orderdate,consigncompany,customs.contractmain,curryrate,stockdate,
 customs.goodscode,customs.goodsmodel,customs.goodsname,customs.goodscolor,customs.country,flowcode,qtygoods,
 unitcode,unitname,declaremoney,unitprice,customsprice,declprice,licenseno,licensedate,decldate,remark,useremail,
-username,custstate,customs.firsid,customs.mainid,customs.agentid,customs.agentname,sleevedecl,mainfeenum,qtygoodsgfirst,
+customs.username,custstate,customs.firsid,customs.mainid,customs.agentid,customs.agentname,sleevedecl,mainfeenum,qtygoodsgfirst,
 customs.goodsfeenum,customs.agentfeenum,mainfeenoagent,onefee,customs.goodsfeerecstate,customs.goodsfeepaystate,enggoodsfee,
 customs.firstrecstate,customs.firstpaystate,declexrate,customs.mainfeenoagent,
 declarecost,grossproceeds,productpay,buycarriage,buytax,labourcharges,freightcharges,softservice,elecfinance,portforeigncost,
@@ -189,9 +189,9 @@ agencyservice,otherfee,handlingcosts,borrowitems,advanceotherfee,profit,declareg
 customs.isbest,customs.isnotgoal,customs.isclearcustoms,customs.auditstatus,qtygoodsfirst,firstafterconvert,normaltime,
 mustfqgoodstotal,mainfeegoodstotal,exceedfee,[list].[dbo].f_goodstype(customs.goodscode) as goodstype
 ,result,senttimelength,istatustime,cwname,[list].[dbo].f_attro_name(checkresult) as checkresultname
-from costtable
-inner join ordermain on costtable.contractno = ordermain.contractno 
-left outer join cw1 on costtable.customs_status_recorder=cw1.username
+from costtable customs
+inner join ordermain on customs.contractno = ordermain.contractno 
+left outer join cw1 on customs.customs_status_recorder=cw1.username
 left outer join (select * from  QT_CWConLates) as latetable on customs.customid=latetable.customid 
 left outer join [list].[dbo].checkresult as checkresulttable on customs.customid=checkresulttable.customid
 {0} order by CreateTime DESC ";
@@ -217,7 +217,7 @@ from customs
 left outer join 
 (select customid,type,address
 from customsta
-left outer join
+inner join
 (select customid as cid, max(time) as mtime from customsta group by customid)t_mtime
 on customsta.customid=t_mtime.cid and customsta.time=t_mtime.mtime
 ) customsta

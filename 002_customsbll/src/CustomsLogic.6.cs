@@ -74,7 +74,7 @@ namespace customs_bll
                 }
 
                 //修改HSCODE表
-                DataRow[] HSCODE = MySet.Tables[5].Select("FMasterID=" + FMasterID + " Order By FSEQID ASC");
+                DataRow[] HSCODE = MySet.Tables[5].Select("FMasterID=" + FMasterID, "FSEQID ASC");
                 // Rows are taken in FSEQID order, so the new IDs rise in the same order as the
                 // sequence numbers.
                 foreach (DataRow Hsrow in HSCODE)
@@ -86,7 +86,7 @@ namespace customs_bll
                     Row_HSCode(Hsrow, mm, BillID, ID, SystemDate);
                 }
                 //修改成分表
-                DataRow[] chengfen = MySet.Tables[6].Select("FMasterID=" + FMasterID + " Order By FSEQID ASC");
+                DataRow[] chengfen = MySet.Tables[6].Select("FMasterID=" + FMasterID, "FSEQID ASC");
                 foreach (DataRow crow in chengfen)
                 {
                     Int64 chengfenID = Op.GetTableId("KC_STOREUISAVEINGRE");
@@ -94,7 +94,7 @@ namespace customs_bll
                     Row_Ingred(crow, cc, BillID, ID, SystemDate);
                 }
                 //修改地区表
-                DataRow[] diqu = MySet.Tables[7].Select("FMasterID=" + FMasterID + " Order By FSEQID ASC");
+                DataRow[] diqu = MySet.Tables[7].Select("FMasterID=" + FMasterID, "FSEQID ASC");
                 foreach (DataRow drow in diqu)
                 {
                     Int64 diquID = Op.GetTableId("KC_STOREUISAVEORGPARTER");

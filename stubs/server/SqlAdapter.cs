@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace CustomsServer
@@ -12,7 +13,22 @@ namespace CustomsServer
     {
         public static string Rewrite(string sql)
         {
-            return SplitBatch(sql ?? "");
+            return SplitBatch(OtherDatabases(sql ?? ""));
+        }
+
+        // The server's other databases ([scmdata].[dbo].capa_stock, [list].[dbo].f_goodstype(x)) are one
+        // name each here: a table keeps its own name; a function becomes the lookup in its table.
+        static readonly Dictionary<string, string> lookups = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "f_goodstype", "select goodstype from goods_type where goodscode = " },
+            { "f_attro_name", "select attro_name from attro where attro_cd = " },
+            { "f_flowcode", "select flowname from flow where flowcode = " },
+        };
+
+        static string OtherDatabases(string sql)
+        {
+            sql = Regex.Replace(sql, @"\[\w+\]\.\[dbo\]\.(f_\w+)\(([^()]*)\)", m => "(" + lookups[m.Groups[1].Value] + "(" + m.Groups[2].Value + "))");
+            return Regex.Replace(sql, @"\[\w+\]\.\[dbo\]\.", "");
         }
 
         static readonly string[] statementWords = { "select", "insert", "update", "delete" };
@@ -27,6 +43,11 @@ namespace CustomsServer
             string first = null, prev = null;
             Dictionary<int, string> limits = new Dictionary<int, string>();
             bool selected = false;
+            // T-SQL's select item "alias = expression" is SQLite's "expression as alias": the depths in a
+            // select list, the depth whose item starts next, and the alias that item's end gets.
+            HashSet<int> listing = new HashSet<int>();
+            Dictionary<int, string> aliases = new Dictionary<int, string>();
+            int itemStart = -1;
             for (int i = 0; i < sql.Length;)
             {
                 char ch = sql[i];
@@ -57,16 +78,31 @@ namespace CustomsServer
                     {
                         if (first != null && !Continues(first, prev, word, selected))
                         {
+                            Alias(sb, aliases, 0);
                             Limit(sb, limits, 0);
                             sb.Append(';');
                             first = null;
                             selected = false;
+                            listing.Clear();
                         }
                         if (word == "select") selected = true;
                     }
                     if (depth == 0 && first == null) first = word;
-                    // "select top N ..." is "select ... limit N": the limit goes where the statement ends.
                     int n = Skip(sql, end);
+                    if (itemStart == depth && word != "distinct" && word != "all" && word != "top")
+                    {
+                        itemStart = -1;
+                        if (n + 1 < sql.Length && sql[n] == '=' && sql[n + 1] != '=')
+                        {
+                            aliases[depth] = sql.Substring(i, end - i);
+                            prev = "=";
+                            i = n + 1;
+                            continue;
+                        }
+                    }
+                    if (word == "select") { listing.Add(depth); itemStart = depth; }
+                    if (word == "from" && listing.Remove(depth)) Alias(sb, aliases, depth);
+                    // "select top N ..." is "select ... limit N": the limit goes where the statement ends.
                     if (word == "top" && prev == "select" && n < sql.Length && char.IsDigit(sql[n]))
                     {
                         for (end = n; end < sql.Length && char.IsDigit(sql[end]); end++) { }
@@ -91,9 +127,24 @@ namespace CustomsServer
                     i = end;
                     continue;
                 }
-                else if (ch == '(') depth++;
-                else if (ch == ')') { Limit(sb, limits, depth); depth--; }
-                else if (ch == ';') { Limit(sb, limits, 0); first = null; selected = false; }
+                else if (char.IsDigit(ch))
+                {
+                    // A name that starts with a digit (customs_detail's 1ea02430_...): SQLite needs it quoted.
+                    while (end < sql.Length && (char.IsLetterOrDigit(sql[end]) || sql[end] == '_')) end++;
+                    if (sql.IndexOf('_', i, end - i) > 0)
+                    {
+                        sb.Append('[').Append(sql, i, end - i).Append(']');
+                        prev = sql.Substring(i, end - i);
+                        i = end;
+                        continue;
+                    }
+                    end = i + 1;
+                }
+                if (!char.IsWhiteSpace(ch) && itemStart == depth) itemStart = -1;
+                if (ch == '(') depth++;
+                else if (ch == ')') { Alias(sb, aliases, depth); listing.Remove(depth); Limit(sb, limits, depth); depth--; }
+                else if (ch == ';') { Alias(sb, aliases, 0); Limit(sb, limits, 0); first = null; selected = false; listing.Clear(); }
+                else if (ch == ',' && listing.Contains(depth)) { Alias(sb, aliases, depth); itemStart = depth; }
 
                 if (!char.IsWhiteSpace(ch))
                 {
@@ -103,8 +154,17 @@ namespace CustomsServer
                 sb.Append(sql, i, end - i);
                 i = end;
             }
+            Alias(sb, aliases, 0);
             Limit(sb, limits, 0);
             return sb.ToString();
+        }
+
+        static void Alias(StringBuilder sb, Dictionary<int, string> aliases, int depth)
+        {
+            string name;
+            if (!aliases.TryGetValue(depth, out name)) return;
+            sb.Append(" as ").Append(name).Append(' ');
+            aliases.Remove(depth);
         }
 
         static int Skip(string sql, int i)
