@@ -184,7 +184,7 @@ namespace Customs.Tests
                 "insert into capa_stock (goods_code, stock_places, track_code, stock_count) values (918, 2, 9181, 5), (918, 2, 9181, 7.5), (918, 3, 9181, 100)",
                 "insert into capa_item (item_no, gds_seq_no, capa_subtype) values ('I18-H1', '1', 'E')",
                 "insert into customs (customid, customsid, contractno, gdsseqno, is_in_out, goodscode, flowcode, username, customs_status_recorder)"
-                + " values (918401, 'I18-D1', 'I18-C1', '1', 'I18I', 'I18-G', 'I18F', 'Administrator', 'I18cw')",
+                + " values (918401, '918401001', 'I18-C1', '1', 'I18I', 'I18-G', 'I18F', 'Administrator', 'I18cw')",
                 "insert into ordermain (contractno, handno, CreateTime) values ('I18-C1', 'I18-H1', '2024-05-03')",
                 "insert into checkresult (customid, checkresult) values (918401, 'I18A')",
                 "insert into attro (attro_cd, attro_name) values ('I18A', 'Passed')",
@@ -210,7 +210,7 @@ namespace Customs.Tests
             Assert.Equal(new object[] { "I18-H1", "Textile", "Passed", "Finance Li", "Administrator" },
                 new[] { "handno", "goodstype", "checkresultname", "cwname", "username" }.Select(c => profit[c]));
             DataRow detail = logic.CustomsDetail(" where customsdetail_table.customid = 918401").Rows.Cast<DataRow>().Single();
-            Assert.Equal(new object[] { "I18-D1", "Textile", "Passed" }, new[] { "customsid", "goodstype", "checkresultname" }.Select(c => detail[c]));
+            Assert.Equal(new[] { "918401001", "Textile", "Passed" }, new[] { "customsid", "goodstype", "checkresultname" }.Select(c => detail[c].ToString()));
             DataRow link = logic.InOutRelation(" ir.contractgoodid = 918402").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "In", "Warehouse" }, new[] { "in_out_name", "next_link" }.Select(c => link[c]));
 
