@@ -219,3 +219,74 @@ insert into uf_tab_tableid (tablename, lastid) values ('uf_tab_organization', 1)
 insert into DD_R_DEFAULT (id) values (1);
 insert into CD_R_DEFAULT (id) values (1);
 insert into RD_R_DEFAULT (id) values (1);
+
+-- Fee bills and fees (FeeLogic). A bill (t_financial) and a declaration's fee (t_financial_fee, by
+-- CustomsId) both own lines in t_financial_detail by FinancialId; approvals (t_Approved_Doc) show
+-- in the bill lists with the approver's group (t_Personnel).
+create table t_financial (
+  ID bigint, FinancialID bigint, FeeType varchar(10), FinancialType varchar(10), BillNo varchar(50), FinancialCode varchar(50),
+  isSave varchar(1), OptMark varchar(1), AuditStatus varchar(10), CreateUser bigint, Maker varchar(50),
+  CreateTime datetime, MakeTime datetime, Customerid bigint, Customername varchar(200), CustomsID bigint, clientno varchar(50)
+);
+create table t_financial_detail (
+  ID bigint, FinancialId bigint, CustomsId bigint, CustomsCode bigint, IDD bigint, ServiceItemCode varchar(50), ServiceItemName varchar(100),
+  Price decimal(18,4), Number decimal(18,4), Amount decimal(18,2), UnitName varchar(20), curr varchar(10), Exchange decimal(18,6),
+  IsPub varchar(1), Remark varchar(200), description varchar(200), OptMark varchar(1), isSave varchar(1), IsStatistics int, MakeTime datetime,
+  CusObjectName bigint, CusMethod bigint, CusCycle bigint, CusServiceProject bigint, CusRule bigint, CusDay bigint
+);
+create table t_financial_fee (
+  Id bigint, FinancialId bigint, CustomsId bigint, finacial_mid bigint, FeeType varchar(10), BillNo varchar(50), ObjectCode varchar(50),
+  ChargeObject varchar(50), CarryFeeValue varchar(50), CarryFeeType varchar(50), CarryFeeTypeName varchar(100),
+  ServiceItemName varchar(100), UnitPrice decimal(18,4), Price decimal(18,4), Number decimal(18,4), Amount decimal(18,2), exchange decimal(18,6),
+  description varchar(200), OptMark varchar(1), isSave varchar(1), IsStatistics int, Maker varchar(50), MakeTime datetime, CreateTime datetime
+);
+create table t_Approved_Doc (
+  A_ID bigint, ClientModule varchar(20), PersonnelID varchar(50), UserCode varchar(50), ApproveResult int, ApproveTime datetime
+);
+create table t_Personnel (
+  Usercode varchar(50), Personnelname varchar(50), UserGroupName varchar(50)
+);
+-- Tax bills of a declaration (FeeLogic.TabRetrieveRow, isTab; AddTabDetail takes their lines into a bill).
+create table T_financial_tab (
+  id bigint, customsId bigint, feetype varchar(10), OptMark varchar(1)
+);
+create table T_financial_TabDetail (
+  FinancialID bigint, CustomsCode bigint, ServiceItemCode varchar(50), ServiceItemName varchar(100), Price decimal(18,4), Number decimal(18,4),
+  Amount decimal(18,2), UnitName varchar(20), curr varchar(10), Exchange decimal(18,6), IsPub varchar(1), Remark varchar(200), OptMark varchar(1)
+);
+-- Declarations: their bill numbers (InsertCarryFee), fees collected for a trade (GetCsFee).
+create table t_customs_declaration (
+  ID bigint, BillNo varchar(50)
+);
+create table t_customs (
+  DeclarationNo varchar(50), commissionedtradeno varchar(200), isstatistics varchar(1)
+);
+create table t_bs_commissionedcollection (
+  DeclarationNo varchar(50), feetype varchar(10), CommissionedTradeNo varchar(50), ObjectCode varchar(50),
+  ServiceItemName varchar(100), ChargeObject varchar(50), UnitPrice decimal(18,4), Price decimal(18,4)
+);
+-- Lookups: service items (the session's Var.Feetable, CallService.GetOrgInfo), charged parties,
+-- collection terms (FeeLogic.FeeRetrieveRow), truck types (GetTruckNO).
+create table t_bs_SysService (
+  ServiceItemCode varchar(50), ServiceItemName varchar(100), ChargeObject varchar(50), isCS varchar(10),
+  accountingrate decimal(18,6), Price decimal(18,4)
+);
+create table t_bs_ChargeObject (ID bigint, ChargeObject varchar(50), ChargeObjectName varchar(200));
+create table t_bs_CusObject (ID bigint, CusObjectId varchar(50), CusClientName varchar(200));
+create table t_bs_CusMethod (ID bigint, CusMethodId varchar(50), CusMethodName varchar(100));
+create table t_bs_CusCycle (ID bigint, CusCycleId varchar(50), CusCycleName varchar(100));
+create table t_bs_CusServiceProject (ID bigint, CusServiceProject varchar(50), CusServiceProjectName varchar(100));
+create table t_bs_CusRule (ID bigint, CusRuleId varchar(50), CusRuleName varchar(100));
+create table t_bs_CusLegalDay (ID bigint, CusDayId varchar(50), Cusday varchar(50));
+create table t_bs_TruckMode (TypeId varchar(20), TypeName varchar(50), IsUsing int);
+-- Fees' FinancialIds come from the t_financial_fee and t_financial_detail counters, bills' IDs from
+-- t_financial's: the fee counters start apart, so that a fee's lines are never a bill's.
+insert into uf_tab_tableid (tablename, lastid) values ('t_financial_fee', 100000000);
+insert into uf_tab_tableid (tablename, lastid) values ('t_financial_detail', 200000000);
+
+-- Fee prices (ComputeFeeLogic): price types with their prices and charge combinations per fee
+-- (saved by the pair Unitpricetypeid, feeid), customers' protocols.
+create table BS_Unitpricetype_f (unitpricetypeid bigint, indate datetime);
+create table BS_Unitprice_f (Unitpricetypeid bigint, feeid bigint, price decimal(18,4));
+create table BS_Charge_combi_f (Unitpricetypeid bigint, feeid bigint);
+create table BS_Protocolcustomer_f (protocolid bigint, indate datetime);

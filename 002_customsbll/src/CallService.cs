@@ -200,6 +200,7 @@ namespace customs_bll
             Var.UserCs = GetDt("select c.csid from uf_tab_log_userkh a"
                 + " join uf_tab_customs c on a.customsid = c.customsid"
                 + " where a.userid = " + Var.Userid + "");
+            Var.Feetable = GetDt("select ServiceItemCode, ServiceItemName, isCS, accountingrate, Price from t_bs_SysService");
         }
         /// <summary>
         /// 字节转DataSet
@@ -697,9 +698,10 @@ namespace customs_bll
             foreach (DataRow c in aaa)
             {
                 StringBuilder strsql = new StringBuilder("");
+                tempkeyname = "";
                 foreach (DataColumn dc in arg_table.Columns)
                 {
-                    if (dc.ColumnName.ToLower() == keyname.ToLower())
+                    if (("," + keyname.ToLower() + ",").Contains("," + dc.ColumnName.ToLower() + ","))
                     {
                         if (dc.DataType.Name == "String" || dc.DataType.Name == "DateTime")
                         {
@@ -710,13 +712,17 @@ namespace customs_bll
                         {
                             tempkeyvalue = c[dc].ToString();
                         }
+                        if (tempkeyname != "")
+                        {
+                            tempkeyname += " and ";
+                        }
                         if (dc.ColumnName.EndsWith("___I"))
                         {
-                            tempkeyname = dc.ColumnName.Replace("___I", "") + "=" + tempkeyvalue;
+                            tempkeyname += dc.ColumnName.Replace("___I", "") + "=" + tempkeyvalue;
                         }
                         else
                         {
-                            tempkeyname = dc.ColumnName + "=" + tempkeyvalue;
+                            tempkeyname += dc.ColumnName + "=" + tempkeyvalue;
                         }
                     }
                     if (!dc.ColumnName.EndsWith("___I") && (!c[dc, DataRowVersion.Current].Equals(c[dc, DataRowVersion.Original])))
@@ -786,24 +792,27 @@ namespace customs_bll
             foreach (DataRow c in aaa)
             {
                 strsql = new StringBuilder("");
-                if (arg_table.Columns[keyname].DataType.Name == "String")
+                foreach (string key in keyname.Split(','))
                 {
-                    strsql.Append(" ");
-                    strsql.Append(keyname);
-                    strsql.Append(" IN('");
-                    strsql.Append(c[keyname, DataRowVersion.Original].ToString().Replace("'", "''"));
-                    strsql.Append("') or ");
-                }
-                else
-                {
-                    strsql.Append(" ");
-                    strsql.Append(keyname);
-                    strsql.Append("=");
-                    strsql.Append(c[keyname, DataRowVersion.Original].ToString());
-                    strsql.Append(" or ");
+                    if (arg_table.Columns[key].DataType.Name == "String")
+                    {
+                        strsql.Append(" ");
+                        strsql.Append(key);
+                        strsql.Append(" IN('");
+                        strsql.Append(c[key, DataRowVersion.Original].ToString().Replace("'", "''"));
+                        strsql.Append("') and");
+                    }
+                    else
+                    {
+                        strsql.Append(" ");
+                        strsql.Append(key);
+                        strsql.Append("=");
+                        strsql.Append(c[key, DataRowVersion.Original].ToString());
+                        strsql.Append(" and");
+                    }
                 }
 
-                string tempstrsql = strsql.ToString().Substring(0, strsql.Length - 4);  //去掉 ``or``
+                string tempstrsql = strsql.ToString().Substring(0, strsql.Length - 4);  //去掉 ``and``
                 StrSql.Append(string.Format(templine.ToString(), tempstrsql));
             }
             return StrSql.ToString();

@@ -23,6 +23,8 @@ namespace customs_bll
 			StringBuilder strSql=new StringBuilder(@"select * from BS_Unitpricetype_f ");
 			strSql.Append(@" where 1=1");
 			strSql.Append(@" order by indate");
+			strSql.Append(@" select * from BS_Unitprice_f");
+			strSql.Append(@" select * from BS_Charge_combi_f");
 			return op.GetDs(strSql.ToString());
 		}
 
@@ -52,7 +54,7 @@ namespace customs_bll
 		{
 			int rt = 0;
 			StringBuilder strSql=new StringBuilder();
-            strSql.Append(op.SaveSql(arg_set.Tables[1], "BS_Protocolcustomer_f", "protocolid"));
+            strSql.Append(op.SaveSql(arg_set.Tables[0], "BS_Protocolcustomer_f", "protocolid"));
 			if(strSql.Length > 0)
 			{
 				rt = op.ExcStr(strSql.ToString());

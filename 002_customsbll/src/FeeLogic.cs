@@ -62,9 +62,9 @@ namespace customs_bll
 			string strSql = "select F.*,(Case When Lpersonnelid is null Then '/' Else Case When Lapproveresult=1 Then '已'+Isnull(LG.UserGroupName,'')+'审核' Else '未通过'+Isnull(LG.UserGroupName,'') End End) as leader from t_financial F left join  ("+
 				  "(Select max(Lt.ApproveTime) as LApproveTime,convert(varchar(200),Lt.A_ID) as LA_ID from t_Approved_Doc Lt where Lt.ClientModule='Fee' group by Lt.A_ID "+
 				  ") t on F.ID=t.LA_ID) left join ( Select Lt.A_ID,Lt.PersonnelID as Lpersonnelid,Lt.ApproveResult as Lapproveresult from t_Approved_Doc Lt where Lt.ClientModule='Fee' "+
-				  ") t3 on F.ID=t3.A_ID left join ( Select Lt.UserCode as UserCode From t_Approved_Doc Lt where Lt.ClientModule='Fee' "+
-				  ")  t4 on Lt.Userame=t4.Usercode left join (Select Personnelname,Usercode From t_Personnel "+
-                  ") LG on Lt.Userame=LG.Personnelname Where F.IsSave=1 and F.FeeType='{0}' {1} order by MakeTime Desc";
+				  ") t3 on F.ID=t3.A_ID left join ( Select Distinct Lt.UserCode as UserCode From t_Approved_Doc Lt where Lt.ClientModule='Fee' "+
+				  ")  t4 on t3.Lpersonnelid=t4.Usercode left join (Select Personnelname,Usercode,UserGroupName From t_Personnel "+
+                  ") LG on t3.Lpersonnelid=LG.Usercode Where F.IsSave=1 and F.FeeType='{0}' {1} order by MakeTime Desc";
 			if (arg_type == "1")
 			{
 				arg_where = CreateWhere(arg_where);
@@ -81,9 +81,9 @@ namespace customs_bll
 			string sql = "select F.*,(Case When Lpersonnelid is null Then '/' Else Case When Lapproveresult=1 Then '已'+Isnull(LG.UserGroupName,'')+'审核' Else '未通过'+Isnull(LG.UserGroupName,'') End End) as leader from t_financial F left join  ("+
 					"(Select max(Lt.ApproveTime) as LApproveTime,convert(varchar(200),Lt.A_ID) as LA_ID from t_Approved_Doc Lt where Lt.ClientModule='Fee' group by Lt.A_ID "+
 					") t on F.ID=t.LA_ID) left join ( Select Lt.A_ID,Lt.PersonnelID as Lpersonnelid,Lt.ApproveResult as Lapproveresult from t_Approved_Doc Lt where Lt.ClientModule='Fee' "+
-					") t3 on F.ID=t3.A_ID left join ( Select Lt.UserCode as UserCode From t_Approved_Doc Lt where Lt.ClientModule='Fee' "+
-					")  t4 on Lt.Userame=t4.Usercode left join (Select Personnelname,Usercode From t_Personnel "+
-					") LG on Lt.Userame=LG.Personnelname Where F.IsSave=1 {0} and F.createuser={1} order by MakeTime Desc";
+					") t3 on F.ID=t3.A_ID left join ( Select Distinct Lt.UserCode as UserCode From t_Approved_Doc Lt where Lt.ClientModule='Fee' "+
+					")  t4 on t3.Lpersonnelid=t4.Usercode left join (Select Personnelname,Usercode,UserGroupName From t_Personnel "+
+					") LG on t3.Lpersonnelid=LG.Usercode Where F.IsSave=1 {0} and F.createuser={1} order by MakeTime Desc";
 			sql = string.Format(sql, arg_where, GlobaVariable.Var.Userid);
 			return Op.GetDt(sql);
 		}
@@ -251,7 +251,7 @@ namespace customs_bll
                     arg_set.Tables[0].Rows[0]["BillNo"] = Op.GetBillNo("FKF");
             }
 			sSql = Op.SaveSql(arg_set.Tables[0], "t_financial", "ID");
-			sSql += Op.SaveSql(arg_set.Tables[1], "t_financial_detail", "FinancialId");
+			sSql += Op.SaveSql(arg_set.Tables[1], "t_financial_detail", "ID");
 
 			if (sSql.Length > 0)
 			{
@@ -279,11 +279,11 @@ namespace customs_bll
 		/// <returns></returns>
 		public DataSet FeeRetrieveRow(long arg_fee_mid, string arg_feetype)
 		{
-			string sql = "select F.*,isnull(o.ChargeObject,'')||'-'||isnull(o.ChargeObjectName,'') as  objectName_cname from t_financial_fee F left join  t_bs_ChargeObject o "+
+			string sql = "select F.*,isnull(o.ChargeObject,'')||'-'||isnull(o.ChargeObjectName,'') as  objectName_cname___I from t_financial_fee F left join  t_bs_ChargeObject o "+
 			"on  F.ObjectCode = o.ID where F.isStatistics='1' and F.customsId=" + arg_fee_mid.ToString() +
 				" and feetype='" + SqlText(arg_feetype) + "' order by f.id ";
-				string sql1 = "select F.*,cm.CusRuleId||'-'||cm.CusRuleName as  CusRuleName_name,cid.CusDayId||'-'||cid.Cusday as Day_name,ch.CusObjectId||'-'||ch.CusClientName as CusObjectId_name,cm.CusMethodId||'-'||cm.CusMethodName as CusMethod_name,cy.CusCycleId||'-'||cy.CusCycleName as CusCycleId_name,csf.CusServiceProject||'-'||csf.CusServiceProjectName as CusServiceProject_name "+
-		              "from t_financial_fee F "+
+				string sql1 = "select F.*,cr.CusRuleId||'-'||cr.CusRuleName as  CusRuleName_name___I,cid.CusDayId||'-'||cid.Cusday as Day_name___I,ch.CusObjectId||'-'||ch.CusClientName as CusObjectId_name___I,cm.CusMethodId||'-'||cm.CusMethodName as CusMethod_name___I,cy.CusCycleId||'-'||cy.CusCycleName as CusCycleId_name___I,csf.CusServiceProject||'-'||csf.CusServiceProjectName as CusServiceProject_name___I "+
+		              "from t_financial_detail F "+
 		                "left join t_bs_CusObject ch on F.CusObjectName=ch.ID "+
 		                "left join t_bs_CusMethod cm on F.CusMethod = cm.ID "+
 		                "left join t_bs_CusCycle cy on F.CusCycle = cy.ID "+
@@ -354,13 +354,14 @@ namespace customs_bll
 
 			string sChargeObject = Row["ChargeObject"].ToString();
 			Row["BillNo"].ToString();
-			string sWhere = " Select * From t_financial_Fee Where CarryFeeType='{0}' and feetype='{1}'";
-			sWhere = string.Format(sWhere, SqlText(sCarryFeeTypCode), SqlText(arg_feetype));
-			DataSet ds = Op.GetDs(sWhere);
+			string sWhere = " From t_financial_Fee Where CarryFeeType='{0}' and feetype='{1}' and CustomsId='{2}'";
+			sWhere = string.Format(sWhere, SqlText(sCarryFeeTypCode), SqlText(arg_feetype), SqlText(customsId));
+			DataSet ds = Op.GetDs(" Select *" + sWhere + " Select * From t_financial_detail Where FinancialId In (Select FinancialId" + sWhere + ")");
 			if (ds.Tables[0].Rows.Count == 0)
 			{
 				DataRow drow = ds.Tables[0].NewRow(); //保存主表内容
 				drow["CustomsId"] = customsId;
+				drow["Id"] = Op.GetTableId("t_financial_fee");
 				drow["FinancialId"] = Op.GetTableId("t_financial_fee");
 				drow["FeeType"] = arg_feetype;
 				drow["OptMark"] = "1";
@@ -421,7 +422,7 @@ namespace customs_bll
 			}
 			sSql.Append(Op.SaveSql(arg_set.Tables[0], "t_financial_fee", "id"));
 
-			sSql.Append(Op.SaveSql(arg_set.Tables[1], "t_financial_detail", "FinancialID"));
+			sSql.Append(Op.SaveSql(arg_set.Tables[1], "t_financial_detail", "ID"));
 
 			if (sSql.Length > 0)
 			{
@@ -676,7 +677,7 @@ namespace customs_bll
 			}
 			string servicecode = Row[0]["ServiceItemCode"] == null ? "" : Row[0]["ServiceItemCode"].ToString();
 			string accountingrate = Row[0]["accountingrate"] == null ? "" : Row[0]["accountingrate"].ToString();
-			return servicecode + "-1" + accountingrate;
+			return servicecode + "," + accountingrate;
 		}
 		/// <summary>
 		/// 根据编码取得价格

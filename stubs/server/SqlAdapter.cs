@@ -26,6 +26,7 @@ namespace CustomsServer
             int depth = 0;
             string first = null, prev = null;
             Dictionary<int, string> limits = new Dictionary<int, string>();
+            HashSet<int> unwrapped = new HashSet<int>();
             bool selected = false;
             for (int i = 0; i < sql.Length;)
             {
@@ -87,12 +88,37 @@ namespace CustomsServer
                     }
                     // T-SQL's isnull(a, b) is SQLite's ifnull(a, b).
                     if (word == "isnull" && end < sql.Length && sql[end] == '(') sb.Append("ifnull");
+                    // T-SQL's "delete t where ..." is "delete from t where ...".
+                    else if (word == "delete" && !WordAt(sql, n, "from")) sb.Append(sql, i, end - i).Append(" from");
                     else sb.Append(sql, i, end - i);
                     i = end;
                     continue;
                 }
-                else if (ch == '(') depth++;
-                else if (ch == ')') { Limit(sb, limits, depth); depth--; }
+                else if (ch == '(')
+                {
+                    depth++;
+                    // T-SQL's "join ((select ...) t on ...)" is "join (select ...) t on ...": its outer pair goes.
+                    if (prev == "join" && Skip(sql, end) < sql.Length && sql[Skip(sql, end)] == '(')
+                    {
+                        unwrapped.Add(depth);
+                        prev = "(";
+                        i = end;
+                        continue;
+                    }
+                }
+                else if (ch == ')')
+                {
+                    Limit(sb, limits, depth);
+                    if (unwrapped.Remove(depth--)) { prev = ")"; i = end; continue; }
+                }
+                // T-SQL joins strings with '+': a '+' beside a string literal is SQLite's '||'.
+                else if (ch == '+' && (prev == "'" || (Skip(sql, end) < sql.Length && sql[Skip(sql, end)] == '\'')))
+                {
+                    sb.Append("||");
+                    prev = "+";
+                    i = end;
+                    continue;
+                }
                 else if (ch == ';') { Limit(sb, limits, 0); first = null; selected = false; }
 
                 if (!char.IsWhiteSpace(ch))
@@ -105,6 +131,13 @@ namespace CustomsServer
             }
             Limit(sb, limits, 0);
             return sb.ToString();
+        }
+
+        static bool WordAt(string sql, int i, string word)
+        {
+            int end = i + word.Length;
+            return end <= sql.Length && string.Compare(sql, i, word, 0, word.Length, StringComparison.OrdinalIgnoreCase) == 0
+                && (end == sql.Length || !(char.IsLetterOrDigit(sql[end]) || sql[end] == '_'));
         }
 
         static int Skip(string sql, int i)
