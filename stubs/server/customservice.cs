@@ -255,5 +255,140 @@ namespace CustomsServer
         }
 
         #endregion
+
+        #region fee reports and fee calls (the bills, fees and tax bills FeeLogic writes)
+
+        // A saved bill's lines that are not voided; the customer (Customerid) and period (MakeTime,
+        // yyyy-MM-dd, the end day included) a report asks for, blank for any.
+        const string BillLines = " from t_financial F join t_financial_detail D on D.FinancialId = F.ID"
+            + " left join t_customs_declaration C on C.ID = F.CustomsID where F.isSave = '1' and ifnull(D.OptMark, '') <> '3'";
+        const string ReceivePayProfit = "ifnull(sum(case F.FeeType when '1' then D.Amount end), 0) as Receive,"
+            + " ifnull(sum(case F.FeeType when '2' then D.Amount end), 0) as Pay, ifnull(sum(case F.FeeType when '1' then D.Amount when '2' then -D.Amount end), 0) as Profit";
+
+        static string Match(string column, int p)
+        {
+            return " and (ifnull(@p" + p + ", '') = '' or " + column + " = @p" + p + ")";
+        }
+
+        static string Period(string column, int from, int to)
+        {
+            return " and (ifnull(@p" + from + ", '') = '' or " + column + " >= @p" + from + ")"
+                + " and (ifnull(@p" + to + ", '') = '' or " + column + " < date(@p" + to + ", '+1 day'))";
+        }
+
+        static byte[] Report(string sql, params object[] values)
+        {
+            return Pack(Database.Use(c => Database.Fill(Database.Command(c, sql, values), "Table")));
+        }
+
+        // 应收汇总 (flag "1", receivable bills, FeeType '1') and 应付汇总 (flag "0", payable, '2'): bill lines per customer.
+        [WebMethod]
+        public byte[] SumStillAmt(string arg_csno, string arg_bgdate, string arg_eddate, string arg_flag)
+        {
+            return Report("select F.Customerid, F.Customername, sum(D.Amount) as Amount" + BillLines + Match("F.Customerid", 0) + Period("F.MakeTime", 1, 2)
+                + " and F.FeeType = @p3 group by F.Customerid, F.Customername order by F.Customerid", arg_csno, arg_bgdate, arg_eddate, arg_flag == "1" ? "1" : "2");
+        }
+
+        // 账户发生金额: a customer's (Customerid) bills in the period, each with its lines' amount and FeeType.
+        [WebMethod]
+        public byte[] Account_Log(string arg_accountno, string arg_bgdate, string arg_eddate)
+        {
+            return Report("select F.ID, F.BillNo, F.MakeTime, F.FeeType, sum(D.Amount) as Amount" + BillLines + " and F.Customerid = @p0" + Period("F.MakeTime", 1, 2)
+                + " group by F.ID order by F.MakeTime, F.ID", arg_accountno, arg_bgdate, arg_eddate);
+        }
+
+        // 净利润: the period's receivable and payable bill lines, and the difference.
+        [WebMethod]
+        public byte[] NetProfits(string arg_bgdate, string arg_eddate)
+        {
+            return Report("select " + ReceivePayProfit + BillLines + Period("F.MakeTime", 0, 1), arg_bgdate, arg_eddate);
+        }
+
+        // 利润明细: a declaration's (CustomsID) bill lines per fee item: receivable, payable, difference.
+        [WebMethod]
+        public byte[] Profit_Detail(long arg_customsid)
+        {
+            return Report("select D.ServiceItemName, " + ReceivePayProfit + BillLines + " and F.CustomsID = @p0 group by D.ServiceItemName order by D.ServiceItemName", arg_customsid);
+        }
+
+        // 统计费用: bill lines of FeeType arg_Feetype per customer and fee item; the customer, the declaration's
+        // bill number (t_customs_declaration.BillNo), the bill's period (MakeTime), its creation period
+        // (CreateTime) and its audit status (AuditStatus, arg_stype) as asked, blank for any.
+        [WebMethod]
+        public byte[] StatFee(string arg_csno, string arg_orderno, string arg_billdate_bg, string arg_billdate_ed, string arg_bgdate, string arg_eddate, string arg_Feetype, string arg_stype)
+        {
+            return Report("select F.Customerid, F.Customername, D.ServiceItemName, sum(D.Amount) as Amount" + BillLines + Match("F.Customerid", 0) + Match("C.BillNo", 1)
+                + Period("F.MakeTime", 2, 3) + Period("F.CreateTime", 4, 5) + " and F.FeeType = @p6" + Match("F.AuditStatus", 7)
+                + " group by F.Customerid, F.Customername, D.ServiceItemName order by F.Customerid, D.ServiceItemName",
+                arg_csno, arg_orderno, arg_billdate_bg, arg_billdate_ed, arg_bgdate, arg_eddate, arg_Feetype, arg_stype);
+        }
+
+        // 统计费用明细: the bill lines (F: t_financial, D: t_financial_detail) of FeeType arg_stype that the caller's where text picks.
+        [WebMethod]
+        public byte[] StatFeeDetail(string arg_where, string arg_stype)
+        {
+            return Report("select F.ID, F.BillNo, F.Customerid, F.Customername, F.MakeTime, D.ServiceItemName, D.Amount" + BillLines + " and F.FeeType = @p0 "
+                + SqlAdapter.Rewrite(arg_where) + " order by F.ID, D.ID", arg_stype);
+        }
+
+        // 报关单费用统计: a declaration's tax bills (T_financial_tab) of FeeType arg_stype, their lines per fee item, voided ones left out.
+        [WebMethod]
+        public byte[] StatTabFee(long arg_bill_mID, string arg_stype)
+        {
+            return Report("select D.ServiceItemName, sum(D.Amount) as Amount from T_financial_tab T join T_financial_TabDetail D on D.FinancialID = T.id"
+                + " where T.customsId = @p0 and T.feetype = @p1 and ifnull(T.OptMark, '') <> '3' and ifnull(D.OptMark, '') <> '3'"
+                + " group by D.ServiceItemName order by D.ServiceItemName", arg_bill_mID, arg_stype);
+        }
+
+        // 查询报关单费用: a declaration's fees (t_financial_fee) of that FeeType per fee item, or the one asked;
+        // the declaration names the customer (arg_csid, arg_csno).
+        [WebMethod]
+        public byte[] FeeAmt(string arg_csid, string arg_csno, long arg_CustomsID, string arg_feetype, string arg_feename)
+        {
+            return Report("select F.ServiceItemName, sum(F.Amount) as Amount from t_financial_fee F where F.CustomsId = @p0 and F.FeeType = @p1 and ifnull(F.OptMark, '') <> '3'"
+                + Match("F.ServiceItemName", 2) + " group by F.ServiceItemName order by F.ServiceItemName", arg_CustomsID, arg_feetype, arg_feename);
+        }
+
+        // 查询拖车费用: a declaration's carry fees (t_financial_fee with a CarryFeeType, InsertCarryFee) of that
+        // FeeType, their lines (t_financial_detail) per fee item; arg_CustomstruckID: that carry fee's Id, 0 for all.
+        [WebMethod]
+        public byte[] FeeAmtDetail(string arg_csid, string arg_csno, long arg_CustomsID, long arg_CustomstruckID, string arg_feetype, string arg_feename)
+        {
+            return Report("select F.Id, F.CarryFeeType, F.CarryFeeTypeName, D.ServiceItemName, sum(D.Amount) as Amount from t_financial_fee F join t_financial_detail D on D.FinancialId = F.FinancialId"
+                + " where F.CustomsId = @p0 and F.FeeType = @p2 and F.CarryFeeType is not null and ifnull(D.OptMark, '') <> '3' and (@p1 = 0 or F.Id = @p1)"
+                + Match("D.ServiceItemName", 3) + " group by F.Id, D.ServiceItemName order by F.Id, D.ServiceItemName", arg_CustomsID, arg_CustomstruckID, arg_feetype, arg_feename);
+        }
+
+        // 生成报关单费用: the declaration gets a receivable fee (t_financial_fee, FeeType '1', not yet confirmed:
+        // isSave '0') for each declaration item of the fee table (t_bs_SysService, isCS '1') it does not have yet.
+        [WebMethod]
+        public void GetCsFee(long arg_customsid, string arg_username)
+        {
+            DataTable items = Database.Use(c => Database.Fill(Database.Command(c, "select ServiceItemCode, ServiceItemName, accountingrate, Price from t_bs_SysService s"
+                + " where isCS = '1' and not exists (select 1 from t_financial_fee f where f.CustomsId = @p0 and f.FeeType = '1' and f.ServiceItemName = s.ServiceItemName)",
+                arg_customsid), "Table")).Tables[0];
+            foreach (DataRow r in items.Rows)
+            {
+                long id = GetTableId("t_financial_fee");
+                Database.Use(c => Database.Command(c, "insert into t_financial_fee (Id, FinancialId, CustomsId, FeeType, ObjectCode, ServiceItemName, UnitPrice, Price, Number, Amount,"
+                    + " OptMark, isSave, IsStatistics, Maker, MakeTime, CreateTime) values (@p0, @p0, @p1, '1', @p2, @p3, @p4, @p5, 1, @p5, '1', '0', 1, @p6, @p7, @p7)",
+                    id, arg_customsid, r[0], r[1], r[2], r[3], arg_username, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")).ExecuteNonQuery());
+            }
+        }
+
+        // 确认收费: that fee (t_financial_fee.Id) is confirmed (isSave '1').
+        [WebMethod]
+        public void SetValidFee(long arg_fee_did)
+        {
+            Database.Use(c => Database.Command(c, "update t_financial_fee set isSave = '1' where Id = @p0", arg_fee_did).ExecuteNonQuery());
+        }
+
+        // 重算: nothing in the code says what it recomputes; a plain stand-in that takes the call and changes nothing.
+        [WebMethod]
+        public void ComputeData(string arg_type)
+        {
+        }
+
+        #endregion
     }
 }

@@ -19,6 +19,13 @@ namespace Customs.Tests
 
         public FeeTests(ServerFixture server)
         {
+            Seed();
+            LoggedIn();
+        }
+
+        // The fee table's items and the declarations' rows the fee tests read, once.
+        internal static void Seed()
+        {
             if (!seeded)
             {
                 seeded = true;
@@ -39,11 +46,10 @@ namespace Customs.Tests
                 })
                     cs.ExecuteSql(sql);
             }
-            LoggedIn();
         }
 
         // A bill of the given lines, priced from the session's fee table, as a form makes one.
-        static long NewBill(FeeLogic fee, string type, long user, long decl, params string[] items)
+        internal static long NewBill(FeeLogic fee, string type, long user, long decl, long customer, DateTime made, params string[] items)
         {
             long id = new CallService().GetTableId("t_financial");
             DataSet bill = fee.RetrieveRow(id);
@@ -55,10 +61,10 @@ namespace Customs.Tests
             head["OptMark"] = "1";
             head["CreateUser"] = user;
             head["Maker"] = Var.Username;
-            head["MakeTime"] = DateTime.Now;
+            head["MakeTime"] = head["CreateTime"] = made;
             head["FinancialCode"] = "FC13-" + id;
-            head["Customerid"] = 913;
-            head["Customername"] = "Customer 13";
+            head["Customerid"] = customer;
+            head["Customername"] = "Customer " + customer;
             head["CustomsID"] = decl;
             head["clientno"] = Var.Username;
             bill.Tables[0].Rows.Add(head);
@@ -79,7 +85,7 @@ namespace Customs.Tests
             return id;
         }
 
-        static string[] Rows(DataTable t, params string[] columns)
+        internal static string[] Rows(DataTable t, params string[] columns)
         {
             return Rows(t.Select(), columns);
         }
@@ -93,7 +99,7 @@ namespace Customs.Tests
         public void ReceivableBillIsListedAuditedCarriedPricedAndDeleted()
         {
             FeeLogic fee = new FeeLogic();
-            long id = NewBill(fee, "1", Var.Userid, RevDecl, "Declaring 13", "Inspection 13");
+            long id = NewBill(fee, "1", Var.Userid, RevDecl, 913, DateTime.Now, "Declaring 13", "Inspection 13");
             Assert.Equal(1, fee.isExists("FC13-" + id));
             Assert.Equal(2, fee.OwnerRetrieveRow(RevDecl, "1").Tables[1].Rows.Count);
             DataRow listed = fee.RetrieveRowList("1", " and F.ID=" + id).Rows.Cast<DataRow>().Single();
@@ -125,7 +131,7 @@ namespace Customs.Tests
             }
             fee.BecomeRevFee(pay);
             DataTable received = fee.FeeRetrieveRow(RevDecl, "1").Tables[0];
-            Assert.Equal(new[] { "913:Customer 13" }, Rows(received, "ChargeObject", "ObjectCode"));
+            Assert.Equal(new[] { "913:Customer 913" }, Rows(received, "ChargeObject", "ObjectCode"));
             DataTable carried = fee.RetrieveRow((long)received.Rows[0]["FinancialId"]).Tables[1];
             Assert.Equal(new[] { "Declaring 13:120", "Inspection 13:80" }, Rows(carried, "ServiceItemName", "Amount"));
 
@@ -147,9 +153,9 @@ namespace Customs.Tests
         public void ARestrictedUserListsOwnReceivableBills_BillsNumberedBySkfOrFkf()
         {
             FeeLogic fee = new FeeLogic();
-            long admins = NewBill(fee, "1", Var.Userid, ListDecl, "Declaring 13");
-            long payable = NewBill(fee, "2", Var.Userid, ListDecl, "Declaring 13");
-            long others = NewBill(fee, "1", 913013, ListDecl, "Declaring 13");
+            long admins = NewBill(fee, "1", Var.Userid, ListDecl, 913, DateTime.Now, "Declaring 13");
+            long payable = NewBill(fee, "2", Var.Userid, ListDecl, 913, DateTime.Now, "Declaring 13");
+            long others = NewBill(fee, "1", 913013, ListDecl, 913, DateTime.Now, "Declaring 13");
             string these = " and F.ID in (" + admins + "," + payable + "," + others + ")";
             Assert.StartsWith("FKF", fee.RetrieveRowList("2", these).Rows[0]["BillNo"].ToString());
             Assert.Equal(new[] { admins + "", others + "" }, Rows(fee.RetrieveRowList("1", these), "ID"));
