@@ -42,6 +42,7 @@ namespace CustomsServer
             int depth = 0;
             string first = null, prev = null;
             Dictionary<int, string> limits = new Dictionary<int, string>();
+            HashSet<int> unwrapped = new HashSet<int>();
             bool selected = false;
             // T-SQL's select item "alias = expression" is SQLite's "expression as alias": the depths in a
             // select list, the depth whose item starts next, and the alias that item's end gets.
@@ -111,13 +112,6 @@ namespace CustomsServer
                         continue;
                     }
                     prev = word;
-                    // T-SQL's "delete t where ..." is "delete from t where ...".
-                    if (word == "delete" && !(string.Compare(sql, n, "from", 0, 4, true) == 0 && (n + 4 == sql.Length || !char.IsLetterOrDigit(sql[n + 4]) && sql[n + 4] != '_')))
-                    {
-                        sb.Append(sql, i, end - i).Append(" from");
-                        i = end;
-                        continue;
-                    }
                     // datediff(day, a, b), dateadd(day, n, d): SQLite would read the date part as a column.
                     if ((word == "datediff" || word == "dateadd") && n < sql.Length && sql[n] == '(')
                     {
@@ -130,6 +124,8 @@ namespace CustomsServer
                     }
                     // T-SQL's isnull(a, b) is SQLite's ifnull(a, b).
                     if (word == "isnull" && end < sql.Length && sql[end] == '(') sb.Append("ifnull");
+                    // T-SQL's "delete t where ..." is "delete from t where ...".
+                    else if (word == "delete" && !WordAt(sql, n, "from")) sb.Append(sql, i, end - i).Append(" from");
                     else sb.Append(sql, i, end - i);
                     i = end;
                     continue;
@@ -148,8 +144,33 @@ namespace CustomsServer
                     end = i + 1;
                 }
                 if (!char.IsWhiteSpace(ch) && itemStart == depth) itemStart = -1;
-                if (ch == '(') depth++;
-                else if (ch == ')') { Alias(sb, aliases, depth); listing.Remove(depth); Limit(sb, limits, depth); depth--; }
+                if (ch == '(')
+                {
+                    depth++;
+                    // T-SQL's "join ((select ...) t on ...)" is "join (select ...) t on ...": its outer pair goes.
+                    if (prev == "join" && Skip(sql, end) < sql.Length && sql[Skip(sql, end)] == '(')
+                    {
+                        unwrapped.Add(depth);
+                        prev = "(";
+                        i = end;
+                        continue;
+                    }
+                }
+                else if (ch == ')')
+                {
+                    Alias(sb, aliases, depth);
+                    listing.Remove(depth);
+                    Limit(sb, limits, depth);
+                    if (unwrapped.Remove(depth--)) { prev = ")"; i = end; continue; }
+                }
+                // T-SQL joins strings with '+': a '+' beside a string literal is SQLite's '||'.
+                else if (ch == '+' && (prev == "'" || (Skip(sql, end) < sql.Length && sql[Skip(sql, end)] == '\'')))
+                {
+                    sb.Append("||");
+                    prev = "+";
+                    i = end;
+                    continue;
+                }
                 else if (ch == ';') { Alias(sb, aliases, 0); Limit(sb, limits, 0); first = null; selected = false; listing.Clear(); }
                 else if (ch == ',' && listing.Contains(depth)) { Alias(sb, aliases, depth); itemStart = depth; }
 
@@ -172,6 +193,13 @@ namespace CustomsServer
             if (!aliases.TryGetValue(depth, out name)) return;
             sb.Append(" as ").Append(name).Append(' ');
             aliases.Remove(depth);
+        }
+
+        static bool WordAt(string sql, int i, string word)
+        {
+            int end = i + word.Length;
+            return end <= sql.Length && string.Compare(sql, i, word, 0, word.Length, StringComparison.OrdinalIgnoreCase) == 0
+                && (end == sql.Length || !(char.IsLetterOrDigit(sql[end]) || sql[end] == '_'));
         }
 
         static int Skip(string sql, int i)
