@@ -66,13 +66,21 @@ create table OaStaff (
   EmpNm varchar(50),
   Disabled varchar(1)
 );
+-- An EmpContract row is also the export/import contract a commercial contract belongs to
+-- (CsLogic.RetrieveCsContractList joins comcontract.ComContractID on it).
 create table EmpContract (
   EmpContractId bigint primary key,
   EmpId bigint,
   BeginDt datetime,
-  EndDt datetime
+  EndDt datetime,
+  employerbusinessname varchar(200), contractno varchar(50), supplierbusinessname varchar(200),
+  contractno1 varchar(50), contractcode varchar(50), destinationcountriesgoodscode varchar(50),
+  employerbusinessregistrationnumber varchar(50), supplierbusinessregistrationnumber varchar(50),
+  goodssuppliercode varchar(50), exportimporttype int, currencycode1 varchar(10),
+  lineexchangerate1 decimal(18,6), totalamount1 decimal(18,2), serverstatus int
 );
--- Commercial contracts and their latest situation (CsLogic.RemindContractList).
+-- Commercial contracts and their latest situation (CsLogic.RemindContractList), each under an
+-- export document (expcsid) and saved through CsLogic's Public* calls (key comtitainid).
 create table comcontract (
   comtitainid bigint primary key,
   ComContractID bigint,
@@ -95,7 +103,10 @@ create table comcontract (
   emptycontainerreplyno varchar(50),
   portofdestination varchar(100),
   portofdeparture varchar(100),
-  containernumber varchar(50)
+  containernumber varchar(50),
+  expcsid bigint,
+  containertype varchar(10),
+  serverstatus int
 );
 
 -- Which customers a user serves: GetOrgInfo fills Var.UserCs from these two.
@@ -219,3 +230,56 @@ insert into uf_tab_tableid (tablename, lastid) values ('uf_tab_organization', 1)
 insert into DD_R_DEFAULT (id) values (1);
 insert into CD_R_DEFAULT (id) values (1);
 insert into RD_R_DEFAULT (id) values (1);
+
+-- Export documents and their contracts' goods (CsLogic): expcs (InsertRow, the lists, SaveData,
+-- isAuditing/SetAuditing on serverstatus, SetUse on dump1); a contract's goods, their labels and
+-- the container types (RetrieveCsContractList); the rules text (SaveZhiDu/GetZhiDu: crm_job 13);
+-- the staff (RetrieveUsers, isExeistFullname).
+create table expcs (
+  expcsid bigint primary key,
+  expcsno varchar(50), expdate varchar(20), departureport varchar(100), destinationport varchar(100),
+  Departure varchar(100), Destination varchar(100), creater bigint, dump1 varchar(10), dump2 varchar(50),
+  serverstatus int, csstatus int, isaudit int, isdeleted int, iseditable int, isprinted int,
+  createtime varchar(50), createdate varchar(14), departurestaffid bigint, destinationstaffid bigint
+);
+create table CommodityItem (
+  itemid bigint primary key,
+  comtitainid bigint, commodityitemno varchar(50), commoditycname varchar(200), purposecode varchar(10),
+  CIQCode varchar(20), CIQLegalQTY decimal(18,4), qty1 decimal(18,4), legalqty decimal(18,4), unitcode varchar(10),
+  otherqty1 decimal(18,4), unitprice decimal(18,4), currencycode varchar(10), currencycname varchar(50),
+  currencyename varchar(50), commodityename varchar(200), tradecountrycode varchar(10), tradetotal decimal(18,2),
+  dutiablevalue decimal(18,2), usetotal decimal(18,2), productmodel varchar(200), isexception varchar(10),
+  outturntax decimal(18,4), qty2 decimal(18,4), otherqty2 decimal(18,4), explain varchar(200),
+  CoffeeDesc varchar(200), CoffeeComposition varchar(200), InvestmentTariff decimal(18,4), VAT decimal(18,4),
+  wrapper varchar(50), UnitName varchar(20), serverstatus int
+);
+create table comlabel (
+  itemid bigint,
+  label varchar(100),
+  code varchar(50)
+);
+create table com_containercode (
+  code varchar(10),
+  cnname varchar(50)
+);
+create table crm_job (
+  crm_id bigint primary key,
+  memo text
+);
+create table sysperson (
+  personname varchar(50),
+  isvalid int,
+  serverstatus int
+);
+insert into crm_job (crm_id, memo) values (13, null);
+
+-- Handheld users and their login log (SystemLogic; Oracle's DECODE through stubs/server/SqlAdapter.cs).
+create table W_CHS_USERINFO (
+  UserInfo_ID bigint primary key,
+  Status varchar(10), UserNo varchar(20), LOGINNAME varchar(50), PSW varchar(50), PSWTWO varchar(50),
+  UserName varchar(50), Telephone varchar(50), Org_Info bigint, IdNo bigint,
+  T_CVALIDSDATE varchar(10), T_CVALIDEDATE varchar(10), T_CFREEZDATE varchar(10)
+);
+create table W_CHS_LOGININFO (
+  LOG_USER varchar(50), LOG_IP varchar(50), LOG_DATETIME datetime, loginstatus int, logindesc varchar(200), PDA_ID varchar(50)
+);

@@ -244,7 +244,7 @@ namespace customs_bll
         public string GetZhiDu()
         {
             string re = "";
-            string sql_str = " select checkterms from sysattr";
+            string sql_str = " select memo from crm_job where crm_id=13";
             re = Op.GetDt(sql_str).Rows[0][0].ToString();
             return re;
         
