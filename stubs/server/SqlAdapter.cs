@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace CustomsServer
@@ -12,8 +13,11 @@ namespace CustomsServer
     {
         public static string Rewrite(string sql)
         {
-            return SplitBatch(sql ?? "");
+            return SplitBatch(deleteAlias.Replace(sql ?? "", "$1as $2"));
         }
+
+        // Oracle's "delete from t alias" (SystemLogic.ClearLog): SQLite takes the alias only after "as".
+        static readonly Regex deleteAlias = new Regex(@"\b(delete\s+from\s+\w+\s+)(?!(?:as|where|select|insert|update|delete)\b)(\w+)", RegexOptions.IgnoreCase);
 
         static readonly string[] statementWords = { "select", "insert", "update", "delete" };
 
