@@ -13,11 +13,23 @@ namespace CustomsServer
     {
         public static string Rewrite(string sql)
         {
-            return SplitBatch(deleteAlias.Replace(sql ?? "", "$1as $2"));
+            return SplitBatch(Aliases(OtherDatabases(sql ?? "")));
         }
 
-        // Oracle's "delete from t alias" (SystemLogic.ClearLog): SQLite takes the alias only after "as".
-        static readonly Regex deleteAlias = new Regex(@"\b(delete\s+from\s+\w+\s+)(?!(?:as|where|select|insert|update|delete)\b)(\w+)", RegexOptions.IgnoreCase);
+        // The server's other databases ([scmdata].[dbo].capa_stock, [list].[dbo].f_goodstype(x)) are one
+        // name each here: a table keeps its own name; a function becomes the lookup in its table.
+        static readonly Dictionary<string, string> lookups = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "f_goodstype", "select goodstype from goods_type where goodscode = " },
+            { "f_attro_name", "select attro_name from attro where attro_cd = " },
+            { "f_flowcode", "select flowname from flow where flowcode = " },
+        };
+
+        static string OtherDatabases(string sql)
+        {
+            sql = Regex.Replace(sql, @"\[\w+\]\.\[dbo\]\.(f_\w+)\(([^()]*)\)", m => "(" + lookups[m.Groups[1].Value] + "(" + m.Groups[2].Value + "))");
+            return Regex.Replace(sql, @"\[\w+\]\.\[dbo\]\.", "");
+        }
 
         static readonly string[] statementWords = { "select", "insert", "update", "delete" };
 
@@ -32,6 +44,11 @@ namespace CustomsServer
             Dictionary<int, string> limits = new Dictionary<int, string>();
             Dictionary<int, int> dateStarts = new Dictionary<int, int>();
             bool selected = false;
+            // T-SQL's select item "alias = expression" is SQLite's "expression as alias": the depths in a
+            // select list, the depth whose item starts next, and the alias that item's end gets.
+            HashSet<int> listing = new HashSet<int>();
+            Dictionary<int, string> aliases = new Dictionary<int, string>();
+            int itemStart = -1;
             for (int i = 0; i < sql.Length;)
             {
                 char ch = sql[i];
@@ -62,16 +79,31 @@ namespace CustomsServer
                     {
                         if (first != null && !Continues(first, prev, word, selected))
                         {
+                            Alias(sb, aliases, 0);
                             Limit(sb, limits, 0);
                             sb.Append(';');
                             first = null;
                             selected = false;
+                            listing.Clear();
                         }
                         if (word == "select") selected = true;
                     }
                     if (depth == 0 && first == null) first = word;
-                    // "select top N ..." is "select ... limit N": the limit goes where the statement ends.
                     int n = Skip(sql, end);
+                    if (itemStart == depth && word != "distinct" && word != "all" && word != "top")
+                    {
+                        itemStart = -1;
+                        if (n + 1 < sql.Length && sql[n] == '=' && sql[n + 1] != '=')
+                        {
+                            aliases[depth] = sql.Substring(i, end - i);
+                            prev = "=";
+                            i = n + 1;
+                            continue;
+                        }
+                    }
+                    if (word == "select") { listing.Add(depth); itemStart = depth; }
+                    if (word == "from" && listing.Remove(depth)) Alias(sb, aliases, depth);
+                    // "select top N ..." is "select ... limit N": the limit goes where the statement ends.
                     if (word == "top" && prev == "select" && n < sql.Length && char.IsDigit(sql[n]))
                     {
                         for (end = n; end < sql.Length && char.IsDigit(sql[end]); end++) { }
@@ -115,6 +147,13 @@ namespace CustomsServer
                         continue;
                     }
                     if ((word == "to_date" || word == "trunc") && n < sql.Length && sql[n] == '(') dateStarts[depth + 1] = sb.Length;
+                    // T-SQL's "delete t where ..." is "delete from t where ...".
+                    if (word == "delete" && !(string.Compare(sql, n, "from", 0, 4, true) == 0 && (n + 4 == sql.Length || !char.IsLetterOrDigit(sql[n + 4]) && sql[n + 4] != '_')))
+                    {
+                        sb.Append(sql, i, end - i).Append(" from");
+                        i = end;
+                        continue;
+                    }
                     // datediff(day, a, b), dateadd(day, n, d): SQLite would read the date part as a column.
                     if ((word == "datediff" || word == "dateadd") && n < sql.Length && sql[n] == '(')
                     {
@@ -131,9 +170,25 @@ namespace CustomsServer
                     i = end;
                     continue;
                 }
-                else if (ch == '(') depth++;
+                else if (char.IsDigit(ch))
+                {
+                    // A name that starts with a digit (customs_detail's 1ea02430_...): SQLite needs it quoted.
+                    while (end < sql.Length && (char.IsLetterOrDigit(sql[end]) || sql[end] == '_')) end++;
+                    if (sql.IndexOf('_', i, end - i) > 0)
+                    {
+                        sb.Append('[').Append(sql, i, end - i).Append(']');
+                        prev = sql.Substring(i, end - i);
+                        i = end;
+                        continue;
+                    }
+                    end = i + 1;
+                }
+                if (!char.IsWhiteSpace(ch) && itemStart == depth) itemStart = -1;
+                if (ch == '(') depth++;
                 else if (ch == ')')
                 {
+                    Alias(sb, aliases, depth);
+                    listing.Remove(depth);
                     Limit(sb, limits, depth);
                     int start;
                     if (dateStarts.TryGetValue(depth, out start))
@@ -146,7 +201,8 @@ namespace CustomsServer
                     }
                     depth--;
                 }
-                else if (ch == ';') { Limit(sb, limits, 0); first = null; selected = false; }
+                else if (ch == ';') { Alias(sb, aliases, 0); Limit(sb, limits, 0); first = null; selected = false; listing.Clear(); }
+                else if (ch == ',' && listing.Contains(depth)) { Alias(sb, aliases, depth); itemStart = depth; }
 
                 if (!char.IsWhiteSpace(ch))
                 {
@@ -156,8 +212,17 @@ namespace CustomsServer
                 sb.Append(sql, i, end - i);
                 i = end;
             }
+            Alias(sb, aliases, 0);
             Limit(sb, limits, 0);
             return sb.ToString();
+        }
+
+        static void Alias(StringBuilder sb, Dictionary<int, string> aliases, int depth)
+        {
+            string name;
+            if (!aliases.TryGetValue(depth, out name)) return;
+            sb.Append(" as ").Append(name).Append(' ');
+            aliases.Remove(depth);
         }
 
         static int Skip(string sql, int i)
@@ -208,7 +273,7 @@ namespace CustomsServer
             {
                 if (registered) return;
                 foreach (Type t in new[] { typeof(GetDate), typeof(VarChar), typeof(ConvertTo), typeof(DateDiff), typeof(DateAdd), typeof(DateTimeOrder),
-                    typeof(ToChar), typeof(ToDate), typeof(Trunc), typeof(Decode), typeof(Nvl), typeof(OraclePackage) })
+                    typeof(ToChar), typeof(ToDate), typeof(Trunc), typeof(Decode), typeof(Nvl), typeof(OraclePackage), typeof(Now) })
                     SqliteFunction.RegisterFunction(t);
                 registered = true;
             }
@@ -399,6 +464,22 @@ namespace CustomsServer
         public class OraclePackage : SqliteFunction
         {
             public override object Invoke(object[] args) { return ""; }
+        }
+
+        // MySQL's now() (OparateRoadBill.ReadyXml): getdate().
+        [SqliteFunction(Name = "now", Arguments = 0, FuncType = FunctionType.Scalar)]
+        public class Now : GetDate { }
+
+        // Oracle's table alias in "delete from t a where ...", "delete from t a" (SystemLogic.ClearLog) and
+        // "update t a set a.c = v where a.k = ...": SQLite takes it after "as", and no alias on the columns SET names.
+        static readonly Regex aliasedDelete = new Regex(@"\bdelete\s+from\s+([\w.]+)\s+(?!(?:as|where)\b)(\w+)\b\s*(?=where\b|;|$)", RegexOptions.IgnoreCase);
+        static readonly Regex aliasedUpdate = new Regex(@"\bupdate\s+([\w.]+)\s+(?!(?:as|set)\b)(\w+)\s+set\b(.*?)(?=\bwhere\b|;|$)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+
+        static string Aliases(string sql)
+        {
+            sql = aliasedDelete.Replace(sql, "delete from $1 as $2 ");
+            return aliasedUpdate.Replace(sql, m => "update " + m.Groups[1].Value + " as " + m.Groups[2].Value + " set"
+                + Regex.Replace(m.Groups[3].Value, @"\b" + Regex.Escape(m.Groups[2].Value) + @"\.", ""));
         }
     }
 }
