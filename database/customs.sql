@@ -219,3 +219,148 @@ insert into uf_tab_tableid (tablename, lastid) values ('uf_tab_organization', 1)
 insert into DD_R_DEFAULT (id) values (1);
 insert into CD_R_DEFAULT (id) values (1);
 insert into RD_R_DEFAULT (id) values (1);
+
+-- Declaration XML, receipts and manifests (CustomsLogic .7-.11, OparateXML; the server's SingleXML,
+-- CustomsXML and InsertDecMarkLob). customs is the declaration: its CU_ columns (.7, keyed by
+-- cu_customsid), the single-window head EndorsementVerification checks, and the manifest columns of .11
+-- (keyed by customsid); customsentry its goods (cen_cu_id = cu_id). Upper-case names, as Oracle gives
+-- them: the XML writers name elements after the columns and compare some names by case.
+create table CUSTOMS (
+  CU_ID bigint, CU_CUSTOMSID bigint, CU_BILLNO varchar(50), CU_STATE varchar(20), CU_FUNDAT datetime,
+  CU_BONDINVTNO varchar(50), CU_PUTFILES varchar(10), CU_PUTFILESDATE datetime, CU_CUSTOMSCODE varchar(20),
+  CU_SCECP varchar(10), NOTE varchar(200), NOTEPACK varchar(200), INWARDGZINFO varchar(200),
+  DCLARE_TYPE varchar(10), SEND_ENT_NAME varchar(200), SEND_CITY_ENT_ID varchar(20), RECEIVE_ENT_NAME varchar(200),
+  RECEIVE_CITY_ENT_ID varchar(20), AGENT_ENT_NAME varchar(200), DECL_PD_NAME varchar(200), OP_OP_NAME varchar(200),
+  CUSTOMSID bigint, CUSTOMS_NO varchar(50), DCDN_NO varchar(50), YF_CUSTOMS_NO varchar(50), WF_CUSTOMS_NO varchar(50),
+  SEND_CITY_ENT_NAME varchar(200), DECLARE_PIN_CORP_CNAME varchar(200), DECLARE_PIN_CORP_ECODE varchar(50),
+  FCS_CUSTOMS_NAME varchar(100), DESP_DATE datetime, CUSTOMS_FLAG varchar(10), DECLCPT_CODE varchar(50),
+  DECL_ORIGINAL_NEED varchar(10), CLIENT_SEQ_NO varchar(50), FAIL_XML varchar(4000), AGENT_ENT_CODE varchar(50),
+  OP_CORP_CODE varchar(50)
+);
+create table CUSTOMSENTRY (
+  CEN_ID bigint, CEN_CU_ID bigint, CEN_GNO int, CEN_CODETS varchar(20), CEN_GNAME varchar(200),
+  CEN_QTY decimal(18,4), CEN_UNIT varchar(20)
+);
+-- Port names (BecomeCustoms), the declaration rule (taskcustomsparm), the work log isDeclare/isRead read.
+create table PORT (
+  PO_OLDCODE varchar(20), PO_FILENAME varchar(100)
+);
+create table TASKCUSTOMSPARM (
+  TASK_KEY varchar(50), DCU_VALUE varchar(200)
+);
+create table WORKWAREALL (
+  RECORD_ID varchar(50), WORK_NAME varchar(100), DATE_TIME datetime, NOTE_TEXT varchar(500), STATUS varchar(1)
+);
+-- The messages ReadyXml readies for a declaration (customsxml, its goods in gcodexmlinfo), ReReadyXml
+-- removes and InCustomsXmlList lists with the signing enterprise, the state's name and the verifying office.
+create table CUSTOMSXML (
+  CUSTOMSXML_ID bigint, CUSTOMSXML_CUSTOMSID bigint, CU_CUSTOMSID bigint, CUSTOMSXML_SN varchar(50),
+  CUSTOMSXMLTYPE varchar(10), ACTIONTYPE varchar(10), SOFTRESPONSECODE varchar(20), SOURCECODE varchar(20),
+  TARGETCODE varchar(20), SERVICEORG varchar(20), RSAORGCODE varchar(20), OPERATORDATE datetime, VERIFY_FLAG varchar(1),
+  XMLDESC varchar(500), STARTUPDATE datetime, STARTUPBILLNO varchar(50), RESPONSEDATE datetime, RESPONSEBILLNO varchar(50),
+  DECLREQUEST varchar(200), DECLRESPONSE varchar(200), CHECKREQUEST varchar(200), CHECKRESPONSE varchar(200),
+  ONECACCEPT varchar(200), MESSAGEBUSINESSTYPE varchar(10)
+);
+create table GCODEXMLINFO (
+  CUSTOMSXML_CUSTOMSID bigint, GNO int, CODETS varchar(20), GNAME varchar(200), QTY decimal(18,4), UNIT varchar(20)
+);
+create table RSAORGINFO (
+  RSAORGCODE varchar(20), RSAORGNAME varchar(200)
+);
+create table DICT_OPTIONMAP (
+  OPGROUPNAME varchar(50), OPVALUE varchar(20), OPNAME varchar(100)
+);
+create table VERIFYORGINFO (
+  ORGCODE varchar(20), ORGNAME varchar(200)
+);
+-- The tables of a merged declaration (CustomsXML, OparateXML.WriteToSwXml), by customsid; a goods
+-- line's goods and marks by its customsdetailid; links, licences and stored attachments (InsertDecMarkLob)
+-- by the declaration as customsdetailid. tb_decmaindata, tb_decdata and tb_markdata also give the
+-- road manifest's lines (CreateRoadXml).
+create table TB_DECMAINDATA (
+  CUSTOMSID bigint, CUSTOMSDETAILID bigint, GDSEQNO int, CODETS varchar(20), ORIGINCOUNTRY varchar(50),
+  PURPOSEORGCN varchar(100), COUNT int, CURR varchar(20), GQTY decimal(18,4), DESTCOUNTRY varchar(50), BRAND varchar(100)
+);
+create table TB_DECDATA (
+  CUSTOMSDETAILID bigint, GDSEQNO int, SUBGDSEQNO int, GNAME varchar(200), PRICE decimal(18,4), CURR varchar(20),
+  QTY decimal(18,4), QTYCODE varchar(20), UNIT varchar(20)
+);
+create table TB_MARKDATA (CUSTOMSID bigint, CUSTOMSDETAILID bigint, MARKNO varchar(50), MARKCNNAME varchar(100));
+create table TB_DECINVOICE (CUSTOMSID bigint, INVOICENO varchar(50));
+create table TB_DECHEAD (CUSTOMSID bigint, TRADENAME varchar(200), OWNERNAME varchar(200));
+create table TB_COP (CUSTOMSID bigint, COPCODE varchar(50), COPNAME varchar(200));
+create table TB_DECMINUFACT (CUSTOMSID bigint, MINUFACTNAME varchar(200));
+create table TB_DECPACK (CUSTOMSID bigint, PACKTYPE varchar(50), PACKNUM int);
+create table TB_DECPAYWAY (CUSTOMSID bigint, PAYWAY varchar(50));
+create table TB_DEVICES (CUSTOMSID bigint, DEVICENAME varchar(200));
+create table TB_ATTACH (CUSTOMSID bigint, FILENAME varchar(200));
+create table TB_INVENTORY (CUSTOMSID bigint, INVTNO varchar(50), GNO int);
+create table TB_INVENTORYHEAD (CUSTOMSID bigint, INVTNO varchar(50), IEFLAG varchar(1));
+create table TB_INVENTORY_DBLIMIT (CUSTOMSID bigint, DOCUCODE varchar(20));
+create table TB_INVENTORY_DBLOB (CUSTOMSID bigint, LOBNAME varchar(200));
+create table TB_LOGDECALEHEADDATA (LOGDECALE_ID bigint, DECD_ID bigint);
+create table TB_LOGDECALEDATA (
+  LOGDECALE_ID bigint, RELATIONCODE varchar(10), RELATIONNAME varchar(200), RELATIONCOUNTRY varchar(50),
+  TRADECODE varchar(50), TRADENAME varchar(200)
+);
+create table TB_DECCOPLIMIT (CUSTOMSDETAILID bigint, LICENSENO varchar(50));
+create table TB_DECMARKLOB (CUSTOMSDETAILID bigint, FILENAME varchar(200), LOBDATA blob);
+-- Code tables the XML writers map names to codes with (OparateXML.GetCodeNo reads base_db.t_cod_codes).
+create table T_COD_CODES (
+  CODESTYPE varchar(50), CODESNAME varchar(100), CODESNO varchar(20), EFFECTIVEFLAG varchar(1)
+);
+-- Road declarations and their receipts (.8, .9): the declaration base with the manifest's head
+-- (CreateRoadXml), its status history, guarantees, filters, fee trucks, business numbers, inventories.
+create table RL_DECLAREBASE (
+  R_DECLAREID bigint, R_ROADBILLID bigint, R_CUSTOMSBILLID varchar(50), R_PAGECOUNT int, R_CUSTOMSTYPE varchar(10),
+  R_OPSTATUS varchar(10), R_CUSTOMSINDATE varchar(50), R_MOMO varchar(500), R_DECLARESEQNO varchar(50), R_MRN varchar(50),
+  R_LIMITTIME datetime, R_PASSDATE datetime, R_CADID varchar(50), R_ENTRYBILLID varchar(50), R_UPDATETIME varchar(20),
+  R_BILLTYPE varchar(10), R_CHECKFLAG varchar(10), R_ECLISTSTATUS varchar(50), D_LASTUPDATE varchar(23),
+  R_CUSTOMSINPUTTIME varchar(23), MESSAGESENDER varchar(50), CUSTOMSMASTER varchar(50), DECLTIME varchar(23),
+  CUSTOMBILLTYPE varchar(50), CUSTOMBILLPCNO varchar(50), AGENTHSCODE varchar(50), TRADENAME varchar(200),
+  TRADECOUNTRY varchar(50), AGENTNAME varchar(200), CONTAINOUTERSTOTAL int, CURR varchar(20), OWNERCODE varchar(50),
+  OWNERNAME varchar(200)
+);
+create table SL_DECLARESTATUS (
+  R_BASEID varchar(20), R_DECLARESEQNO varchar(50), R_OPSTATUS varchar(10), R_APPCODE varchar(50), D_DATE datetime
+);
+create table SL_RESTATUS (R_CUSTOMSID varchar(50), R_DECLARESEQNO varchar(50), R_MOMO varchar(500));
+create table RL_LISTBOND (
+  R_LISTID bigint, R_DECLAREID bigint, R_APPCODE varchar(50), R_ENTRYBILLID varchar(50), R_LIMITTIME datetime,
+  R_EVENTWINID varchar(50), R_BROKERWINID varchar(50)
+);
+create table SL_FILTER (R_DECLAREID varchar(50), R_TYPE varchar(10), R_STATE varchar(1));
+create table RL_DECLARESTATUS (
+  R_ID bigint, R_CUSTOMSID varchar(50), R_OPSTATUS varchar(10), D_DATE varchar(23), R_MOMO varchar(500),
+  R_OPERATENO varchar(50), R_OPTIME varchar(23)
+);
+create table B_OPQUERY (R_DECLAREID bigint, R_CUSTOMSBILLID varchar(50), R_OPSTATUS varchar(10));
+create table SL_CUSTOMSTRUCK (R_CUSTOMSTRUCKID varchar(50), R_CUSTOMSTYPE varchar(10), R_TRUCKNO varchar(50));
+create table T_BUSINESSCODE (
+  ID bigint, CUSTOMSID varchar(50), CREATOR varchar(50), BUSINESSID varchar(50), CORPNO varchar(10),
+  OPERATIONTYPE varchar(10), STARNO int
+);
+create table T_BILLINVT (
+  CUSTOMSID varchar(50), INVTNO varchar(50), CUSETRY_TYP varchar(10), CUSETRY_ID varchar(50), COMB_LINK_NO varchar(50)
+);
+create table T_BILLHEAD (ID varchar(50), CUSTOMSID varchar(50), INVT_STATUS varchar(10), HD_FLAG varchar(1), IE_FLAG varchar(1));
+-- Manifests (.11): a declaration's transport (trucks), its goods lines for EndorsementVerification,
+-- the declaring businesses, receipts not passed (SendRpt), its electronic documents.
+create table CUSTOMSTRANSPORT (
+  CUSTOMSTRANSPORTID bigint, CUSTOMSID bigint, VEHICLE_TYPE varchar(50), VEHICLE_WEIGHT_CONTENT decimal(18,3),
+  CURRY_NUM_CONTENT decimal(18,3), WRAP_NO_CONTENT varchar(10), CONSIGN_NO varchar(50), RECPT_CUSTOMS_NO varchar(50),
+  RECPT_CUSTOMS_EDECL_NO varchar(50), FRAME_NO varchar(50), ENGINE_NO varchar(50), VEHICLE_NO varchar(50),
+  REGISTER_NO varchar(50), WRAP_TYPE varchar(50), CUS_VEHICLE_SIZE varchar(50), CYLINDER varchar(50),
+  MANUFACTURER varchar(200), VEHICLE_MODEL varchar(100)
+);
+create table CUSTOMSGOODS (
+  CUSTOMSID bigint, LINE_NO int, ITEM_NO varchar(20), VERSION_NO varchar(50), ENGLISH_NAME varchar(200),
+  DECL_PART_NAME varchar(200), GQTY decimal(18,4), PRICE varchar(20), TOTAL decimal(18,4), TRADE_CURR varchar(20),
+  GUNIT varchar(20), USD_TOTAL varchar(20), DUTY_AMT decimal(18,4), FOB varchar(20), FREIGHT decimal(18,4),
+  INSUR varchar(20), OTHER_CHARGES varchar(20), DECL_TOTAL varchar(20)
+);
+create table BUSINESS (BUSINESS_CODE varchar(50), NAME varchar(200));
+create table NOHTML_UNPASSRPT (CUSTOMSID bigint, CUSTOMS_NO varchar(50), RPT_TEXT varchar(500));
+create table EDOC_RELATION (CUSTOMSID bigint, EDOC_CODE varchar(50));
+-- The message states (dict_optionmap 'stateverify'): ReadyXml readies a message in state 0.
+insert into dict_optionmap (opgroupname, opvalue, opname) values ('stateverify', '0', '待申报');

@@ -113,7 +113,7 @@ namespace customs_bll
             {
                 string funday = Ds.Tables[0].Rows[0]["CU_FUNDAT"].ToString();
                 string sqlstr = "update customs set CU_FUNDAT = to_date('{1}','yyyy-MM-dd') where cu_customsid = {0} ";
-                sqlstr = string.Format(sqlstr, id, funday);
+                sqlstr = string.Format(sqlstr, arg_customsid, funday);
                 Op.ExcStr(sqlstr);
             }
             DataTable dt = Op.GetDt("select dcu_value from taskcustomsparm where task_key='CUCUSTOMSRULE'");
@@ -126,7 +126,7 @@ namespace customs_bll
                 }
             }
 
-            if (id != "")
+            if (id != "" && id != "0")
             {
                 Op.ExcStr("delete from customsentry where cen_cu_id= " + id);
                 tb = Int64.Parse(id);
@@ -233,7 +233,7 @@ namespace customs_bll
         {
             string customsId = Int64.Parse(CustomsID).ToString();
             string sqlstr = "delete from customsxml where customsxml_customsid=" + customsId;
-            sqlstr += "and sourcecode in ('412000018242','412000018184')delete from gcodexmlinfo where customsxml_customsid=" + customsId;
+            sqlstr += " and sourcecode in ('412000018242','412000018184')delete from gcodexmlinfo where customsxml_customsid=" + customsId;
             int sqlint = Op.ExcStr(sqlstr);
             return sqlint;
         }
@@ -287,33 +287,36 @@ namespace customs_bll
                     string cecp = ds.Tables[5].Rows[0]["CU_SCECP"].ToString();
                     if (cecp == "A0")//海关
                     {
-                        path = OparateIni.ReadIniData("IniFile", "HGPath", "");
+                        path = Path.Combine(Application.StartupPath, OparateIni.ReadIniData("IniFile", "HGPath", ""));
 
-                        string fileName = path + "\\" + billno + "\\mark";
-                        string filepath = path + "\\" + billno + "\\smark";
+                        string fileName = Path.Combine(path, billno, "mark");
+                        string filepath = Path.Combine(path, billno, "smark");
                         if (Directory.Exists(path))
                         {
+                            Directory.CreateDirectory(Path.GetDirectoryName(fileName));
                             success = serviceXml.WriteSingleXML(ds, fileName, filepath);
                         }
                     }
                     else if (cecp == "B1")//国检
                     {
-                        path = OparateIni.ReadIniData("IniFile", "GJPath", "");
+                        path = Path.Combine(Application.StartupPath, OparateIni.ReadIniData("IniFile", "GJPath", ""));
 
-                        string fileName = path + "\\" + billno + "\\mark";
-                        string filepath = path + "\\" + billno + "\\smark";
+                        string fileName = Path.Combine(path, billno, "mark");
+                        string filepath = Path.Combine(path, billno, "smark");
                         if (Directory.Exists(path))
                         {
+                            Directory.CreateDirectory(Path.GetDirectoryName(fileName));
                             success = serviceXml.WriteSingleB1XML(ds, fileName, filepath);
                         }
                     }
                     else if (cecp == "C0")//跨境平台
                     {
-                        path = OparateIni.ReadIniData("IniFile", "SWHGGJPath", "");
-                        string fileName = path + "\\" + billno + "\\mark";
-                        string filepath = path + "\\" + billno + "\\smark";
+                        path = Path.Combine(Application.StartupPath, OparateIni.ReadIniData("IniFile", "SWHGGJPath", ""));
+                        string fileName = Path.Combine(path, billno, "mark");
+                        string filepath = Path.Combine(path, billno, "smark");
                         if (Directory.Exists(path))
                         {
+                            Directory.CreateDirectory(Path.GetDirectoryName(fileName));
                             success = serviceXml.WriteSingleXML(ds, fileName, filepath);
                         }
                     }
@@ -324,19 +327,19 @@ namespace customs_bll
                 }
                 else
                 {
-                    string xmlPath = Application.StartupPath + "\\xml";
+                    string xmlPath = Path.Combine(Application.StartupPath, "xml");
                     if (!Directory.Exists(xmlPath))
                     {
                         Directory.CreateDirectory(xmlPath);
                     }
-                    string filename = arg_path + "\\" + billno + "\\smark";
+                    string filename = Path.Combine(arg_path, billno, "smark");
                     success = serviceXml.WriteToSwXml(arg_customsid, ds, xmlPath, billno, filename);
                     Directory.Delete(xmlPath, true);
                 }
                 if (success)
                 {
-                    string writefiles = "update customs set cu_putfiles = '是',CU_PUTFILESDATE = to_date('{1}','YYYY/MM/DD HH24:MI:SS') where cu_id = {0}";
-                    writefiles = string.Format(writefiles, billno, arg_customsid);
+                    string writefiles = "update customs set cu_putfiles = '是',CU_PUTFILESDATE = to_date('{1}','YYYY/MM/DD HH24:MI:SS') where cu_customsid = {0}";
+                    writefiles = string.Format(writefiles, arg_customsid, DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"));
                     Op.ExcStr(writefiles);
                 }
             }

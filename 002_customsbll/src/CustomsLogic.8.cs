@@ -9,18 +9,22 @@ namespace customs_bll
         {
             bool ret=true;
 
-            string SQL="select tab.r_customsbillid,tab.r_pagecount as filecount,(select max(ds.d_date) from sl_declarestatus ds where ds.r_baseid=tab.r_customsbillid and ds.r_opstatus='999') as r_passdate from RL_DECLAREBASE tab where tab.r_roadbillid="+arg_roadbillid+" ";
+            string SQL="select tab.r_customsbillid,tab.r_pagecount as filecount,(select max(ds.d_date) from sl_declarestatus ds where ds.r_baseid=tab.r_customsbillid and ds.r_opstatus='999') as r_passdate,tab.* from RL_DECLAREBASE tab where tab.r_roadbillid="+arg_roadbillid+" ";
             SQL += " and tab.r_customstype in ('501','503') and tab.r_roadbillid=" + arg_roadbillid + " ";//只有进场和离境申报才上传舱单
             SQL += " and tab.r_opstatus='99' and tab.r_roadbillid=" + arg_roadbillid + " ";//只有放行成功的清单才会上传舱单
             SQL += "and tab.r_declareid=" + arg_roadbillid + " ";
+            //舱单的商品、商品明细和唛码（WriteRoadXML读Tables[1]-[3]）
+            SQL += " select * from tb_decmaindata where customsid=" + arg_roadbillid + " order by gdseqno";
+            SQL += " select * from tb_decdata where customsdetailid in (select customsdetailid from tb_decmaindata where customsid=" + arg_roadbillid + ")";
+            SQL += " select * from tb_markdata where customsid=" + arg_roadbillid;
 
             DataSet ds = this.Op.GetDs(SQL);
             if (ds.Tables[0].Rows.Count > 0)
             {
                 string CusNo = ds.Tables[0].Rows[0]["r_customsbillid"].ToString();//服务器的清单号
                 string massage_no = CusNo + "_" + DateTime.Now.ToString("yyyyMMddHHmmss");
-                string spath=arg_path+"send_cu\\" + massage_no + ".cu";
-                string spath2=arg_path + "send_cu\\" + massage_no + ".bak";
+                string spath=System.IO.Path.Combine(arg_path, "send_cu", massage_no + ".cu");
+                string spath2=System.IO.Path.Combine(arg_path, "send_cu", massage_no + ".bak");
                 OparateXML XMLfile = new OparateXML();
                 ret = XMLfile.WriteRoadXML(ds, massage_no, spath, spath2);
                 if (ret)//生产舱单XML成功后再进行该操作
@@ -179,7 +183,7 @@ namespace customs_bll
                     {
                         DateTime PassDate = DateTime.Parse(D_DATE.Replace("/", "-"));
                         string strTime = PassDate.ToString("yyyy-MM-dd");
-                        ssl = "update RL_DECLAREBASE set r_entrybillid='{1}',r_customsbillid='{0}',r_opstatus='{2}', r_momo='" + NOTE + "',r_limittime=to_date('{4}','yyyy-MM-dd hh24:mi:ss') where r_declareseqno='" + Seq_No + "'  ";
+                        ssl = "update RL_DECLAREBASE set r_entrybillid='{1}',r_customsbillid='{0}',r_opstatus='{3}', r_momo='" + NOTE + "',r_limittime=to_date('{4}','yyyy-MM-dd hh24:mi:ss') where r_declareseqno='" + Seq_No + "'  ";
                         ssl = string.Format(ssl, CusNo, ENTRY_ID, strTime, DSTATUS, NOTICE_DATE);
                         ret = Op.ExcStr(ssl);
                         if (ret > 0)
@@ -438,7 +442,7 @@ namespace customs_bll
                     {
                         dt1.Rows[0]["r_eventwinid"] = businessId;
                         dt1.Rows[0]["r_brokerwinid"] = businessId;
-                        if (Op.SaveRow(dt1, "RL_DECLAREBASE", "r_declareid") > 0)
+                        if (Op.SaveRow(dt1, "RL_LISTBOND", "r_declareid") > 0)
                         {
                             ret = 1;
                             string messgun_no = dt1.Rows[0]["r_declareid"].ToString();

@@ -22,7 +22,7 @@ namespace customs_bll
             // returns.
             int Result = 0;
             string StatusCode = "";
-            string sql = "SELECT ";
+            string sql = "SELECT r_customsbillid as invt_status FROM RL_DECLAREBASE where r_declareseqno='{0}'";
             sql = string.Format(sql, EscapeSqlLiteral(invPreentNo));
             DataTable dt = Op.GetDt(sql);
             if (dt.Rows.Count > 0)
@@ -123,8 +123,8 @@ namespace customs_bll
                         // statement.
                         if (invtNo != "" && cusEtryTyp != "")
                         {
-                            sql = "update t_billinvt  set  CusEtry_Typ='{2}' where  customsid='{1}' and invtno='{0}'";
-                            sql = string.Format(sql, EscapeSqlLiteral(invtNo), EscapeSqlLiteral(customsid), EscapeSqlLiteral(cusEtryTyp));
+                            string row = "update t_billinvt  set  CusEtry_Typ='{2}' where  customsid='{1}' and invtno='{0}';";
+                            sql += string.Format(row, EscapeSqlLiteral(invtNo), EscapeSqlLiteral(customsid), EscapeSqlLiteral(cusEtryTyp));
                         }
                     }
                 }
@@ -155,15 +155,15 @@ namespace customs_bll
                         string logisticsNo = dr["logisticsNo"].ToString();
                         if (invtNo != "" && cusEtryTyp != "")
                         {
-                            sql = "update  t_billinvt set CusEtry_Typ='{0}',CusEtry_ID='{1}',comb_link_no='{2}' ";
-                            sql += " where  CusEtry_Typ is null and  customsid='{3}' and invtno='{4}'";
-                            sql = string.Format(sql, EscapeSqlLiteral(cusEtryID), EscapeSqlLiteral(cusEtryTyp), EscapeSqlLiteral(logisticsNo), EscapeSqlLiteral(customsid), EscapeSqlLiteral(invtNo));
+                            string row = "update  t_billinvt set CusEtry_Typ='{0}',CusEtry_ID='{1}',comb_link_no='{2}' ";
+                            row += " where  CusEtry_Typ is null and  customsid='{3}' and invtno='{4}'";
+                            sql += string.Format(row, EscapeSqlLiteral(cusEtryTyp), EscapeSqlLiteral(cusEtryID), EscapeSqlLiteral(logisticsNo), EscapeSqlLiteral(customsid), EscapeSqlLiteral(invtNo));
                             string invInvtno = Op.GetValue("select id from t_billhead where invt_status='130' and hd_flag='1'  and ie_flag='I' and customsid='" + EscapeSqlLiteral(customsid) + "'");
                             if (invInvtno != "")
                             {
-                                sql += " ;update  t_billinvt set CusEtry_Typ='{0}',CusEtry_ID='{1}',comb_link_no='{2}' ";
-                                sql += " where  CusEtry_Typ is null and  customsid='{3}' and invtno='{4}'";
-                                sql = string.Format(sql, EscapeSqlLiteral(cusEtryID), EscapeSqlLiteral(cusEtryTyp), EscapeSqlLiteral(logisticsNo), EscapeSqlLiteral(invInvtno), EscapeSqlLiteral(invtNo));
+                                row = " ;update  t_billinvt set CusEtry_Typ='{0}',CusEtry_ID='{1}',comb_link_no='{2}' ";
+                                row += " where  CusEtry_Typ is null and  customsid='{3}' and invtno='{4}'";
+                                sql += string.Format(row, EscapeSqlLiteral(cusEtryTyp), EscapeSqlLiteral(cusEtryID), EscapeSqlLiteral(logisticsNo), EscapeSqlLiteral(invInvtno), EscapeSqlLiteral(invtNo));
                             }
                         }
                     }

@@ -28,7 +28,7 @@ namespace customs_bll
         public bool WriteToSwXml(long arg_customsid, DataSet ds, string XmlDire,string ClientSeqNo,string zipfilename)
         {
 
-            string filename = XmlDire + "\\" + ClientSeqNo + ".xml";
+            string filename = Path.Combine(XmlDire, ClientSeqNo + ".xml");
             XmlTextWriter textWriter = new XmlTextWriter(filename, System.Text.Encoding.GetEncoding("UTF-8"));
 
             try
@@ -260,7 +260,7 @@ namespace customs_bll
                         if (strColumnName == "LOBDATA")
                         {
                             object objBytes = dtDecLobData.Rows[i][j];
-                            strValue = ToBase64String(Encoding.Default.GetString((byte[])objBytes));
+                            strValue = Convert.ToBase64String((byte[])objBytes);
                         }
                         else
                         {
@@ -359,7 +359,7 @@ namespace customs_bll
                 {
                     string strAttachName = ds.Tables[10].Rows[i]["FILENAME"].ToString();
                     byte[] byteAttach = DA.Compress("ATTACHFILE", strAttachName);
-                    string strAttachFile = XmlDire + "\\" + strAttachName;
+                    string strAttachFile = Path.Combine(XmlDire, strAttachName);
                     int nLength = Decompress(byteAttach, strAttachFile);
                     if (nLength > 0)
                     {
@@ -396,6 +396,7 @@ namespace customs_bll
 
                 textWriter.WriteStartElement("Root");
                 textWriter.WriteAttributeString("xmlns:msg", "http://www.chinaport.gov.cn/");
+                textWriter.WriteAttributeString("xmlns:xsi", "http://www.w3.org/2001/XMLSchema-instance");
 
                 textWriter.WriteStartElement("Forms");
                 textWriter.WriteStartElement("Form");
@@ -546,6 +547,7 @@ namespace customs_bll
 
                 textWriter.WriteStartElement("Root");
                 textWriter.WriteAttributeString("xmlns:msg", "http://www.chinaport.gov.cn/");
+                textWriter.WriteAttributeString("xmlns:xsi", "http://www.w3.org/2001/XMLSchema-instance");
                 textWriter.WriteAttributeString("xsi:type", "CEB603DataData");
 
                 textWriter.WriteStartElement("CEB603Gz");
@@ -623,12 +625,13 @@ namespace customs_bll
                 string senderID = ds.Tables[0].Rows[0]["MESSAGESENDER"].ToString();
                 string msgID = ClientSeqNo;
                 string portcode = GetCodeNo("CUSTOMSCODE", ds.Tables[0].Rows[0]["CUSTOMSMASTER"].ToString());
-                string strDeclTime = ds.Tables[0].Rows[0]["DECLTIME"].ToString().Substring(0, 9);
+                string strDeclTime = ds.Tables[0].Rows[0]["DECLTIME"].ToString().Substring(0, 10);
 
                 textWriter.Formatting = Formatting.Indented;
                 textWriter.WriteStartDocument();
                 textWriter.WriteStartElement("BCI");
                 textWriter.WriteAttributeString("xmlns:msg", "http://www.chinaport.gov.cn/");
+                textWriter.WriteAttributeString("xmlns:xsi", "http://www.w3.org/2001/XMLSchema-instance");
                 textWriter.WriteAttributeString("xsi:schemaLocation", "http://www.chinaport.gov.cn/ http://www.chinaport.gov.cn/ceb404");
                 textWriter.WriteAttributeString("xsi:type", "customs_" + senderID + "_businessin");
 
@@ -779,7 +782,7 @@ namespace customs_bll
             CallService DA = new CallService();
             //decale与decd关联关系（TCN申报暂无）                        
             string strDecale = @"select p.relationcode,p.relationname,p.relationcountry,p.tradecode,p.tradename from tb_logdecaleheaddata d "+
-            @"left join tb_logdecaledata p on d.logdecale_id=p.logdecale_id and p.relationcode='16' and d.decd_id={0}";
+            @"left join tb_logdecaledata p on d.logdecale_id=p.logdecale_id and p.relationcode='16' where d.decd_id={0}";
             strDecale = string.Format(strDecale, arg_customsid);
             return DA.GetDt(strDecale);
         }
@@ -884,13 +887,13 @@ namespace customs_bll
         private void ReadXml(XmlDocument xmlDoc, XmlNamespaceManager XmlManager)
         {
             //选择节点  
-            XmlNodeList mXnl = xmlDoc.SelectSingleNode("InventoryHead", XmlManager).ChildNodes;
+            XmlNodeList mXnl = xmlDoc.SelectSingleNode("//InventoryHead", XmlManager).ChildNodes;
             foreach (XmlNode mXn in mXnl)
             {
                 MessageBox.Show(mXn.Name.ToString() + ": " + mXn.InnerText);
             }
             //选择DataHead节点
-            XmlNodeList InventoryListNodeList = xmlDoc.SelectSingleNode("DataHead", XmlManager).ChildNodes;
+            XmlNodeList InventoryListNodeList = xmlDoc.SelectSingleNode("//DataHead", XmlManager).ChildNodes;
             foreach (XmlNode InventoryListNode in InventoryListNodeList)
             {
                 XmlElement InventoryListElemt = (XmlElement)InventoryListNode;//将子节点类型转换为XmlElement类型
@@ -905,7 +908,7 @@ namespace customs_bll
             }
             //选择InventoryList节点
 
-            XmlNodeList GzNodeList = xmlDoc.SelectSingleNode("InventoryList", XmlManager).ChildNodes;
+            XmlNodeList GzNodeList = xmlDoc.SelectSingleNode("//InventoryList", XmlManager).ChildNodes;
             foreach (XmlNode GzNode in GzNodeList)
             {
                 XmlElement GzElemt = (XmlElement)GzNode;//将子节点类型转换为XmlElement类型

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace CustomsServer
@@ -53,6 +54,8 @@ namespace CustomsServer
                 {
                     while (end < sql.Length && (char.IsLetterOrDigit(sql[end]) || sql[end] == '_' || sql[end] == '@' || sql[end] == '#' || sql[end] == '$')) end++;
                     string word = sql.Substring(i, end - i).ToLowerInvariant();
+                    // Oracle's schema base_db (OparateXML.GetCodeNo): the stand-in keeps one schema.
+                    if (word == "base_db" && end < sql.Length && sql[end] == '.') { i = end + 1; continue; }
                     if (depth == 0 && Array.IndexOf(statementWords, word) >= 0)
                     {
                         if (first != null && !Continues(first, prev, word, selected))
@@ -244,6 +247,36 @@ namespace CustomsServer
                 if (TryDate(param1, out x) && TryDate(param2, out y)) return x.CompareTo(y);
                 return string.CompareOrdinal(param1, param2);
             }
+        }
+
+        // The server database's procedures that the client calls in a PL/SQL block, "begin name(args); end;":
+        // a command running the procedure's statements with the arguments as @p0, @p1, ...; null for
+        // any other text.
+        static readonly Regex block = new Regex(@"^\s*begin\s+(\w+)\s*\(([^)]*)\)\s*;\s*end\s*;\s*$", RegexOptions.IgnoreCase);
+        static readonly Dictionary<string, string> procedures = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            // prcproceduce_starttokenuptounload(cu_customsid) (CustomsLogic.ReadyXml) readies the
+            // declaration's message to send, as ReReadyXml undoes it: a customsxml row in state 0 (to
+            // declare, source 412000018242) from the declaration, and its goods in gcodexmlinfo.
+            { "prcproceduce_starttokenuptounload",
+                "insert into customsxml (customsxml_id, customsxml_customsid, cu_customsid, customsxml_sn, customsxmltype, actiontype,"
+                + " sourcecode, targetcode, serviceorg, rsaorgcode, operatordate, verify_flag, startupbillno)"
+                + " select (select ifnull(max(customsxml_id), 0) + 1 from customsxml), cu_customsid, cu_customsid, cu_billno, '0', 'A',"
+                + " '412000018242', cu_customscode, cu_customscode, agent_ent_code, datetime('now', 'localtime'), '0', cu_billno"
+                + " from customs where cu_customsid = @p0;"
+                + " insert into gcodexmlinfo (customsxml_customsid, gno, codets, gname, qty, unit)"
+                + " select c.cu_customsid, e.cen_gno, e.cen_codets, e.cen_gname, e.cen_qty, e.cen_unit"
+                + " from customsentry e join customs c on e.cen_cu_id = c.cu_id where c.cu_customsid = @p0 order by e.cen_gno" },
+        };
+
+        public static SqliteCommand Call(SqliteConnection c, string sql)
+        {
+            Match m = block.Match(sql ?? "");
+            string body;
+            if (!m.Success || !procedures.TryGetValue(m.Groups[1].Value, out body)) return null;
+            string[] args = m.Groups[2].Value.Split(',');
+            for (int i = 0; i < args.Length; i++) args[i] = args[i].Trim().Trim('\'');
+            return Database.Command(c, body, args);
         }
     }
 }

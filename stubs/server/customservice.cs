@@ -1,6 +1,7 @@
 // Part of the stand-in for the company's web service (customservice): the web methods, named and
 // shaped as the client's proxy (002_customsbll/src/customswebservice) calls them.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -58,7 +59,7 @@ namespace CustomsServer
         [WebMethod]
         public int ExecuteSql(string tempStrSQL)
         {
-            return Database.Use(c => Database.Command(c, SqlAdapter.Rewrite(tempStrSQL)).ExecuteNonQuery());
+            return Database.Use(c => (SqlAdapter.Call(c, tempStrSQL) ?? Database.Command(c, SqlAdapter.Rewrite(tempStrSQL))).ExecuteNonQuery());
         }
 
         // "<rows affected>|OK", or "0|<error>".
@@ -252,6 +253,51 @@ namespace CustomsServer
             if (!Directory.Exists(Local(OldDirect))) return 0;
             Directory.Move(Local(OldDirect), Local(NewDirect));
             return 1;
+        }
+
+        #endregion
+
+        #region declaration XML (CustomsLogic.CreateReportXml, OparateXML)
+
+        // The single-window data of the declaration whose cu_customsid this is, in the order
+        // EndorsementVerification and OparateXML.WriteSingleXML read it: the declaration, the message
+        // and its goods as ReadyXml readied them, the head with its transport, the goods lines, the
+        // declaration again (CU_SCECP, NOTE, NOTEPACK, INWARDGZINFO).
+        [WebMethod]
+        public byte[] SingleXML(long arg_customsid)
+        {
+            return Pack(Query(arg_customsid, "select * from customs where cu_customsid = @p0",
+                "select * from customsxml where customsxml_customsid = @p0",
+                "select * from gcodexmlinfo where customsxml_customsid = @p0",
+                "select c.*, t.* from customs c left join customstransport t on t.customsid = c.customsid where c.cu_customsid = @p0",
+                "select g.* from customsgoods g join customs c on g.customsid = c.customsid where c.cu_customsid = @p0 order by g.line_no",
+                "select * from customs where cu_customsid = @p0"));
+        }
+
+        // The merged declaration's data in the order OparateXML.WriteToSwXml reads it: the
+        // declaration, the message ReadyXml readied (its head), then the tb_ tables by customsid.
+        [WebMethod]
+        public byte[] CustomsXML(long arg_customsid)
+        {
+            List<string> sql = new List<string> { "select * from customs where cu_customsid = @p0", "select * from customsxml where customsxml_customsid = @p0" };
+            foreach (string t in new[] { "tb_decmaindata", "tb_decinvoice", "tb_dechead", "tb_cop", "tb_decminufact", "tb_decpack", "tb_decpayway",
+                "tb_devices", "tb_attach", "tb_markdata", "tb_inventory", "tb_inventoryhead", "tb_inventory_dblimit", "tb_inventory_dblob" })
+                sql.Add("select * from " + t + " where customsid = @p0");
+            return Pack(Query(arg_customsid, sql.ToArray()));
+        }
+
+        // An attachment of the declaration, kept where OparateXML reads it back (tb_decmarklob).
+        [WebMethod]
+        public void InsertDecMarkLob(string arg_customsid, string arg_AttachName, byte[] arg_bytes)
+        {
+            Database.Use(c => Database.Command(c, "insert into tb_decmarklob (customsdetailid, filename, lobdata) values (@p0, @p1, @p2)",
+                arg_customsid, arg_AttachName, arg_bytes).ExecuteNonQuery());
+        }
+
+        // One result set (Table, Table1, ...) per statement, each taking the id as @p0.
+        static DataSet Query(long id, params string[] sql)
+        {
+            return Database.Use(c => Database.Fill(Database.Command(c, string.Join(";\n", sql), id), "Table"));
         }
 
         #endregion
