@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
-using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace CustomsServer
@@ -114,6 +113,13 @@ namespace CustomsServer
                         continue;
                     }
                     if ((word == "to_date" || word == "trunc") && n < sql.Length && sql[n] == '(') dateStarts[depth + 1] = sb.Length;
+                    // T-SQL's "delete t where ..." is "delete from t where ...".
+                    if (word == "delete" && !(string.Compare(sql, n, "from", 0, 4, true) == 0 && (n + 4 == sql.Length || !char.IsLetterOrDigit(sql[n + 4]) && sql[n + 4] != '_')))
+                    {
+                        sb.Append(sql, i, end - i).Append(" from");
+                        i = end;
+                        continue;
+                    }
                     // datediff(day, a, b), dateadd(day, n, d): SQLite would read the date part as a column.
                     if ((word == "datediff" || word == "dateadd") && n < sql.Length && sql[n] == '(')
                     {
@@ -206,7 +212,7 @@ namespace CustomsServer
             lock (statementWords)
             {
                 if (registered) return;
-                foreach (Type t in new[] { typeof(GetDate), typeof(VarChar), typeof(ConvertTo), typeof(DateDiff), typeof(DateAdd), typeof(DateTimeOrder),
+                foreach (Type t in new[] { typeof(GetDate), typeof(VarChar), typeof(ConvertTo), typeof(DateDiff), typeof(DateAdd), typeof(DateTimeOrder), typeof(Now),
                     typeof(ToChar), typeof(ToDate), typeof(Trunc), typeof(Decode), typeof(Nvl), typeof(OraclePackage) })
                     SqliteFunction.RegisterFunction(t);
                 registered = true;
@@ -400,34 +406,8 @@ namespace CustomsServer
             public override object Invoke(object[] args) { return ""; }
         }
 
-        // The server database's procedures that the client calls in a PL/SQL block, "begin name(args); end;":
-        // a command running the procedure's statements with the arguments as @p0, @p1, ...; null for
-        // any other text.
-        static readonly Regex block = new Regex(@"^\s*begin\s+(\w+)\s*\(([^)]*)\)\s*;\s*end\s*;\s*$", RegexOptions.IgnoreCase);
-        static readonly Dictionary<string, string> procedures = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
-        {
-            // prcproceduce_starttokenuptounload(cu_customsid) (CustomsLogic.ReadyXml) readies the
-            // declaration's message to send, as ReReadyXml undoes it: a customsxml row in state 0 (to
-            // declare, source 412000018242) from the declaration, and its goods in gcodexmlinfo.
-            { "prcproceduce_starttokenuptounload",
-                "insert into customsxml (customsxml_id, customsxml_customsid, cu_customsid, customsxml_sn, customsxmltype, actiontype,"
-                + " sourcecode, targetcode, serviceorg, rsaorgcode, operatordate, verify_flag, startupbillno)"
-                + " select (select ifnull(max(customsxml_id), 0) + 1 from customsxml), cu_customsid, cu_customsid, cu_billno, '0', 'A',"
-                + " '412000018242', cu_customscode, cu_customscode, agent_ent_code, datetime('now', 'localtime'), '0', cu_billno"
-                + " from customs where cu_customsid = @p0;"
-                + " insert into gcodexmlinfo (customsxml_customsid, gno, codets, gname, qty, unit)"
-                + " select c.cu_customsid, e.cen_gno, e.cen_codets, e.cen_gname, e.cen_qty, e.cen_unit"
-                + " from customsentry e join customs c on e.cen_cu_id = c.cu_id where c.cu_customsid = @p0 order by e.cen_gno" },
-        };
-
-        public static SqliteCommand Call(SqliteConnection c, string sql)
-        {
-            Match m = block.Match(sql ?? "");
-            string body;
-            if (!m.Success || !procedures.TryGetValue(m.Groups[1].Value, out body)) return null;
-            string[] args = m.Groups[2].Value.Split(',');
-            for (int i = 0; i < args.Length; i++) args[i] = args[i].Trim().Trim('\'');
-            return Database.Command(c, body, args);
-        }
+        // MySQL's now() (OparateRoadBill.ReadyXml): getdate().
+        [SqliteFunction(Name = "now", Arguments = 0, FuncType = FunctionType.Scalar)]
+        public class Now : GetDate { }
     }
 }
