@@ -6,7 +6,6 @@ using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
 using customs_bll;
-using GlobaVariable;
 using Xunit;
 using static Customs.Tests.UiSupport;
 
