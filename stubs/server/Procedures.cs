@@ -1,7 +1,8 @@
 // Part of the stand-in for the company's web service (customservice): the stored procedures of the
 // company's database that the client calls, written from their callers and the tables they name.
 // A batch "Declare @..;exec P_x @a='v',@b=@c output,..." runs the procedure with its quoted inputs;
-// the batch reads none of the outputs, so they are not returned.
+// the batch reads none of the outputs, so they are not returned. An Oracle PL/SQL block
+// "begin name(arg); end;" runs the procedure with its argument.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -31,10 +32,27 @@ namespace CustomsServer
                 "PropertyAStandard = r.PropertyAStandard, PropertyBStandard = r.PropertyBStandard", "调薪" } },
         };
 
+        static readonly Regex block = new Regex(@"^\s*begin\s+(?<name>\w+)\s*\((?<args>[^)]*)\)\s*;\s*end\s*;\s*$", RegexOptions.IgnoreCase);
+
+        // prcproceduce_starttokenuptounload(cu_customsid) (CustomsLogic.ReadyXml) readies the
+        // declaration's message to send, as ReReadyXml undoes it: a customsxml row in state 0 (to
+        // declare, source 412000018242) from the declaration, and its goods in gcodexmlinfo.
+        const string ReadyXml = "insert into customsxml (customsxml_id, customsxml_customsid, cu_customsid, customsxml_sn, customsxmltype,"
+            + " actiontype, sourcecode, targetcode, serviceorg, rsaorgcode, operatordate, verify_flag, startupbillno)"
+            + " select (select ifnull(max(customsxml_id), 0) + 1 from customsxml), cu_customsid, cu_customsid, cu_billno, '0', 'A',"
+            + " '412000018242', cu_customscode, cu_customscode, agent_ent_code, datetime('now', 'localtime'), '0', cu_billno"
+            + " from customs where cu_customsid = @p0;"
+            + " insert into gcodexmlinfo (customsxml_customsid, gno, codets, gname, qty, unit)"
+            + " select c.cu_customsid, e.cen_gno, e.cen_codets, e.cen_gname, e.cen_qty, e.cen_unit"
+            + " from customsentry e join customs c on e.cen_cu_id = c.cu_id where c.cu_customsid = @p0 order by e.cen_gno";
+
         // The rows the procedure changed, as SQL Server counts them for the batch; null when the
         // batch calls no procedure.
         public static int? Run(SqliteConnection c, string sql)
         {
+            Match b = block.Match(sql ?? "");
+            if (b.Success && string.Equals(b.Groups["name"].Value, "prcproceduce_starttokenuptounload", StringComparison.OrdinalIgnoreCase))
+                return Database.Command(c, ReadyXml, b.Groups["args"].Value.Trim().Trim('\'')).ExecuteNonQuery();
             Match m = call.Match(sql ?? "");
             if (!m.Success) return null;
             string[] p;

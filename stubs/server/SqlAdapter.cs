@@ -76,6 +76,8 @@ namespace CustomsServer
                 {
                     while (end < sql.Length && (char.IsLetterOrDigit(sql[end]) || sql[end] == '_' || sql[end] == '@' || sql[end] == '#' || sql[end] == '$')) end++;
                     string word = sql.Substring(i, end - i).ToLowerInvariant();
+                    // Oracle's schema base_db (OparateXML.GetCodeNo): the stand-in keeps one schema.
+                    if (word == "base_db" && end < sql.Length && sql[end] == '.') { i = end + 1; continue; }
                     if (depth == 0 && Array.IndexOf(statementWords, word) >= 0)
                     {
                         if (first != null && !Continues(first, prev, word, selected))
