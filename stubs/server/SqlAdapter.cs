@@ -26,6 +26,7 @@ namespace CustomsServer
             int depth = 0;
             string first = null, prev = null;
             Dictionary<int, string> limits = new Dictionary<int, string>();
+            Dictionary<int, int> dateStarts = new Dictionary<int, int>();
             bool selected = false;
             for (int i = 0; i < sql.Length;)
             {
@@ -74,7 +75,42 @@ namespace CustomsServer
                         i = end;
                         continue;
                     }
+                    // Oracle's rownum, where it is not the name given to a column: the row's number (a
+                    // column named rownum when it is one).
+                    if (word == "rownum" && prev != "." && prev != "as" && prev != ")")
+                    {
+                        sb.Append("row_number() over ()");
+                        if (n < sql.Length && (sql[n] == ',' || string.Compare(sql, n, "from", 0, 4, true) == 0)) sb.Append(" rownum");
+                        prev = word;
+                        i = end;
+                        continue;
+                    }
                     prev = word;
+                    // An Oracle package function (PROC.f_getname(id)): SQLite takes no dotted function name.
+                    if (end < sql.Length && sql[end] == '.')
+                    {
+                        int q = end + 1;
+                        while (q < sql.Length && (char.IsLetterOrDigit(sql[q]) || sql[q] == '_')) q++;
+                        int open = Skip(sql, q);
+                        if (q > end + 1 && open < sql.Length && sql[open] == '(')
+                        {
+                            string name = sql.Substring(i, q - i).ToLowerInvariant();
+                            i = Skip(sql, open + 1);
+                            if (name == "proc.f_getname") sb.Append("(select NAME from O_ENTERPRISE where ID=");
+                            else sb.Append("oracle_package('").Append(name).Append(i < sql.Length && sql[i] == ')' ? "'" : "', ");
+                            depth++;
+                            continue;
+                        }
+                    }
+                    // Oracle's sysdate; a date it, to_date(...) or trunc(...) gives may have days added.
+                    if (word == "sysdate" && (n >= sql.Length || sql[n] != '('))
+                    {
+                        int at = sb.Length;
+                        sb.Append("getdate()");
+                        i = DaysAdded(sql, end, sb, at);
+                        continue;
+                    }
+                    if ((word == "to_date" || word == "trunc") && n < sql.Length && sql[n] == '(') dateStarts[depth + 1] = sb.Length;
                     // datediff(day, a, b), dateadd(day, n, d): SQLite would read the date part as a column.
                     if ((word == "datediff" || word == "dateadd") && n < sql.Length && sql[n] == '(')
                     {
@@ -92,7 +128,20 @@ namespace CustomsServer
                     continue;
                 }
                 else if (ch == '(') depth++;
-                else if (ch == ')') { Limit(sb, limits, depth); depth--; }
+                else if (ch == ')')
+                {
+                    Limit(sb, limits, depth);
+                    int start;
+                    if (dateStarts.TryGetValue(depth, out start))
+                    {
+                        dateStarts.Remove(depth--);
+                        sb.Append(')');
+                        prev = ")";
+                        i = DaysAdded(sql, end, sb, start);
+                        continue;
+                    }
+                    depth--;
+                }
                 else if (ch == ';') { Limit(sb, limits, 0); first = null; selected = false; }
 
                 if (!char.IsWhiteSpace(ch))
@@ -110,6 +159,23 @@ namespace CustomsServer
         static int Skip(string sql, int i)
         {
             while (i < sql.Length && char.IsWhiteSpace(sql[i])) i++;
+            return i;
+        }
+
+        // Oracle's date ± days (sysdate-1, to_date(...)-1+15): SQLite would take the date's text for
+        // a number, so the date from start on goes to dateadd with the days that follow it.
+        static int DaysAdded(string sql, int i, StringBuilder sb, int start)
+        {
+            StringBuilder days = new StringBuilder();
+            for (int p = Skip(sql, i); p < sql.Length && (sql[p] == '+' || sql[p] == '-'); p = Skip(sql, p))
+            {
+                int q = Skip(sql, p + 1), e = q;
+                while (e < sql.Length && (char.IsDigit(sql[e]) || sql[e] == '.')) e++;
+                if (e == q) break;
+                days.Append(sql[p]).Append(sql, q, e - q);
+                i = p = e;
+            }
+            if (days.Length > 0) sb.Insert(start, "dateadd('day', " + days + ", ").Append(')');
             return i;
         }
 
@@ -137,7 +203,8 @@ namespace CustomsServer
             lock (statementWords)
             {
                 if (registered) return;
-                foreach (Type t in new[] { typeof(GetDate), typeof(VarChar), typeof(ConvertTo), typeof(DateDiff), typeof(DateAdd), typeof(DateTimeOrder) })
+                foreach (Type t in new[] { typeof(GetDate), typeof(VarChar), typeof(ConvertTo), typeof(DateDiff), typeof(DateAdd), typeof(DateTimeOrder),
+                    typeof(ToChar), typeof(ToDate), typeof(Trunc), typeof(Decode), typeof(Nvl), typeof(OraclePackage) })
                     SqliteFunction.RegisterFunction(t);
                 registered = true;
             }
@@ -244,6 +311,90 @@ namespace CustomsServer
                 if (TryDate(param1, out x) && TryDate(param2, out y)) return x.CompareTo(y);
                 return string.CompareOrdinal(param1, param2);
             }
+        }
+
+        static bool IsNull(object v)
+        {
+            return v == null || v is DBNull;
+        }
+
+        // An Oracle date format ('yyyy-mm-dd hh24:mi:ss', 'YYYY/MM/DD HH24:MI:SS', ...) as .NET's; read
+        // leniently, as Oracle reads '2024-5-3' with 'yyyy-mm-dd'.
+        static string DateFormat(object oracle, bool read)
+        {
+            string f = Convert.ToString(oracle, CultureInfo.InvariantCulture).ToLowerInvariant()
+                .Replace("hh24", "HH").Replace("mm", "MM").Replace("mi", "mm");
+            return read ? f.Replace("MM", "M").Replace("dd", "d").Replace("HH", "H").Replace("mm", "m").Replace("ss", "s") : f;
+        }
+
+        // to_char(value): its text; to_char(date, format): the date in that format.
+        [SqliteFunction(Name = "to_char", Arguments = -1, FuncType = FunctionType.Scalar)]
+        public class ToChar : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                if (AnyNull(args)) return DBNull.Value;
+                if (args.Length == 1) return Convert.ToString(args[0], CultureInfo.InvariantCulture);
+                return Date(args[0]).ToString(DateFormat(args[1], false), CultureInfo.InvariantCulture);
+            }
+        }
+
+        // to_date(text, format): the date, as the text SQLite keeps dates in.
+        [SqliteFunction(Name = "to_date", Arguments = 2, FuncType = FunctionType.Scalar)]
+        public class ToDate : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                if (AnyNull(args)) return DBNull.Value;
+                return DateTime.ParseExact(Convert.ToString(args[0], CultureInfo.InvariantCulture), DateFormat(args[1], true),
+                    CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces).ToString(Stamp, CultureInfo.InvariantCulture);
+            }
+        }
+
+        // trunc(date): the date at midnight.
+        [SqliteFunction(Name = "trunc", Arguments = 1, FuncType = FunctionType.Scalar)]
+        public class Trunc : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                if (AnyNull(args)) return DBNull.Value;
+                return Date(args[0]).Date.ToString(Stamp, CultureInfo.InvariantCulture);
+            }
+        }
+
+        // decode(value, search, result, ..., [default]): the result of the first search equal to the
+        // value, where null equals null; else the default, or null.
+        [SqliteFunction(Name = "decode", Arguments = -1, FuncType = FunctionType.Scalar)]
+        public class Decode : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                int i = 1;
+                for (; i + 1 < args.Length; i += 2)
+                    if (Text(args[0]) == Text(args[i])) return args[i + 1];
+                return i < args.Length ? args[i] : DBNull.Value;
+            }
+
+            static string Text(object v)
+            {
+                return IsNull(v) ? null : Convert.ToString(v, CultureInfo.InvariantCulture);
+            }
+        }
+
+        // nvl(a, b): a, or b when a is null.
+        [SqliteFunction(Name = "nvl", Arguments = 2, FuncType = FunctionType.Scalar)]
+        public class Nvl : SqliteFunction
+        {
+            public override object Invoke(object[] args) { return IsNull(args[0]) ? args[1] : args[0]; }
+        }
+
+        // oracle_package('package.function', args...): a package function of the company's database
+        // that the client only names and nothing in it shows the work of (Zg.f_getname,
+        // custom_bl_o_pdentent.GetTableList, ...); a plain stand-in: an empty text.
+        [SqliteFunction(Name = "oracle_package", Arguments = -1, FuncType = FunctionType.Scalar)]
+        public class OraclePackage : SqliteFunction
+        {
+            public override object Invoke(object[] args) { return ""; }
         }
     }
 }
