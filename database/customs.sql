@@ -219,3 +219,100 @@ insert into uf_tab_tableid (tablename, lastid) values ('uf_tab_organization', 1)
 insert into DD_R_DEFAULT (id) values (1);
 insert into CD_R_DEFAULT (id) values (1);
 insert into RD_R_DEFAULT (id) values (1);
+
+-- Receivable-fee approval (FeeAuditing, Oracle text): the fee rows each branch of RetrieveRow lists
+-- (VW_C_FEEAUDITING: VW_C_MAIL lists SEID < 0, the others SEID > 0; VW_COMPLANCE_EXPRESSMAIL, whose
+-- branch reads a yearno outside ID_SAMPLERATE_YEAR; VW_DEXPRESS_LIST), who may see them (VW_COMPLIANCE_PERMISSION, s221a, S221M_COMPLIANCE, S221m,
+-- S511m, s512a) and when (ID_SAMPLERATE_YEAR: from yearno-month-DAYS plus 14 days to Dec 30 for
+-- state 1 or 2, always for state 4; yearno is text, as the code compares it with text); Approve
+-- writes E2004, D2004, S221M_COMPLIANCE and V221R1. No file shows what the views hold: tables.
+create table VW_C_FEEAUDITING (
+  seid bigint, S512AUSR bigint, FSTATUS varchar(10), cpmsign bigint, s221asq bigint, S151SID bigint, H2004SQ bigint
+);
+create table VW_COMPLANCE_EXPRESSMAIL (
+  cpmsign bigint, loginno varchar(50), itemno bigint, conversionflag int, S151SID bigint, yearno varchar(4)
+);
+create table VW_DEXPRESS_LIST (
+  ID bigint, s221asq bigint, seid bigint, S151SID bigint
+);
+create table VW_COMPLIANCE_PERMISSION (
+  CUSTOM_CODE varchar(50), USERNAME varchar(50)
+);
+create table s221a (
+  s221asq bigint, seid bigint, s221a13f1 varchar(50)
+);
+create table s151s (
+  s151sid bigint, CUSTSIGN varchar(50)
+);
+create table ID_SAMPLERATE_YEAR (
+  CUSTOMSCODE varchar(50), USERMSG varchar(50), state int, yearno varchar(4), month varchar(2), DAYS varchar(2)
+);
+create table S221M_COMPLIANCE (
+  CPMNO bigint, CPMSIGN bigint, CMRSIGN bigint, LOGINNO varchar(50), ITEMNO bigint, CONVERSIONFLAG int,
+  relateflag varchar(10), mksign bigint, Processflag varchar(10), S221MFEE varchar(10), S221MPFEE varchar(10),
+  RELATEFEE varchar(10), relatefeeoper varchar(50), RELATEFEEAPPTIME datetime, token21mfee varchar(10)
+);
+create table S221m (
+  S221MPN varchar(100), V221MSWC int
+);
+create table S511m (
+  id bigint, S221MUSR bigint, S221MPN varchar(100)
+);
+create table s512a (
+  S512AUSR bigint, s512aaccount varchar(50)
+);
+create table E2004 (
+  S211KSP varchar(10), S211KSPOPER varchar(50), S211KSPID varchar(20)
+);
+create table D2004 (
+  S211KSP varchar(10), S211KSPOPER varchar(50), S211KSPID varchar(20)
+);
+create table V221R1 (
+  V211RNO varchar(20), V211RSPR varchar(10), V211RSPRNAME varchar(50)
+);
+
+-- Rulings (PdLogic, Oracle text): o_pdentent holds IniClient's columns (saved by tableID) and those
+-- its lists read (found by ID, named by EnterpriseID); PROC.f_getname(EnterpriseID) is O_ENTERPRISE's
+-- NAME. The enterprise's HS codes (o_hs), the supervising staff (o_sc), legal entities, goods
+-- (T_GOODS by tableid, the history in v_singlerecords), and the control pipelines SelectCustomsDetail reads.
+create table o_pdentent (
+  tableID bigint, ID bigint, EnterpriseID bigint, SearchType int, 场所 varchar(200),
+  Judgedep varchar(50), Judgeperson varchar(50), Adjusteperson varchar(50), Auditeperson varchar(50),
+  表名 varchar(50), 记录ID int, 判单单位 varchar(200), 判单法律依据 varchar(500), 附件 varchar(200), 布控ID varchar(50),
+  查验ID varchar(50), 监管场所 varchar(200), 判单人 varchar(50), 判单日期 varchar(20), 审核人 varchar(50), 审核日期 varchar(20),
+  调节人 varchar(50), 调节日期 varchar(20), 判单原因 varchar(500), 调节标志 int, 审核标志 int, 判单价类型 int,
+  布控处理手章 varchar(200), 判单时间 datetime, 判单处室ID varchar(50), 其他处室人员ID varchar(50)
+);
+create table O_ENTERPRISE (
+  ID bigint, NAME varchar(200)
+);
+create table o_hs (
+  EnterpriseID bigint
+);
+create table o_sc (
+  OrderID bigint, PDPerson varchar(50)
+);
+create table O_LEGALENTITY (
+  ID bigint
+);
+create table T_GOODS (
+  tableid bigint
+);
+create table v_singlerecords (
+  tablename varchar(50), AppID bigint
+);
+create table B_CS_SM_PIPELINE (
+  tableid bigint, recid int, removesupervisemanner varchar(200), controlarea varchar(200), customsarea varchar(200),
+  producearea varchar(200), custommanner varchar(200), remark varchar(200)
+);
+create table B_DE_IE_PIPELINE (
+  tableid bigint, recid int, removesupervisemanner varchar(200), impgoodsname varchar(200), impunit varchar(50),
+  modelnumber varchar(100), custommanner varchar(200), remark varchar(200)
+);
+create table B_DE_SD_PIPELINE (
+  tableid bigint, recid int, removesupervisemanner varchar(200), CargoTrackCancelID bigint, standardkind varchar(100),
+  standardname varchar(200), custommanner varchar(200), remark varchar(200)
+);
+create table O_CargoTrackCancel (
+  ID bigint, CategoryCustoms varchar(50)
+);

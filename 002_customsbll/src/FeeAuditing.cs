@@ -33,11 +33,11 @@ namespace customs_bll
 		{
 			string sql = "";
 			sql = sql + "select VW_C_FEEAUDITING.* from VW_C_FEEAUDITING where seid>0 " + CreateWhere("");
-			sql += " and exists(select 1 from s221a where s221a.s221asq=vw_c_expresswh.s221asq and ";
-			sql += "s221a.seid=vw_c_expresswh.seid and exists(select* from VW_COMPLIANCE_PERMISSION where ";
+			sql += " and exists(select 1 from s221a where s221a.s221asq=VW_C_FEEAUDITING.s221asq and ";
+			sql += "s221a.seid=VW_C_FEEAUDITING.seid and exists(select* from VW_COMPLIANCE_PERMISSION where ";
 			sql += "CUSTOM_CODE=s221a.s221a13f1 and USERNAME='" + SqlText(Var.Username.ToString()) + "'))";
 			sql += " and exists(select 1 from ID_SAMPLERATE_YEAR where CUSTOMSCODE=";
-			sql += "(select CUSTSIGN from s151s where s151s.s151sid=vw_c_expresswh.S151SID) ";
+			sql += "(select CUSTSIGN from s151s where s151s.s151sid=VW_C_FEEAUDITING.S151SID) ";
 			sql += "and USERMSG='" + SqlText(Var.Username.ToString()) + "' and ((state in (1,2) and " ;
 			sql += "to_char(sysdate,'yyyy-mm-dd') between to_char(trunc(to_date(to_char(yearno||'-'||month||'-'||DAYS),'yyyy-mm-dd')-1+15),'yyyy-mm-dd') " ;
 			sql += "and to_char(trunc(to_date(to_char(yearno||'-12-31'),'yyyy-mm-dd')-1),'yyyy-mm-dd')) or state=4) ";
@@ -55,11 +55,11 @@ namespace customs_bll
 			{
 				case "VW_C_EXPRESSWH":
 					sql = "select VW_C_FEEAUDITING.* from VW_C_FEEAUDITING where seid>0 " + CreateWhere(arg_where) + " and cpmsign="+ Global.PortId + "";
-					sql += " and exists(select 1 from s221a where s221a.s221asq=vw_c_expresswh.s221asq and ";
-					sql += "s221a.seid=vw_c_expresswh.seid and exists(select* from VW_COMPLIANCE_PERMISSION where ";
+					sql += " and exists(select 1 from s221a where s221a.s221asq=VW_C_FEEAUDITING.s221asq and ";
+					sql += "s221a.seid=VW_C_FEEAUDITING.seid and exists(select* from VW_COMPLIANCE_PERMISSION where ";
 					sql += "CUSTOM_CODE=s221a.s221a13f1 and USERNAME='" + SqlText(Var.Username.ToString()) + "'))";
 					sql += " and exists(select 1 from ID_SAMPLERATE_YEAR where CUSTOMSCODE=";
-					sql += "(select CUSTSIGN from s151s where s151s.s151sid=vw_c_expresswh.S151SID) ";
+					sql += "(select CUSTSIGN from s151s where s151s.s151sid=VW_C_FEEAUDITING.S151SID) ";
 					sql += "and USERMSG='" + SqlText(Var.Username.ToString()) + "' and ((state in (1,2) and ";
 					sql += "to_char(sysdate,'yyyy-mm-dd') between to_char(to_date(to_char(yearno||'-'||month||'-'||DAYS),'yyyy-mm-dd')-1+15,'yyyy-mm-dd') and to_char(trunc(to_date(to_char(yearno||'-12-31'),'yyyy-mm-dd')-1),'yyyy-mm-dd')";
 					sql += ") or state=4) and to_char(sysdate,'yyyy-mm')||yearno>=(select max(yearno) from ID_SAMPLERATE_YEAR ";
@@ -111,7 +111,7 @@ namespace customs_bll
 					sql += "and USERMSG='" + SqlText(Var.Username.ToString()) + "' and ((state in (1,2) and to_char(sysdate,'yyyy-mm-dd') between to_char(to_date(";
 					sql += "to_char(yearno||'-'||month||'-'||DAYS),'yyyy-mm-dd')-1+15,'yyyy-mm-dd') and to_char(trunc(to_date(to_char(yearno||'-12-31') ";
 					sql += ",'yyyy-mm-dd')-1),'yyyy-mm-dd')) or state=4)";
-					sql += "and to_char(sysdate,'yyyy-mm')||yearno>=(select max(yearno) from ID_SAMPLERATE_YEAR where usermsg='" + SqlText(Var.Username.ToString()) + "')";
+					sql += "and to_char(sysdate,'yyyy-mm')||yearno>=(select max(yearno) from ID_SAMPLERATE_YEAR where usermsg='" + SqlText(Var.Username.ToString()) + "'))";
 					break;
 				default:
 					sql = "select VW_C_FEEAUDITING.* from VW_C_FEEAUDITING where seid>0 " + CreateWhere(arg_where) + "";
@@ -124,7 +124,7 @@ namespace customs_bll
 					sql += "and USERMSG='" + SqlText(Var.Username.ToString()) + "' and ((state in (1,2) and to_char(sysdate,'yyyy-mm-dd') between to_char(to_date(";
 					sql += "to_char(yearno||'-'||month||'-'||DAYS),'yyyy-mm-dd')-1+15,'yyyy-mm-dd') and to_char(trunc(to_date(to_char(yearno||'-12-31') ";
 					sql += ",'yyyy-mm-dd')-1),'yyyy-mm-dd')) or state=4) ";
-					sql += "and to_char(sysdate,'yyyy-mm')||yearno>=(select max(yearno) from ID_SAMPLERATE_YEAR where usermsg='" + SqlText(Var.Username.ToString()) + "')";
+					sql += "and to_char(sysdate,'yyyy-mm')||yearno>=(select max(yearno) from ID_SAMPLERATE_YEAR where usermsg='" + SqlText(Var.Username.ToString()) + "'))";
 					break;
 			}
 			
