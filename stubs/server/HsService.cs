@@ -86,7 +86,7 @@ namespace CustomsServer
         // each between an id and the code asked (its parser loses the first key and the last value).
         static string Commodity(string hsCode)
         {
-            DataTable rows = Rows("select rowid as id, HSCode as ExHSCode, ProdName as ProdNameC, MfnTaxRate as TaxRate,"
+            DataTable rows = Rows("select cast(rowid as text) as id, HSCode as ExHSCode, ProdName as ProdNameC, MfnTaxRate as TaxRate,"
                 + " GeneralTaxRate as AllTaxRate, ReciprocalTaxRate as PrefTaxRate, VatRate as VatItemTaxRate, @p0 as query"
                 + " from hs_code where HSCode like @p0 || '%' order by HSCode", hsCode);
             return "{\"rows\":" + JsonConvert.SerializeObject(rows) + ",\"combinedResultMap\":{}}";

@@ -1,0 +1,117 @@
+using System;
+using System.Data;
+using System.Linq;
+using customs_bll;
+using Customs_Bll;
+using Xunit;
+using static Customs.Tests.UiSupport;
+
+namespace Customs.Tests
+{
+    // The HS-code and tariff lookups (GetWebData, GetWebData2) as their callers use them, with
+    // OrderP.ini [WebData] pointing at the test's server stand-in; each test's HS codes are its own.
+    [Collection("server")]
+    public class WebDataTests : IDisposable
+    {
+        readonly string shippedIni;
+        readonly CallService cs;
+
+        public WebDataTests(ServerFixture server)
+        {
+            shippedIni = UseIni(ShippedIni());
+            string here = "http://127.0.0.1:" + server.Port;
+            OparateIni.WriteIniData("WebData", "HsQuery", here + "/hsquery/services/dyn");
+            OparateIni.WriteIniData("WebData", "Tariff", here + "/hscxWAction.do");
+            OparateIni.WriteIniData("WebData", "Commodity", here + "/bsk_commodity_search/customs_comm.action");
+            cs = LoggedIn();
+        }
+
+        public void Dispose()
+        {
+            UseIni(shippedIni);
+        }
+
+        // A code of the service's table: name, units, the import (ImTaxRate) and VAT rates, CIQ suffix.
+        void Code(string hs, string name, string im, string vat)
+        {
+            Assert.Equal(1, cs.ExcStr("insert into hs_code (HSCode, CiqCode, ProdName, ProdUnits, Price, Qty_Requirement, OriginEdgtType,"
+                + " VatRate, ImTaxRate, ReciprocalTaxRate, GeneralTaxRate, MfnTaxRate, LdcTaxRate, SuperviseCondition)"
+                + " values ('" + hs + "', '101', '" + name + "', '1:千克', '5', 'AB', 'MADE IN JAPAN', '" + vat + "', '" + im + "', '1', '30', '" + im + "', '0', 'A')"));
+        }
+
+        static string[] Row(DataTable t, params string[] columns)
+        {
+            Assert.Single(t.Rows);
+            return columns.Select(c => t.Rows[0][c].ToString()).ToArray();
+        }
+
+        static readonly string[] NameAndRates = { "DeclareItemHsCode", "DeclareItemGoodsNo", "DeclareItemTaxKind", "DeclareItemTaxQty" };
+
+        [Fact]
+        public void TwoCodesComeWithNameAndRates_ALookupAgainComesFromTheCache_AnUnknownCodeFromNothing()
+        {
+            Code("9920000011", "WD茶叶", "15", "9");
+            Code("9920000012", "WD咖啡", "8", "13");
+            Assert.Equal(new[] { "9920000011", "WD茶叶", "15", "9" }, Row(new GetWebData().DataContent("9920000011"), NameAndRates));
+            Assert.Equal(new[] { "9920000012", "WD咖啡", "8", "13", "JAPAN" },
+                Row(new GetWebData().DataContent("9920000012"), NameAndRates.Concat(new[] { "Declareitemtarifftype" }).ToArray()));
+
+            cs.ExcStr("update hs_code set ProdName = 'WD新茶' where HSCode = '9920000011'");
+            Assert.Equal("WD茶叶", Row(new GetWebData().DataContent("9920000011"), "DeclareItemGoodsNo")[0]);
+            Assert.Equal("WD新茶", Row(new GetWebData().GetDeclareItem("9920000011"), "DeclareItemGoodsNo")[0]);
+            Assert.Equal("1", cs.GetValue("select count(*) from DeclareItem where DeclareItemHsCode = '9920000011'"));
+
+            Assert.Empty(new GetWebData().GetHsCode("9920000019").Rows);
+            Assert.Equal(new[] { "", "" }, Row(new GetWebData().DataContent("9920000019"), "DeclareItemHsCode", "DeclareItemGoodsNo"));
+            Assert.Equal("0", cs.GetValue("select count(*) from DeclareItem where DeclareItemHsCode = '9920000019'"));
+        }
+
+        // The 360-day rule: an older row is looked up anew (and kept again); a newer one answers.
+        [Fact]
+        public void ACachedRowOlderThan360DaysIsLookedUpAnew()
+        {
+            Code("9920000021", "WD大米", "10", "9");
+            cs.ExcStr("insert into DeclareItem (DeclareItemid, AddDate, DeclareItemHsCode, DeclareItemGoodsNo)"
+                + " values (-21, '" + DateTime.Now.AddDays(-361).ToString("yyyy-MM-dd HH:mm:ss") + "', '9920000021', 'WD旧米')");
+            Assert.Equal("WD大米", Row(new GetWebData().DataContent2("9920000021"), "DeclareItemGoodsNo")[0]);
+            cs.ExcStr("update hs_code set ProdName = 'WD新米' where HSCode = '9920000021'");
+            Assert.Equal("WD大米", Row(new GetWebData().DataContent2_Bak("9920000021"), "DeclareItemGoodsNo")[0]);
+        }
+
+        // The tariff page's two layouts (POST for GetDeclareItem2, GET for the _Bak form) give the
+        // same values as the HS-code service; the CIQ and HS code lists; the item view and CIQ names.
+        [Fact]
+        public void TariffPagesAndCodeListsAndTheItemView()
+        {
+            Code("9920000031", "WD小麦", "20", "9");
+            string[] columns = NameAndRates.Concat(new[] { "DeclareItemQty2", "DeclareItemExistOrigin", "DeclareItemPrice", "DeclareItemTotal", "DeclareItemVatDesc" }).ToArray();
+            string[] expected = { "9920000031", "WD小麦", "20", "9", "1", "30", "5", "AB", "A" };
+            Assert.Equal(expected, Row(new GetWebData().GetDeclareItem2("9920000031"), columns));
+            Assert.Equal(expected, Row(new GetWebData().GetDeclareItem2_Bak("9920000031"), columns));
+            Assert.Equal(new[] { "", "" }, Row(new GetWebData().GetDeclareItem2("9920000039"), "DeclareItemHsCode", "DeclareItemGoodsNo"));
+
+            DataRow ciq = new GetWebData().GetCiqNo().Select("HSCode = '9920000031'").Single();
+            Assert.Equal("101", ciq["DeclareItemHsCode"]);
+            Assert.Single(new GetWebData().GetAllHsCode().Select("HSCode = '9920000031'"));
+
+            DataTable item = new GetWebData().InsertRow();
+            item.Rows[0]["DeclarememoNo"] = "WD-31";
+            item.Rows[0]["DeclareItemHsCode"] = "9920000031";
+            Assert.Equal(1, cs.SaveRow(item, "DeclareItem", "DeclareItemid"));
+            Assert.Equal("9920000031", Row(new GetWebData().RetrieveRow("WD-31"), "DeclareItemHsCode")[0]);
+            cs.ExcStr("insert into PDCIQno (CIQno, pddesrible) values ('9920000031101', 'WD小麦种子')");
+            Assert.Equal("WD小麦种子", new GetWebData().GetPdDesrible("9920000031101"));
+        }
+
+        [Fact]
+        public void CommoditySearchListsTheCodesThatBeginWithTheTypedOne()
+        {
+            Code("9920000041", "WD红茶", "15", "9");
+            Code("9920000042", "WD绿茶", "12", "9");
+            DataTable found = new GetWebData2().DataContent("992000004");
+            Assert.Equal(new[] { "9920000041|WD红茶|15|30|1|9", "9920000042|WD绿茶|12|30|1|9" },
+                found.Rows.Cast<DataRow>().Select(r => string.Join("|", r["ExHSCode"], r["ProdNameC"], r["TaxRate"], r["AllTaxRate"], r["PrefTaxRate"], r["VatItemTaxRate"])));
+            Assert.Equal("", Row(new GetWebData2().DataContent("992000009"), "ExHSCode")[0]);
+        }
+    }
+}
