@@ -21,28 +21,12 @@ namespace Customs.Tests
             cs = LoggedIn();
         }
 
-        // The header and lines AddRow builds.
-        static DataSet AddRowShape(Action<DataTable> header, Action<DataTable> lines)
-        {
-            DataSet ds = new DataSet();
-            header(ds.Tables.Add());
-            lines(ds.Tables.Add());
-            return ds;
-        }
-
-        static void Add(DataTable t, params object[] namesAndValues)
-        {
-            DataRow r = t.NewRow();
-            for (int i = 0; i < namesAndValues.Length; i += 2) r[(string)namesAndValues[i]] = namesAndValues[i + 1];
-            t.Rows.Add(r);
-        }
-
         [Fact]
         public void ImportDeclarationWithTwoGoodsLinesComesBackIsListedFiledAndDeleted()
         {
             OparateImport imp = new OparateImport();
             long id = cs.GetTableId("BIZ_CUSTOMDECL");
-            DataSet ds = AddRowShape(imp.IniImport, imp.IniImportdetail);
+            DataSet ds = NewSet(imp.IniImport, imp.IniImportdetail);
             DataTable h = ds.Tables[0], g = ds.Tables[1];
             // RetrieveRow and DelBill find a declaration and its lines by Customsdeclarationid, which AddRow's shape lacks.
             h.Columns.Add("Customsdeclarationid", typeof(long));
@@ -77,7 +61,7 @@ namespace Customs.Tests
         {
             OparateExport ex = new OparateExport();
             long id = cs.GetTableId("ciqexportchk");
-            DataSet ds = AddRowShape(ex.IniExport, ex.IniExportdetail);
+            DataSet ds = NewSet(ex.IniExport, ex.IniExportdetail);
             DataTable h = ds.Tables[0], d = ds.Tables[1];
             Add(h, "exportid", id, "exportno", "CIQ" + id, "status", "N", "certinvqty", 1, "cutdefqty", Var.Username);
             Add(d, "exportdetailid", cs.GetTableId("ciqexportchkdetail"), "exportid", id, "certifyitemno", 2, "usedqty", "7");

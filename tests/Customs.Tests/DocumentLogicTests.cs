@@ -21,28 +21,12 @@ namespace Customs.Tests
             cs = LoggedIn();
         }
 
-        static DataSet NewSet(Action<DataTable> master, Action<DataTable> detail)
-        {
-            DataSet ds = new DataSet();
-            master(ds.Tables.Add());
-            if (detail != null) detail(ds.Tables.Add());
-            return ds;
-        }
-
         static DataTable Rows(string columns, params object[][] rows)
         {
             DataTable t = new DataTable();
             foreach (string c in columns.Split(' ')) t.Columns.Add(c);
             foreach (object[] r in rows) t.Rows.Add(r);
             return t;
-        }
-
-        static DataRow Add(DataTable t, params object[] nameValues)
-        {
-            DataRow r = t.NewRow();
-            for (int i = 0; i < nameValues.Length; i += 2) r[(string)nameValues[i]] = nameValues[i + 1];
-            t.Rows.Add(r);
-            return r;
         }
 
         // A new external document of that type (with that number, or none) and its id.

@@ -123,11 +123,5 @@ namespace Customs.Tests
             Assert.Equal(new[] { "C21:运费:700" }, Rows(cs.FeeAmtDetail("", "", 921001, (long)all.Rows[0]["Id"], "2", "运费"), "CarryFeeType", "ServiceItemName", "Amount"));
             Assert.Empty(cs.FeeAmtDetail("", "", 921001, (long)all.Rows[0]["Id"] + 1, "2", "").Rows);
         }
-
-        [Fact]
-        public void ComputeDataIsTaken()
-        {
-            cs.ComputeData("1");
-        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -146,6 +147,25 @@ namespace Customs.Tests
             string old = (string)iniFile.GetValue(null);
             iniFile.SetValue(null, ini);
             return old;
+        }
+
+        // A document in the shape of a class's Ini* methods (its master and, unless null, its detail
+        // table), as InsertRow/AddRow would give it but for their hidden GetServerDate.
+        public static DataSet NewSet(Action<DataTable> master, Action<DataTable> detail)
+        {
+            DataSet ds = new DataSet();
+            master(ds.Tables.Add());
+            if (detail != null) detail(ds.Tables.Add());
+            return ds;
+        }
+
+        // A row of t with these column names and values, added.
+        public static DataRow Add(DataTable t, params object[] nameValues)
+        {
+            DataRow r = t.NewRow();
+            for (int i = 0; i < nameValues.Length; i += 2) r[(string)nameValues[i]] = nameValues[i + 1];
+            t.Rows.Add(r);
+            return r;
         }
 
         // Var as CallService.Login (it answers 99: not registered, the licence stays) and GetOrgInfo leave it.
