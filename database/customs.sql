@@ -362,7 +362,8 @@ create table ciqexportchkdetail (
 create table biz_intf_roadbill (
   RoadBillID bigint primary key,
   OS_IE_TYPE varchar(1), MESSAGE_TYPE varchar(10), creater bigint, state int, VALIDDATETIME datetime, createtime datetime,
-  MSGSTATUS varchar(10), FLAG varchar(1), SYNCFLAG varchar(1), errcode varchar(10), WOPERATETYPE varchar(1), sendflag varchar(1)
+  MSGSTATUS varchar(10), FLAG varchar(1), SYNCFLAG varchar(1), errcode varchar(10), WOPERATETYPE varchar(1),
+  sendflag varchar(1) not null on conflict replace default 'N'
 );
 create table biz_intf_roadbilllist (RoadBillListID bigint primary key, RoadBillID bigint);
 create table biz_intf_roadbilllog (RoadBillLogID bigint primary key, RoadBillID bigint);
@@ -621,7 +622,7 @@ create table attro (attro_cd varchar(20), attro_name varchar(50));
 create table flow (flowcode varchar(20), flowname varchar(50));
 -- A declaration's events (customsta), its order, finance staff (cw1), lateness (QT_CWConLates).
 create table customsta (customid bigint, type varchar(20), address varchar(200), time datetime);
-create table ordermain (contractno varchar(50), handno varchar(50), CreateTime datetime);
+create table ordermain (contractno varchar(50), handno varchar(50), CreateTime datetime, CreateUser varchar(50));
 create table cw1 (username varchar(50), cwname varchar(50));
 create table QT_CWConLates (customid bigint, result varchar(50), senttimelength varchar(20), istatustime varchar(50));
 create table StatisticsTable (customid bigint, invoiceno varchar(50));

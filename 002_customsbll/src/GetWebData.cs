@@ -410,8 +410,8 @@ namespace customs_bll
 
         /// <summary>
         /// Fills one row from the inspection-code web service instead of the customs site. The row
-        /// is added before the lookup result is checked, so an unknown code still returns one empty
-        /// row. Exceptions, including network errors from GetHsCode, give null.
+        /// is added before the lookup result is checked. An unknown code (GetHsCode gives null) and
+        /// exceptions, including network errors from GetHsCode, give null.
         /// </summary>
         public DataTable GetDeclareItem(string hsCode)
         {
@@ -476,8 +476,8 @@ namespace customs_bll
 
         /// <summary>
         /// Cache first, then the inspection-code service. A service result is saved to DeclareItem
-        /// only when the service returned at least one row. An unknown code returns one empty row
-        /// and caches nothing. Returns null on any exception.
+        /// only when the service returned at least one row. An unknown code caches nothing and
+        /// returns null, as on any exception.
         /// </summary>
         public DataTable DataContent(string hsCode)
         {
@@ -508,6 +508,8 @@ namespace customs_bll
                 }
                 else
                 {
+                    // GetHsCode can return null when the reply yields no keys. dt2.Rows would then
+                    // throw, and the method returns null through the catch.
                     DataTable dt2 = GetHsCode(hsCode);
                     DataRow dr = dtResult.NewRow();
                     dtResult.Rows.Add(dr);
@@ -683,11 +685,12 @@ namespace customs_bll
 
         /// <summary>
         /// A flat JSON array of objects as a table: a column per key, a row per object, values
-        /// with full-width commas and colons converted. An empty array gives an empty table.
+        /// with full-width commas and colons converted. Returns null when the reply holds no object.
         /// </summary>
         private static DataTable JsonToDt(string strJson)
         {
             DataTable dt = Newtonsoft.Json.JsonConvert.DeserializeObject<DataTable>(strJson);
+            if (dt.Rows.Count == 0) return null;
             foreach (DataRow dr in dt.Rows)
             {
                 for (int j = 0; j < dt.Columns.Count; j++)

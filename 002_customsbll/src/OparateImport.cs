@@ -80,10 +80,10 @@ namespace customs_bll
 
         public DataTable RetrieveList(string Arg_where)
         {
-            string StrSql = "select distinct b.opername,c.receiverregno,c.receivername,a.* from v_z_customs_import a left join v_z_customs_importdetail e on" +
+            string StrSql = "select b.opername,c.receiverregno,c.receivername,a.* from v_z_customs_import a left join v_z_customs_importdetail e on" +
                 " a.importid=e.importid left join v_s_portetpsrecord b on a.customsid=b.costomsdeclarationid and a.stationid=b.stationid left join v_z_customs_logiistics c on " +
                 "a.importid=c.importid and c.logisticscode not in('DESNATION_PORT','TRAF_FORM','TRAF_MODE','TRANS_MODE','VOYAGE_NO') where 1<>1 " + Arg_where +
-                " order by b.opername,a.ImportID desc ";
+                " GROUP BY a.importid order by b.opername,a.ImportID desc ";
             return Op.GetDt(StrSql);
         }
 

@@ -13,7 +13,74 @@ namespace CustomsServer
     {
         public static string Rewrite(string sql)
         {
-            return SplitBatch(Aliases(OtherDatabases(sql ?? "")));
+            return SplitBatch(Aliases(OtherDatabases(OracleConcat(sql ?? ""))));
+        }
+
+        // Oracle's "a || b" takes a NULL part as empty text where SQLite's gives NULL: each part of the
+        // code's own || goes through ifnull(part, ''). The || that SplitBatch makes of T-SQL's + comes
+        // later and keeps T-SQL's NULL.
+        static string OracleConcat(string sql)
+        {
+            int[] opens = new int[sql.Length + 1], closes = new int[sql.Length + 1];
+            HashSet<long> parts = new HashSet<long>();
+            for (int i = 0; i < sql.Length; i++)
+            {
+                if (sql[i] == '\'') i = Literal(sql, i) - 1;
+                else if (sql[i] == '|' && i + 1 < sql.Length && sql[i + 1] == '|')
+                {
+                    // The part before: a literal, or a name or call (its parentheses matched backwards).
+                    int last = i - 1;
+                    while (last >= 0 && char.IsWhiteSpace(sql[last])) last--;
+                    int start = last;
+                    if (sql[start] == '\'') start = sql.LastIndexOf('\'', start - 1);
+                    else
+                    {
+                        for (int depth = 0; sql[start] == ')' || depth > 0; start--)
+                        {
+                            depth += sql[start] == ')' ? 1 : sql[start] == '(' ? -1 : 0;
+                            if (depth == 0) break;
+                        }
+                        while (start > 0 && NamePart(sql[start - 1])) start--;
+                    }
+                    // The part after: a literal, or a name and the call's parentheses.
+                    int first = Skip(sql, i + 2), end = first;
+                    if (sql[end] == '\'') end = Literal(sql, end);
+                    else
+                    {
+                        while (end < sql.Length && NamePart(sql[end])) end++;
+                        for (int depth = 0, q = Skip(sql, end); q < sql.Length && (sql[q] == '(' || depth > 0); q++)
+                        {
+                            depth += sql[q] == '(' ? 1 : sql[q] == ')' ? -1 : 0;
+                            if (depth == 0) end = q + 1;
+                        }
+                    }
+                    foreach (long part in new[] { (long)start << 32 | (uint)(last + 1), (long)first << 32 | (uint)end })
+                        if (parts.Add(part)) { opens[part >> 32]++; closes[(int)part]++; }
+                    i++;
+                }
+            }
+            if (parts.Count == 0) return sql;
+            StringBuilder sb = new StringBuilder(sql.Length + parts.Count * 12);
+            for (int i = 0; i <= sql.Length; i++)
+            {
+                for (int k = 0; k < closes[i]; k++) sb.Append(", '')");
+                for (int k = 0; k < opens[i]; k++) sb.Append("ifnull(");
+                if (i < sql.Length) sb.Append(sql[i]);
+            }
+            return sb.ToString();
+        }
+
+        static bool NamePart(char c)
+        {
+            return char.IsLetterOrDigit(c) || c == '_' || c == '.';
+        }
+
+        // The end of the string literal that starts at i.
+        static int Literal(string sql, int i)
+        {
+            for (i++; i < sql.Length; i++)
+                if (sql[i] == '\'' && (++i >= sql.Length || sql[i] != '\'')) return i;
+            return sql.Length;
         }
 
         // The server's other databases ([scmdata].[dbo].capa_stock, [list].[dbo].f_goodstype(x)) are one

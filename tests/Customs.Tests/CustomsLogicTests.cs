@@ -185,7 +185,8 @@ namespace Customs.Tests
                 "insert into capa_item (item_no, gds_seq_no, capa_subtype) values ('I18-H1', '1', 'E')",
                 "insert into customs (customid, customsid, contractno, gdsseqno, is_in_out, goodscode, flowcode, username, customs_status_recorder)"
                 + " values (918401, '918401001', 'I18-C1', '1', 'I18I', 'I18-G', 'I18F', 'Administrator', 'I18cw')",
-                "insert into ordermain (contractno, handno, CreateTime) values ('I18-C1', 'I18-H1', '2024-05-03')",
+                "insert into customs (customid, customsid, contractno) values (918403, '918403001', 'I18-C2')",
+                "insert into ordermain (contractno, handno, CreateTime, CreateUser) values ('I18-C1', 'I18-H1', '2024-05-03', 'Administrator'), ('I18-C2', 'I18-H2', '2024-05-04', 'I18 seller')",
                 "insert into checkresult (customid, checkresult) values (918401, 'I18A')",
                 "insert into attro (attro_cd, attro_name) values ('I18A', 'Passed')",
                 "insert into goods_type (goodscode, goodstype) values ('I18-G', 'Textile')",
@@ -200,7 +201,11 @@ namespace Customs.Tests
 
             Assert.Equal(new[] { "I18-C2", "I18-C1" }, Column(logic.ContractList(" contractno like 'I18%'"), "contractno"));
             Var.SalesRole = "Seller";
-            try { Assert.Equal(new[] { "I18-C1" }, Column(logic.ContractList(" contractno like 'I18%'"), "contractno")); }
+            try
+            {
+                Assert.Equal(new[] { "I18-C1" }, Column(logic.ContractList(" contractno like 'I18%'"), "contractno"));
+                Assert.Equal(new[] { "918401001" }, Column(logic.CustomsDetail(" where customsdetail_table.customid in (918401, 918403)"), "customsid"));
+            }
             finally { Var.SalesRole = null; }
             Assert.Equal(3, logic.StorageList(" where track_code = 9181").Rows.Count);
             Assert.Equal(12.5, logic.StorageQty(918, 2, 9181));

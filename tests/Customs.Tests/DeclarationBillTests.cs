@@ -34,7 +34,7 @@ namespace Customs.Tests
             g.Columns.Add("CustomsdeclarationgoodsId", typeof(long));
             g.Columns.Add("dealno", typeof(int));
             Add(h, "Customsdeclarationid", id, "ImportID", id, "ia_flag", "I", "state", "N", "decl_state", 1, "message_type", 204,
-                "creater", Var.Username, "createtime", DateTime.Now);
+                "creater", Var.Username, "createtime", DateTime.Now, "customsid", "P" + id);
             Add(g, "CustomsdeclarationgoodsId", cs.GetTableId("BIZ_CUSTOMDECL_GOODS"), "Customsdeclarationid", id, "ImportID", id, "dealno", 2, "ctnerno", "C2");
             Add(g, "CustomsdeclarationgoodsId", cs.GetTableId("BIZ_CUSTOMDECL_GOODS"), "Customsdeclarationid", id, "ImportID", id, "dealno", 1, "ctnerno", "C1");
             Assert.Equal(3, imp.SaveData(ds));
@@ -42,7 +42,10 @@ namespace Customs.Tests
             DataSet back = imp.RetrieveRow(id);
             Assert.Equal(Var.Username, back.Tables[0].Rows[0]["creater"]);
             Assert.Equal(new object[] { "C1", "C2" }, new[] { back.Tables[1].Rows[0]["ctnerno"], back.Tables[1].Rows[1]["ctnerno"] });
-            // One row, though both lines join it.
+            cs.ExcStr("update BIZ_CUSTOMDECL set stationid = 'S1' where ImportID = " + id);
+            cs.ExcStr("insert into v_s_portetpsrecord values ('P" + id + "', 'S1', 'op1'), ('P" + id + "', 'S1', 'op2')");
+            cs.ExcStr("insert into v_z_customs_logiistics (importid, logisticscode, receivername) values (" + id + ", 'L1', 'r1'), (" + id + ", 'L2', 'r2')");
+            // One row, though both lines, both port records and both logistics entries join it.
             Assert.Equal(id, Single(imp.RetrieveList(" or a.importid=" + id).Rows)["ImportID"]);
 
             Assert.Equal(1, imp.Setdef("S1", id, id));
@@ -96,7 +99,7 @@ namespace Customs.Tests
             DataSet ds = rb.RetrieveRow(id);
             Add(ds.Tables[0], "RoadBillID", id, "OS_IE_TYPE", "O", "MESSAGE_TYPE", "BCI", "creater", Var.Userid, "state", 1,
                 "createtime", DateTime.Now, "VALIDDATETIME", DateTime.Now.AddDays(1), "MSGSTATUS", "0", "FLAG", "N", "SYNCFLAG", "1",
-                "errcode", "0", "WOPERATETYPE", "A", "sendflag", "N");
+                "errcode", "0", "WOPERATETYPE", "A");
             Add(ds.Tables[1], "RoadBillListID", cs.GetTableId("biz_intf_roadbilllist"), "RoadBillID", id);
             Add(ds.Tables[2], "RoadBillLogID", cs.GetTableId("biz_intf_roadbilllog"), "RoadBillID", id);
             Add(ds.Tables[3], "RoadSealDetailID", cs.GetTableId("biz_intf_roadbillseal"), "RoadBillID", id);

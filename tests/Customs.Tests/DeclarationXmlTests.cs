@@ -18,10 +18,12 @@ namespace Customs.Tests
     {
         readonly CallService cs;
         readonly CustomsLogic logic = new CustomsLogic();
+        readonly ServerFixture server;
 
         public DeclarationXmlTests(ServerFixture server)
         {
             cs = LoggedIn();
+            this.server = server;
         }
 
         static string NewFolder()
@@ -65,10 +67,13 @@ namespace Customs.Tests
             Declaration(9100, "A0");
             cs.ExcStr("insert into customsentry (cen_id, cen_cu_id, cen_gno, cen_codets, cen_gname, cen_qty, cen_unit) values"
                 + " (1, 9101, 1, '8703', 'Truck', 2, 'PCS'), (2, 9101, 2, '8708', 'Brake', 10, 'KG')");
+            // The lines EndorsementVerification checks, each looked up by its English name (unknown to the HS service).
+            cs.ExcStr("insert into CUSTOMSGOODS (CUSTOMSID, LINE_NO, ITEM_NO, ENGLISH_NAME, TRADE_CURR, GUNIT, USD_TOTAL, DUTY_AMT, FOB, FREIGHT, INSUR,"
+                + " OTHER_CHARGES, DECL_TOTAL) values (9100, 1, '8703', 'Truck', 'USD', 'PCS', '9', 1, '9', 1, '1', '1', '9'), (9100, 2, '8708', 'Brake', 'USD', 'KG', '9', 1, '9', 1, '1', '1', '9')");
             cs.ExcStr("insert into rsaorginfo values ('A9100', 'Agent 9100'); insert into verifyorginfo values ('C9100', 'Office 9100')");
             string folder = NewFolder();
             string ini = Path.Combine(folder, "OrderP.ini");
-            File.WriteAllText(ini, "[IniFile]\nHGPath=" + folder + "\n");
+            File.WriteAllText(ini, "[IniFile]\nHGPath=" + folder + "\n[WebData]\nHsQuery=http://127.0.0.1:" + server.Port + "/hsquery/services/dyn\n");
             string old = UseIni(ini);
             try
             {

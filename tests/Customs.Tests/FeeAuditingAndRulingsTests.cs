@@ -176,8 +176,8 @@ namespace Customs.Tests
             cs.ExcStr("insert into O_ENTERPRISE (ID, NAME) values (917402, 'Lookup Enterprise')");
             cs.ExcStr("insert into o_hs (EnterpriseID) values (917402), (917402)");
             cs.ExcStr("insert into O_LEGALENTITY (ID) values (917402)");
-            cs.ExcStr("insert into B_CS_SM_PIPELINE (tableid, recid, removesupervisemanner, controlarea, customsarea, producearea, custommanner, remark)"
-                + " values (917402, 1, 'release', 'a', 'b', 'c', 'd', 'e')");
+            cs.ExcStr("insert into B_CS_SM_PIPELINE (tableid, recid, removesupervisemanner, controlarea, customsarea, producearea, custommanner)"
+                + " values (917402, 1, 'release', 'a', 'b', 'c', 'd')");
             cs.ExcStr("insert into B_DE_IE_PIPELINE (tableid, recid, removesupervisemanner, impgoodsname, impunit, modelnumber, custommanner, remark)"
                 + " values (917402, 2, 'release', 'f', 'g', 'h', 'i', 'j')");
             PdLogic pd = new PdLogic();
@@ -186,7 +186,8 @@ namespace Customs.Tests
             Assert.Equal("Lookup Enterprise", pd.HuyuanKu(" and ot.ID=917402").Rows[0]["NAME"]);
             Assert.Single(pd.TianDaCang(" and ot.ID=917402").Rows);
             DataTable detail = pd.SelectCustomsDetail(" and p.tableid=917402", " and p.tableid=917402");
-            Assert.Equal(new[] { "a；b；c；d；e", "f；g；h；i；j" },
+            // No remark: Oracle's || takes the NULL part as empty.
+            Assert.Equal(new[] { "a；b；c；d；", "f；g；h；i；j" },
                 detail.Rows.Cast<DataRow>().Where(r => Convert.ToInt64(r["TableID"]) == 917402).Select(r => (string)r["具体布控内容"]).OrderBy(s => s));
         }
     }
