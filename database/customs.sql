@@ -386,12 +386,10 @@ create table entry_bill_m (
 );
 create table entry_bill_d (
   row_id bigint primary key,
-  bill_m_id bigint, type varchar(10) default '102', goods_no bigint, customs_goodsno varchar(50), content varchar(200),
-  unit varchar(20), qty numeric, currency varchar(10), price numeric, color varchar(50), brand varchar(50),
-  one_price varchar(50), country_id varchar(50), CodeTS varchar(50), gg_code varchar(50), bill_d_pre_stockin_id bigint,
-  stock_qty bigint, bill_d_qty bigint, prod_id varchar(50), in_unit varchar(20), custom_unit varchar(20),
-  custom_ccy varchar(10), spqc varchar(200), custom_qty varchar(50), finance_id varchar(50), gg varchar(200),
-  bill_amount varchar(50), sub_status varchar(10)
+  bill_m_id bigint, type varchar(10) default '102', goods_no bigint, one_price varchar(50), country_id varchar(50),
+  CodeTS varchar(50), gg_code varchar(50), bill_d_pre_stockin_id bigint, stock_qty bigint, bill_d_qty bigint,
+  prod_id varchar(50), in_unit varchar(20), custom_unit varchar(20), custom_ccy varchar(10), spqc varchar(200),
+  custom_qty varchar(50), finance_id varchar(50), gg varchar(200), bill_amount varchar(50), sub_status varchar(10)
 );
 -- The customers (storebos_id) a restricted user may see the documents of (BillLogic.CreateWhere).
 create table usercs (

@@ -161,7 +161,7 @@ namespace customs_bll
         public DataSet RetrieveRow(Int64 arg_customid)
         {
             String m_sql = "SELECT * from entry_bill_m where bill_m_id=" + arg_customid.ToString();
-            String d_sql = "SELECT row_id,bill_m_id,goods_no,customs_goodsno,content,unit,qty,currency,price,(qty*price) as bill_amount,0 as cargross_wt,0 as cargross_dt,color,brand from entry_bill_d where bill_m_id=" + arg_customid.ToString() + " and type='102'";
+            String d_sql = "SELECT row_id,bill_m_id,one_price,country_id,CodeTS,gg_code,bill_d_pre_stockin_id,stock_qty,goods_no,bill_d_qty,prod_id,in_unit,custom_unit,custom_ccy,spqc,custom_qty,finance_id,gg,bill_amount,sub_status from entry_bill_d where bill_m_id=" + arg_customid.ToString() + " and type='102'";
 
             DataSet set = new DataSet();
             DataTable lvl_dtm = Op.GetDt(m_sql).Copy();     //外部单证主表

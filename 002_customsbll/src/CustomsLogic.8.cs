@@ -290,7 +290,7 @@ namespace customs_bll
             int ret=0;
 
             int deststatus = 0;
-            string SQL = "select case when '{1}'<r_opstatus then 0 else 1 end as deststatus  from RL_DECLAREBASE where r_customsbillid='{0}' ";
+            string SQL = "select case when cast('{1}' as int)>cast(r_opstatus as int) then 0 else 1 end as deststatus  from RL_DECLAREBASE where r_customsbillid='{0}' ";
             SQL = string.Format(SQL, SqlText(arg_customsid), SqlText(arg_opstatus));
             deststatus = int.Parse(Op.GetValue(SQL));
 

@@ -41,7 +41,7 @@ namespace customs_bll
 			sql += "and USERMSG='" + SqlText(Var.Username.ToString()) + "' and ((state in (1,2) and " ;
 			sql += "to_char(sysdate,'yyyy-mm-dd') between to_char(trunc(to_date(to_char(yearno||'-'||month||'-'||DAYS),'yyyy-mm-dd')-1+15),'yyyy-mm-dd') " ;
 			sql += "and to_char(trunc(to_date(to_char(yearno||'-12-31'),'yyyy-mm-dd')-1),'yyyy-mm-dd')) or state=4) ";
-			sql += "and to_char(sysdate,'yyyy-mm')||yearno>=(select max(to_char(yearno)||to_char(month)) ";
+			sql += "and to_char(sysdate,'yyyy-mm')||yearno>=(select max(yearno) ";
 			sql += "from ID_SAMPLERATE_YEAR where usermsg='" + SqlText(Var.Username.ToString()) + "')) ";
 			DataSet ds = new DataSet();
 			ds = op.GetDs(sql);

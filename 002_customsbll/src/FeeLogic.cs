@@ -580,6 +580,7 @@ namespace customs_bll
 			foreach (DataRow drow in csTable.Rows)
 			{
 				Row = arg_fee.NewRow();
+				Row["Id"] = Op.GetTableId("t_financial_fee");
 				Row["FinancialID"] = Op.GetTableId("t_financial_detail");
 				Row["CustomsId"] = arg_fee_mid;
 				Row["ObjectCode"] = drow["ObjectCode"];
@@ -641,6 +642,7 @@ namespace customs_bll
 					if (selectrow.Length == 0)
 					{
 						Row = arg_fee.NewRow();
+						Row["Id"] = Op.GetTableId("t_financial_fee");
 						Row["FinancialID"] = Op.GetTableId("t_financial_detail");
 						Row["CustomsId"] = arg_fee_mid;
 						Row["ServiceItemName"] = feename;
@@ -651,7 +653,7 @@ namespace customs_bll
 						string code = GetFeeCode(feename, "1");
 						feecode = code.Split(',');
 						Row["ObjectCode"] = feecode[0];
-						Row["UnitPrice"] = feecode.Length > 1 ? feecode[1] : "";
+						Row["UnitPrice"] = feecode.Length > 1 ? (object)feecode[1] : DBNull.Value;
 						Row["Price"] = drow["Amount"];
 						Row["Amount"] = drow["Amount"];
 						arg_fee.Rows.Add(Row);

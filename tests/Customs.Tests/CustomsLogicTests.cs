@@ -225,6 +225,18 @@ namespace Customs.Tests
             Assert.Equal("I18 done|2024-05-07 08:00|I18 paid", cs.GetValue("select normaltime || '|' || customs_status_time || '|' || customs_status from customs where customid = 918401"));
         }
 
+        // A list's status from a receipt moves only forward (100 → 150), each move logged; 150 → 100 changes nothing.
+        [Fact]
+        public void BondInventoryStatus_MovesOnlyForwardAndIsLogged()
+        {
+            Run("insert into RL_DECLAREBASE (r_declareid, r_customsbillid, r_cadid, r_declareseqno, r_opstatus) values"
+                + " (918601, 'I18-CB1', 'I18-CB1', 'I18-SEQ1', '100'), (918602, 'I18-CB2', 'I18-CB2', 'I18-SEQ2', '150')");
+            Assert.True(logic.UpdateBondinvtStatus("I18-SEQ1", "已申报", "2024-05-18 11:00:00") > 0);
+            Assert.Equal(0, logic.UpdateBondinvtStatus("I18-SEQ2", "已发送", "2024-05-18 11:00:00"));
+            Assert.Equal(new[] { "150", "150" }, Column(cs.GetDt("select r_opstatus from RL_DECLAREBASE where r_declareid in (918601, 918602) order by r_declareid"), "r_opstatus"));
+            Assert.Equal(new[] { "I18-CB1:150" }, Column(cs.GetDt("select r_customsid || ':' || r_opstatus as s from RL_DECLARESTATUS where r_customsid like 'I18-CB%'"), "s"));
+        }
+
         // An overseas waybill's data by its unique code: the waybill, its sender and receiver, its
         // customers' declarations; bills to merge.
         [Fact]

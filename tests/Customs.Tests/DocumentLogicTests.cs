@@ -59,7 +59,7 @@ namespace Customs.Tests
             Assert.Empty(bl.RetrieveRowList("3002", " and bill_no='" + no + "'").Rows);
 
             back.Tables[0].Rows[0]["entry_ID"] = "E-" + id;
-            back.Tables[1].Rows[0]["qty"] = 4m;
+            back.Tables[1].Rows[0]["bill_d_qty"] = 4;
             Assert.Equal(2, bl.SaveData(back, "3001"));
             back = bl.RetrieveRow(id);
             Assert.Equal("E-" + id, back.Tables[0].Rows[0]["entry_ID"]);
@@ -75,6 +75,23 @@ namespace Customs.Tests
             Assert.Empty(back.Tables[0].Rows);
             Assert.Empty(back.Tables[1].Rows);
             Assert.Equal(0, bl.Ifexist(no));
+        }
+
+        [Fact]
+        public void BillLogic_ARetrievedDocumentGivesItsLinesGoodsAndTakesAThird()
+        {
+            BillLogic bl = new BillLogic();
+            const string columns = "goods_no goods_id content unit currency themail_price e_batch bill_d_qty order_id spec country customs_goodsno spec_code";
+            long id = SaveBill(bl, "3001", null, Rows(columns,
+                new object[] { "21", "G21", "tea", "kg", "USD", "20", "2", "10", "O1", "green", "CN", "0902", "S1" },
+                new object[] { "22", "G22", "silk", "m", "EUR", "30", "3", "10", "O1", "raw", "IT", "5002", "S2" }).Select());
+            Func<DataSet, string[]> lines = ds => ds.Tables[1].Rows.Cast<DataRow>()
+                .Select(r => string.Join(":", new[] { "goods_no", "spqc", "custom_unit", "custom_ccy", "bill_d_qty", "one_price" }.Select(c => r[c]))).OrderBy(s => s).ToArray();
+            DataSet back = bl.RetrieveRow(id);
+            Assert.Equal(new[] { "21:tea:kg:USD:10:2", "22:silk:m:EUR:10:3" }, lines(back));
+            Assert.Equal(3, bl.AddDetail(back.Tables[1], id, Rows(columns, new object[] { "23", "G23", "rice", "t", "JPY", "40", "4", "5", "O2", "long", "TH", "1006", "S3" }).Select()));
+            Assert.Equal(1, bl.SaveData(back, "3001"));
+            Assert.Equal(new[] { "21:tea:kg:USD:10:2", "22:silk:m:EUR:10:3", "23:rice:t:JPY:5:4" }, lines(bl.RetrieveRow(id)));
         }
 
         [Fact]

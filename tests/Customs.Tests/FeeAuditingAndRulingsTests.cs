@@ -93,6 +93,16 @@ namespace Customs.Tests
         }
 
         [Fact]
+        public void RetrieveRowOfNoArguments_ListsTheUsersFeesDueToday()
+        {
+            DateTime start = DateTime.Today.AddDays(-20);
+            Fee(917501, 917501); Rate(917501, Holds(start) ? 2 : 4, start);            // due
+            Fee(917502, 917502); Rate(917502, 4, DateTime.Today);                       // due whatever the date
+            Fee(917503, 917503); Rate(917503, 1, DateTime.Today.AddDays(-13));          // due tomorrow
+            Assert.Equal(new long[] { 917501, 917502 }, Listed(new FeeAuditing().RetrieveRow(), 917501, 917502, 917503));
+        }
+
+        [Fact]
         public void UserWithCustomers_SeesOnlyTheFeesAssignedToHimNotYetApproved()
         {
             DateTime start = DateTime.Today.AddDays(-20);

@@ -208,6 +208,24 @@ namespace Customs.Tests
         }
 
         [Fact]
+        public void FeesAddedByGetCsFeeAndSetRetrieveFee_TakeLaterChanges_AnUnknownFeeHasNoPrice()
+        {
+            FeeLogic fee = new FeeLogic();
+            DataSet set = fee.FeeRetrieveRow(913030, "2");
+            fee.GetCsFee("B13", set.Tables[0], "2", "CT13", 913030);
+            DataTable picked = new DataTable();
+            picked.Columns.Add("ServiceItemName"); picked.Columns.Add("Amount");
+            picked.Rows.Add("Declaring 13", "120"); picked.Rows.Add("Unknown 13", "10");
+            fee.SetRetrieveFee(set.Tables[0], picked.Select(), 913030);
+            Assert.Equal(3, fee.SaveFeeData(set));
+            set.AcceptChanges();
+            foreach (DataRow r in set.Tables[0].Rows) r["Price"] = 7;
+            fee.SaveFeeData(set);
+            Assert.Equal(new[] { "Collected 13:50:7", "Declaring 13:0.06:7", "Unknown 13::7" },
+                Rows(new CallService().GetDt("select * from t_financial_fee where CustomsId=913030"), "ServiceItemName", "UnitPrice", "Price"));
+        }
+
+        [Fact]
         public void UnknownFeesGiveMinus1And0_ContainerAndTruckListsFromTheirTables()
         {
             FeeLogic fee = new FeeLogic();
