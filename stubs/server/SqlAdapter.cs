@@ -22,10 +22,10 @@ namespace CustomsServer
         static string OracleConcat(string sql)
         {
             int[] opens = new int[sql.Length + 1], closes = new int[sql.Length + 1];
-            HashSet<long> parts = new HashSet<long>();
+            HashSet<(int start, int end)> parts = new HashSet<(int, int)>();
             for (int i = 0; i < sql.Length; i++)
             {
-                if (sql[i] == '\'') i = Literal(sql, i) - 1;
+                if (sql[i] == '\'' || sql[i] == '"' || sql[i] == '[') i = Quoted(sql, i) - 1;
                 else if (sql[i] == '|' && i + 1 < sql.Length && sql[i + 1] == '|')
                 {
                     // The part before: a literal, or a name or call (its parentheses matched backwards).
@@ -44,7 +44,7 @@ namespace CustomsServer
                     }
                     // The part after: a literal, or a name and the call's parentheses.
                     int first = Skip(sql, i + 2), end = first;
-                    if (sql[end] == '\'') end = Literal(sql, end);
+                    if (sql[end] == '\'') end = Quoted(sql, end);
                     else
                     {
                         while (end < sql.Length && NamePart(sql[end])) end++;
@@ -54,8 +54,8 @@ namespace CustomsServer
                             if (depth == 0) end = q + 1;
                         }
                     }
-                    foreach (long part in new[] { (long)start << 32 | (uint)(last + 1), (long)first << 32 | (uint)end })
-                        if (parts.Add(part)) { opens[part >> 32]++; closes[(int)part]++; }
+                    foreach (var part in new[] { (start, last + 1), (first, end) })
+                        if (parts.Add(part)) { opens[part.Item1]++; closes[part.Item2]++; }
                     i++;
                 }
             }
@@ -75,12 +75,18 @@ namespace CustomsServer
             return char.IsLetterOrDigit(c) || c == '_' || c == '.';
         }
 
-        // The end of the string literal that starts at i.
-        static int Literal(string sql, int i)
+        // The end of the quoted text ('...', "..." or [...]) that starts at i; a doubled ' or " stays in it.
+        static int Quoted(string sql, int i)
         {
-            for (i++; i < sql.Length; i++)
-                if (sql[i] == '\'' && (++i >= sql.Length || sql[i] != '\'')) return i;
-            return sql.Length;
+            char close = sql[i] == '[' ? ']' : sql[i];
+            int end = i + 1;
+            while (end < sql.Length)
+            {
+                if (sql[end++] != close) continue;
+                if (close != ']' && end < sql.Length && sql[end] == close) { end++; continue; }
+                break;
+            }
+            return end;
         }
 
         // The server's other databases ([scmdata].[dbo].capa_stock, [list].[dbo].f_goodstype(x)) are one
@@ -121,16 +127,7 @@ namespace CustomsServer
             {
                 char ch = sql[i];
                 int end = i + 1;
-                if (ch == '\'' || ch == '"' || ch == '[')
-                {
-                    char close = ch == '[' ? ']' : ch;
-                    while (end < sql.Length)
-                    {
-                        if (sql[end++] != close) continue;
-                        if (close != ']' && end < sql.Length && sql[end] == close) { end++; continue; }
-                        break;
-                    }
-                }
+                if (ch == '\'' || ch == '"' || ch == '[') end = Quoted(sql, i);
                 else if (ch == '-' && i + 1 < sql.Length && sql[i + 1] == '-')
                 {
                     end = sql.IndexOf('\n', i);
