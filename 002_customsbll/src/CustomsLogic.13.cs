@@ -82,9 +82,7 @@ namespace customs_bll
         /// </summary>
         private void Row_AddResome(DataRow arg_row, long arg_billid, long arg_id, string arg_date)
         {
-            arg_row["FID"] = arg_billid;
-            arg_row["FMasterID"] = arg_id;
-            arg_row["FDate"] = arg_date;
+            Row_Changed(arg_row, arg_billid, arg_id, arg_date);
         }
     }
 }
