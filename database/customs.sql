@@ -596,7 +596,7 @@ create table PT_KP_GOODINFO_M (
   pd01 varchar(50), pd02 varchar(200), pd04 varchar(20), pd05 varchar(50), pd07 varchar(50), pd41 varchar(50),
   billid bigint, billdate datetime, Valid_Ind varchar(10),
   商品料号 varchar(50), 中文名称 varchar(200), HSCODE编码 varchar(20), 申报要素 varchar(500), 备案序号 varchar(20),
-  HS完整编码 varchar(20), 报关单位 varchar(20), 规格型号 varchar(200), 款号 varchar(50), 颜色 varchar(50), 币制 varchar(10),
+  HS完整编码 varchar(20), 报关单位 varchar(20), 规格型号 varchar(200), 品牌 varchar(100), 款号 varchar(50), 颜色 varchar(50), 币制 varchar(10),
   单价 decimal(18,4), 数量 decimal(18,3), 总价 decimal(18,2), 货名 varchar(200), 产地 varchar(50), HS备案号 varchar(50),
   应缴税金 decimal(18,2), 法定单位 varchar(20), 法定数量 decimal(18,3), 第二单位 varchar(20), 备注 varchar(500),
   第二数量 decimal(18,3), 用途 varchar(50), 征免方式 varchar(50), 最终目的国 varchar(50), 成交方式 varchar(20), "0" varchar(50)

@@ -30,6 +30,7 @@ namespace customs_bll
             //主要数据
 
             DataSet ds = Op.GetDs(sb.ToString());
+            if (ds.Tables[0].Rows.Count == 0) return;//唯一码不存在
 
             string long_date_z = ds.Tables[0].Rows[0]["DocDate"].ToString();//制单日期
             string mawb_n = arg_set.Tables[0].Rows[0]["MawB"].ToString();//主单号
@@ -131,6 +132,7 @@ namespace customs_bll
             sb.Append(@"select * from OVERSEAS_UNSHIPPED_DETAILS where Uniquementcode='" + EscapeSql(arg_customsid) + @"'");
 
             DataSet ds = Op.GetDs(sb.ToString());
+            if (ds.Tables[0].Rows.Count == 0) return;//唯一码不存在
 
             string long_date_z = ds.Tables[0].Rows[0]["DocDate"].ToString();//制单日期
             string mawb_n = arg_set.Tables[0].Rows[0]["MawB"].ToString();//主单号

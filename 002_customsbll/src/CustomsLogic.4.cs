@@ -247,7 +247,7 @@ namespace customs_bll
             }
             else
             {
-                strSql = "Select top 100 a.* ,b.cpb07 From PT_KP_GOODINFO_M a left outer join pt_kp_gys b on a.pd01=b.cpb01 Where a.pd01 like'%" + SqlText(Arg_Goodsno) + "%' union all select top 100 a.*,b.cpb07 from PT_KP_GOODINFO_M a left outer join pt_kp_gys b on a.pd01=b.cpb01 Where a.pd01 like'%" + SqlText(Arg_Goodsno) + "%' and ISNULL(a.Valid_Ind,'')<>'80360'";
+                strSql = "Select top 100 a.* ,b.cpb07 From PT_KP_GOODINFO_M a left outer join pt_kp_gys b on a.pd01=b.cpb01 Where a.pd01 like'%" + SqlText(Arg_Goodsno) + "%' and ISNULL(a.Valid_Ind,'')<>'80360'";
             }
             return Op.GetDt(strSql);
         }

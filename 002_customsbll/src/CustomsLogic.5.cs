@@ -28,7 +28,7 @@ namespace customs_bll
             Arg_ToRow["HS完整编码"] = (object)Arg_FromRow["HS完整编码"];
             Arg_ToRow["报关单位"] = (object)Arg_FromRow["报关单位"];
             Arg_ToRow["规格型号"] = (object)Arg_FromRow["规格型号"];
-            Arg_ToRow["品牌"] = (object)Arg_FromRow["规格型号"];
+            Arg_ToRow["品牌"] = (object)Arg_FromRow["品牌"];
             Arg_ToRow["款号"] = (object)Arg_FromRow["款号"];
             Arg_ToRow["颜色"] = (object)Arg_FromRow["颜色"];
             Arg_ToRow["币制"] = (object)Arg_FromRow["币制"];
@@ -137,7 +137,7 @@ namespace customs_bll
             double ld_qty = 0;
             string sqlstr = "select sum(stock_count) as qty from [scmdata].[dbo].[capa_stock] where goods_code="+ Arg_Goodid + " and stock_places=" + Arg_originaid + " and track_code="+ arg_Trackid;
             ldt_Return = Op.GetDt(sqlstr);
-            if (ldt_Return.Rows.Count > 0)
+            if (ldt_Return.Rows.Count > 0 && ldt_Return.Rows[0]["qty"] != DBNull.Value)
             {
                 ld_qty = Convert.ToDouble(ldt_Return.Rows[0]["qty"]);
             }

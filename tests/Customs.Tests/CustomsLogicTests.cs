@@ -170,7 +170,7 @@ namespace Customs.Tests
             Assert.Equal(new[] { "I18 Mill", "", "" }, found.Select("", "pd01").Select(r => r["cpb07"].ToString()));
             DataTable past = logic.SelectRows("pd02", "shirt", "decl", true);
             Assert.Equal(new[] { "918302|I18-P5|2" }, past.Rows.Cast<DataRow>().Select(r => r["billid"] + "|" + r["pd01"] + "|" + r["cou"]));
-            Assert.Equal(7, logic.SelectGoods("I18-P", "", false).Rows.Count);
+            Assert.Equal(new[] { "I18-P1", "I18-P3", "I18-P5" }, Column(logic.SelectGoods("I18-P", "", false), "pd01").OrderBy(x => x));
             Assert.Equal(5, logic.SelectGoods("I18-P", "decl", true).Rows.Count);
         }
 
@@ -209,6 +209,7 @@ namespace Customs.Tests
             finally { Var.SalesRole = null; }
             Assert.Equal(3, logic.StorageList(" where track_code = 9181").Rows.Count);
             Assert.Equal(12.5, logic.StorageQty(918, 2, 9181));
+            Assert.Equal(0, logic.StorageQty(918, 4, 9181));
             Assert.Single(logic.GetGdsSeqNo("E", "I18-H1", "1").Rows);
 
             DataRow profit = logic.CsProfit(" where customs.customid = 918401").Rows.Cast<DataRow>().Single();
@@ -274,6 +275,11 @@ namespace Customs.Tests
             head.Rows[0]["TackingKind"] = "";
             logic.GetCustomData2("I18-U1", waybill);
             Assert.Equal("Air", head.Rows[0]["TackingKind"]);
+            // a code with no waybill leaves the data as it is
+            logic.GetCustomData("I18-U9", waybill);
+            logic.GetCustomData2("I18-U9", waybill);
+            Assert.Equal(new[] { "I18 Agent", "Air" }, new[] { "AgentNames", "TackingKind" }.Select(c => head.Rows[0][c].ToString()));
+            Assert.Equal(2, declares.Rows.Count);
             Assert.Equal(new[] { "918501" }, Column(logic.OtherBussReport("918501, 918502").Tables[0], "tcl_reconciliationid"));
         }
     }

@@ -71,14 +71,14 @@ namespace Customs.Tests
         [Fact]
         public void AddGoods_CopiesCatalogueGoodsWhoseNamesTheServiceDoesNotKnow()
         {
-            cs.ExcStr("insert into PT_KP_GOODINFO_M (pd01, 商品料号, 中文名称, 单价, \"0\") values ('WD-G1', 'WD-P1', 'WD绸', 3, 'FOB'), ('WD-G2', 'WD-P2', 'WD缎', 4, 'CIF')");
+            cs.ExcStr("insert into PT_KP_GOODINFO_M (pd01, 商品料号, 中文名称, 单价, \"0\", 品牌, 规格型号) values ('WD-G1', 'WD-P1', 'WD绸', 3, 'FOB', 'WD牌', '10m'), ('WD-G2', 'WD-P2', 'WD缎', 4, 'CIF', 'WD记', '20m')");
             DataTable goods = cs.GetDt("select * from PT_KP_GOODINFO_M where pd01 like 'WD-G%' order by pd01");
             DataTable lines = goods.Clone();
-            foreach (string c in new[] { "customs_id", "customs_detail_id", "object_id", "1ea02430_e363_4e21_9f69_0ce98e886c33", "qty", "品牌", "申报币制", "申报单价", "申报数量", "标记" })
+            foreach (string c in new[] { "customs_id", "customs_detail_id", "object_id", "1ea02430_e363_4e21_9f69_0ce98e886c33", "qty", "申报币制", "申报单价", "申报数量", "标记" })
                 lines.Columns.Add(c);
             lines.Rows.Add(lines.NewRow());
             Assert.Equal(2, new CustomsLogic().AddGoods(lines, lines.Rows[0], 925001, 0, goods.Select(), "decl", false));
-            Assert.Equal(new[] { "WD-P1|3|FOB|", "WD-P2|4|CIF|" }, lines.Rows.Cast<DataRow>().Select(r => string.Join("|", r["商品料号"], r["申报单价"], r["成交方式"], r["中文名称"])));
+            Assert.Equal(new[] { "WD-P1|3|FOB||WD牌|10m", "WD-P2|4|CIF||WD记|20m" }, lines.Rows.Cast<DataRow>().Select(r => string.Join("|", r["商品料号"], r["申报单价"], r["成交方式"], r["中文名称"], r["品牌"], r["规格型号"])));
         }
 
         // The 360-day rule: an older row is looked up anew (and kept again); a newer one answers.
