@@ -17,6 +17,7 @@ namespace customs_bll
         bool EndorsementVerification(long arg_customsid, DataSet Myset)
         {
             bool ret = true;
+            Op.ExcStr("update CUSTOMS set FAIL_XML=null WHERE CUSTOMSID=" + arg_customsid);
             string DeclarationKind = Myset.Tables[3].Rows[0]["DCLARE_TYPE"].ToString();//获得报关类型
 
             //发货人中文企业名称
@@ -266,8 +267,7 @@ namespace customs_bll
 
                             }
 
-                            string ItemPrice2 = DataToCode("CUSITEM_NAME", ItemPrice);
-                            if (ItemPrice2 != UsePrice && UsePrice != "")
+                            if (ItemPrice != UsePrice && UsePrice != "")
                             {
 
                                 ret = false;
@@ -420,7 +420,7 @@ namespace customs_bll
         /// <param name="ErrorMessage">更新的信息</param>
         public int UpdateFailXml(long CustomsID, string ErrorMessage)
         {
-            string strSql = "update CUSTOMS set FAIL_XML='{1}，' WHERE CUSTOMSID={0} ";
+            string strSql = "update CUSTOMS set FAIL_XML=FAIL_XML||'{1}，' WHERE CUSTOMSID={0} ";
 
             strSql = string.Format(strSql, CustomsID, (ErrorMessage ?? "").Replace("'", "''"));
             NotPass(CustomsID);

@@ -106,7 +106,10 @@ namespace Customs.Tests
             Declaration(9150, "A0", blank: true);
             cs.ExcStr("insert into RL_DECLAREBASE (r_declareid, r_roadbillid, r_opstatus) values (9150, 9150, '99')");
             Assert.False(logic.CreateReportXml(9150, "null", ""));
-            Assert.Equal("物流企业中文名称。，", cs.GetValue("select fail_xml from customs where customsid = 9150"));
+            Assert.False(logic.CreateReportXml(9150, "null", ""));
+            // every missing field of the last check, each once
+            Assert.Equal("发货人中文企业名称为空!，发货人地区代码为空!，收货人中文企业名称为空!，收货人地区代码为空!，报关单位中文企业名称为空!，车架号！，发动机号。，车牌号！，"
+                + "备案编号。，车辆类别！，车辆尺码！，气缸容量。，生产厂商！，报关产品名称。，物流企业中文名称。，", cs.GetValue("select fail_xml from customs where customsid = 9150"));
             Assert.Equal("Q00", cs.GetValue("select r_opstatus from RL_DECLAREBASE where r_declareid = 9150"));
             Assert.Equal("", cs.GetValue("select cu_putfiles from customs where customsid = 9150"));
         }
