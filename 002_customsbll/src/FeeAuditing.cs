@@ -80,7 +80,7 @@ namespace customs_bll
 				    sql += " or state = 4)))";
 					break;
 				case "VW_C_MAIL":
-					sql = "SELECT VW_C_FEEAUDITING.* FROM VW_C_FEEAUDITING WHERE SEID<0 " + CreateWhere(arg_where) + " AND (exists (SELECT S221MFEE,S221MPFEE,RELATEFEE FROM S221M_COMPLIANCE A WHERE A.CPMNO=VW_C_FEEAUDITING.H2004SQ AND A.CPMSIGN=" + Global.PortId + " AND A.CMRSIGN=" + Global.OsicId + " AND NOT EXISTS (SELECT S221MFEE,S221MPFEE,RELATEFEE FROM S221M_COMPLIANCE WHERE LOGINNO=A.LOGINNO AND ITEMNO=A.ITEMNO AND CONVERSIONFLAG=9 and relateflag = ''and exists (select 1 from S221m TB1 where V221MSWC=1 and exists (select 1 from S511m where S221MUSR=" + Var.Userid.ToString() + " and TB1.S221MPN=S511m.S221MPN and A.mksign=S511m.id)))) or exists(SELECT S221MFEE,S221MPFEE,RELATEFEE FROM S221M_COMPLIANCE A WHERE A.CPMNO=VW_C_FEEAUDITING.H2004SQ AND A.CPMSIGN=" + Global.PortId + " AND A.CMRSIGN=" + Global.OsicId + " AND EXISTS (SELECT S221MFEE,S221MPFEE,RELATEFEE FROM S221M_COMPLIANCE WHERE LOGINNO=A.LOGINNO AND ITEMNO=A.ITEMNO AND CONVERSIONFLAG=9 and relateflag = ''and exists (select 1 from s221m TB1 where V221MSWC=1 and exists (select 1 from S511m where S221MUSR=" + Var.Userid.ToString() + " and TB1.S221MPN=S511m.S221MPN and A.mksign=S511m.id))))) ";
+					sql = "SELECT VW_C_FEEAUDITING.* FROM VW_C_FEEAUDITING WHERE SEID<0 " + CreateWhere(arg_where) + " AND (exists (SELECT S221MFEE,S221MPFEE,RELATEFEE FROM S221M_COMPLIANCE A WHERE A.CPMNO=VW_C_FEEAUDITING.H2004SQ AND A.CPMSIGN=" + Global.PortId + " AND A.CMRSIGN=" + Global.OsicId + " AND NOT EXISTS (SELECT S221MFEE,S221MPFEE,RELATEFEE FROM S221M_COMPLIANCE WHERE LOGINNO=A.LOGINNO AND ITEMNO=A.ITEMNO AND CONVERSIONFLAG=9 and relateflag is null and exists (select 1 from S221m TB1 where V221MSWC=1 and exists (select 1 from S511m where S221MUSR=" + Var.Userid.ToString() + " and TB1.S221MPN=S511m.S221MPN and A.mksign=S511m.id)))) or exists(SELECT S221MFEE,S221MPFEE,RELATEFEE FROM S221M_COMPLIANCE A WHERE A.CPMNO=VW_C_FEEAUDITING.H2004SQ AND A.CPMSIGN=" + Global.PortId + " AND A.CMRSIGN=" + Global.OsicId + " AND EXISTS (SELECT S221MFEE,S221MPFEE,RELATEFEE FROM S221M_COMPLIANCE WHERE LOGINNO=A.LOGINNO AND ITEMNO=A.ITEMNO AND CONVERSIONFLAG=9 and relateflag is null and exists (select 1 from s221m TB1 where V221MSWC=1 and exists (select 1 from S511m where S221MUSR=" + Var.Userid.ToString() + " and TB1.S221MPN=S511m.S221MPN and A.mksign=S511m.id))))) ";
                 sql += " and exists(select 1 from ID_SAMPLERATE_YEAR where CUSTOMSCODE=";
                 sql += "(select CUSTSIGN from s151s where s151s.s151sid=vw_c_feeauditing.S151SID) ";
                 sql += "and USERMSG='" + SqlText(Var.Username.ToString()) + "' and ((state in (1,2) and to_char(sysdate,'yyyy-mm-dd') between to_char(to_date(";
@@ -150,10 +150,10 @@ namespace customs_bll
 			switch (arg_tabname)
 			{ 
 				case "E2004":
-					sql = "update E2004 set S211KSP='" + SqlText(arg_approve) + "',S211KSPOPER='" + SqlText(Var.Username) + "',S211KSPID='" + arg_tableid.ToString() + "'";
+					sql = "update E2004 set S211KSP='" + SqlText(arg_approve) + "',S211KSPOPER='" + SqlText(Var.Username) + "' where S211KSPID='" + arg_tableid.ToString() + "'";
 					break;
 				case "D2004":
-					sql = "update D2004 set S211KSP='" + SqlText(arg_approve) + "',S211KSPOPER='" + SqlText(Var.Username) + "',S211KSPID='" + arg_tableid.ToString() + "'";
+					sql = "update D2004 set S211KSP='" + SqlText(arg_approve) + "',S211KSPOPER='" + SqlText(Var.Username) + "' where S211KSPID='" + arg_tableid.ToString() + "'";
 					break;
 				case "S221M_COMPLIANCE":
 					sql = "Update S221M_COMPLIANCE set relateFlag='" + SqlText(arg_approve) + "',relatefeeoper='" + SqlText(Var.Username) + "',RELATEFEEAPPTIME=SYSDATE where itemno='" + arg_tableid + "' and conversionflag=9";

@@ -128,16 +128,16 @@ namespace Customs.Tests
         [Fact]
         public void Approve_WritesTheApprovalIntoTheRowOfEachTable()
         {
-            cs.ExcStr("insert into E2004 (S211KSP) values (null)");
-            cs.ExcStr("insert into D2004 (S211KSP) values (null)");
+            cs.ExcStr("insert into E2004 (S211KSPID) values ('917300'), ('917399')");
+            cs.ExcStr("insert into D2004 (S211KSPID) values ('917300'), ('917399')");
             cs.ExcStr("insert into S221M_COMPLIANCE (ITEMNO, CONVERSIONFLAG) values (917301, 9), (917301, 0), (917302, 0), (917303, 0)");
             cs.ExcStr("insert into V221R1 (V211RNO) values ('917304')");
             FeeAuditing fa = new FeeAuditing();
 
-            Assert.True(fa.Approve("E2004", 917300, "Y") > 0);
-            Assert.Equal("Y|Administrator|917300", cs.GetValue("select S211KSP||'|'||S211KSPOPER||'|'||S211KSPID from E2004"));
-            Assert.True(fa.Approve("D2004", 917300, "N") > 0);
-            Assert.Equal("N|Administrator|917300", cs.GetValue("select S211KSP||'|'||S211KSPOPER||'|'||S211KSPID from D2004"));
+            Assert.Equal(1, fa.Approve("E2004", 917300, "Y"));
+            Assert.Equal("Y|Administrator|917300,||917399", cs.GetValue("select group_concat(S211KSP||'|'||S211KSPOPER||'|'||S211KSPID) from E2004"));
+            Assert.Equal(1, fa.Approve("D2004", 917300, "N"));
+            Assert.Equal("N|Administrator|917300,||917399", cs.GetValue("select group_concat(S211KSP||'|'||S211KSPOPER||'|'||S211KSPID) from D2004"));
 
             Assert.Equal(1, fa.Approve("S221M_COMPLIANCE", 917301, "Y"));
             Assert.Equal("Y|Administrator", cs.GetValue("select relateflag||'|'||relatefeeoper from S221M_COMPLIANCE where ITEMNO=917301 and CONVERSIONFLAG=9"));
