@@ -210,7 +210,7 @@ namespace customs_bll
 		public void DelBill(long arg_customid)
 		{
 			string sql;
-			string sV0 = "Delete t_financial_detail where FinancialId=" + arg_customid.ToString();
+			string sV0 = "Delete t_financial_detail where FinancialId in (Select ID from t_financial where ID=" + arg_customid.ToString() + " and isSave=0)";
 			string sV1 = "Delete t_financial where ID=" + arg_customid.ToString() + " and isSave=0 ";
 			sql = sV0 + ";" + sV1;
 			Op.ExecuteSql(sql);
@@ -223,7 +223,7 @@ namespace customs_bll
 		public void DeleFeeRowList(long arg_fee_mid)
 		{
 			string sql;
-			string sV0 = "Delete t_financial_detail where FinancialId=" + arg_fee_mid.ToString();
+			string sV0 = "Delete t_financial_detail where FinancialId in (Select ID from t_financial where ID=" + arg_fee_mid.ToString() + " and isSave=0)";
 			string sV1 = "Delete t_financial where ID=" + arg_fee_mid.ToString() + " and isSave=0 ";
 			sql = sV0 + ";" + sV1;
 			Op.ExecuteSql(sql);

@@ -139,6 +139,11 @@ namespace Customs.Tests
             fee.SetRetrieveFee(received, carried.Select(), RevDecl);
             Assert.Equal(new[] { "F13A:0.06:120", "F13B:0.03:80" }, Rows(received, "ObjectCode", "UnitPrice", "Price").Where(s => s.StartsWith("F13")));
 
+            // a saved bill is neither returned nor voided: its head and its lines stay
+            fee.DelBill(id);
+            fee.DeleFeeRowList(id);
+            Assert.Equal(new[] { 1, 2 }, fee.RetrieveRow(id).Tables.Cast<DataTable>().Select(t => t.Rows.Count));
+
             // one line changed (the lines' own key), then the bill, once unsaved, deleted
             DataSet bill = fee.RetrieveRow(id);
             bill.Tables[1].Select("ServiceItemCode='F13A'")[0]["Amount"] = 99;
