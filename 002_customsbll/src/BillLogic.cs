@@ -282,7 +282,7 @@ namespace customs_bll
         {
             string lvl_sql = "select * from financial_d where finance_m_id=";
             lvl_sql = lvl_sql + arg_Bill_mid.ToString();
-            lvl_sql = lvl_sql + " and id=" + arg_Bill_mid.ToString() + " order by id";
+            lvl_sql = lvl_sql + " order by id";
             return Op.GetDs(lvl_sql);
         }
 

@@ -124,7 +124,7 @@ namespace Customs.Tests
             cs.ExcStr("insert into financial_d (id, finance_id, finance_m_id, type) values (" + id + ", " + id + ", " + id + ", '102'), (" + (id + 1) + ", " + id + ", " + id + ", '102')");
             cs.ExcStr("insert into billmcs (srcid, emailstatus) values (" + id + ", '1')");
 
-            Assert.Equal(id, (long)bl.Financial(id).Tables[0].Rows.Cast<DataRow>().Single()["id"]);
+            Assert.Equal(new[] { id, id + 1 }, bl.Financial(id).Tables[0].Rows.Cast<DataRow>().Select(r => (long)r["id"]));
             Assert.Equal(1, bl.CanIfDeleRowList(id));
             bl.DeleFeeRowList(id);
             Assert.Equal(0, bl.CanIfDeleRowList(id));
