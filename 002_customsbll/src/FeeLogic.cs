@@ -446,6 +446,7 @@ namespace customs_bll
 			if (ds.Tables[0].Rows.Count == 0)
 			{
 				Row = ds.Tables[0].NewRow();
+				Row["Id"] = Op.GetTableId("t_financial_fee");
 				ds.Tables[0].Rows.Add(Row);
 				fiId = Op.GetTableId("t_financial_fee").ToString();
 			}
@@ -453,7 +454,8 @@ namespace customs_bll
 			{
 				foreach (DataColumn Col in arg_set.Tables[0].Columns)
 				{
-					ds.Tables[0].Rows[0][Col.ColumnName] = Row1[Col.ColumnName];
+					if (Col.ColumnName.ToUpper() != "ID")
+						ds.Tables[0].Rows[0][Col.ColumnName] = Row1[Col.ColumnName];
 				}
 			}
 			ds.Tables[0].Rows[0]["FinancialID"] = fiId;

@@ -213,6 +213,24 @@ namespace Customs.Tests
         }
 
         [Fact]
+        public void APushedFreightMadeReceivable_KeepsItsCustomerWhenTheFreightChanges()
+        {
+            FeeLogic fee = new FeeLogic();
+            long bill = NewBill(fee, "1", Var.Userid, 913040, 913, DateTime.Now, "Declaring 13");
+            DataTable carry = new DataTable();
+            foreach (string c in new[] { "CustomsID", "ClientNo", "CarryFeeType", "CarryFeeTypeName", "ChargeObject", "BillNo" }) carry.Columns.Add(c);
+            carry.Rows.Add("913040", "TRUCK13", "C13", "Container 13", "800", "");
+            fee.InsertCarryFee(carry.Rows[0], "2");
+            DataSet pay = fee.FeeRetrieveRow(913040, "2");
+            pay.Tables[0].Rows[0]["finacial_mid"] = bill;
+            fee.BecomeRevFee(pay);
+            carry.Rows[0]["ChargeObject"] = "900";
+            fee.InsertCarryFee(carry.Rows[0], "2");
+            Assert.Equal(new[] { "913:Customer 913" }, Rows(fee.FeeRetrieveRow(913040, "1").Tables[0], "ChargeObject", "ObjectCode"));
+            Assert.Equal(new[] { "900" }, Rows(fee.FeeRetrieveRow(913040, "2").Tables[0], "ChargeObject"));
+        }
+
+        [Fact]
         public void FeesAddedByGetCsFeeAndSetRetrieveFee_TakeLaterChanges_AnUnknownFeeHasNoPrice()
         {
             FeeLogic fee = new FeeLogic();
