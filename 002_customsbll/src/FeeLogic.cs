@@ -210,7 +210,7 @@ namespace customs_bll
 		public void DelBill(long arg_customid)
 		{
 			string sql;
-			string sV0 = "Delete t_financial_detail where FinancialId=" + arg_customid.ToString();
+			string sV0 = "Delete t_financial_detail where FinancialId in (Select ID from t_financial where ID=" + arg_customid.ToString() + " and isSave=0)";
 			string sV1 = "Delete t_financial where ID=" + arg_customid.ToString() + " and isSave=0 ";
 			sql = sV0 + ";" + sV1;
 			Op.ExecuteSql(sql);
@@ -223,7 +223,7 @@ namespace customs_bll
 		public void DeleFeeRowList(long arg_fee_mid)
 		{
 			string sql;
-			string sV0 = "Delete t_financial_detail where FinancialId=" + arg_fee_mid.ToString();
+			string sV0 = "Delete t_financial_detail where FinancialId in (Select ID from t_financial where ID=" + arg_fee_mid.ToString() + " and isSave=0)";
 			string sV1 = "Delete t_financial where ID=" + arg_fee_mid.ToString() + " and isSave=0 ";
 			sql = sV0 + ";" + sV1;
 			Op.ExecuteSql(sql);
@@ -446,6 +446,7 @@ namespace customs_bll
 			if (ds.Tables[0].Rows.Count == 0)
 			{
 				Row = ds.Tables[0].NewRow();
+				Row["Id"] = Op.GetTableId("t_financial_fee");
 				ds.Tables[0].Rows.Add(Row);
 				fiId = Op.GetTableId("t_financial_fee").ToString();
 			}
@@ -453,7 +454,8 @@ namespace customs_bll
 			{
 				foreach (DataColumn Col in arg_set.Tables[0].Columns)
 				{
-					ds.Tables[0].Rows[0][Col.ColumnName] = Row1[Col.ColumnName];
+					if (Col.ColumnName.ToUpper() != "ID")
+						ds.Tables[0].Rows[0][Col.ColumnName] = Row1[Col.ColumnName];
 				}
 			}
 			ds.Tables[0].Rows[0]["FinancialID"] = fiId;

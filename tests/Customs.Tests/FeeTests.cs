@@ -139,6 +139,11 @@ namespace Customs.Tests
             fee.SetRetrieveFee(received, carried.Select(), RevDecl);
             Assert.Equal(new[] { "F13A:0.06:120", "F13B:0.03:80" }, Rows(received, "ObjectCode", "UnitPrice", "Price").Where(s => s.StartsWith("F13")));
 
+            // a saved bill is neither returned nor voided: its head and its lines stay
+            fee.DelBill(id);
+            fee.DeleFeeRowList(id);
+            Assert.Equal(new[] { 1, 2 }, fee.RetrieveRow(id).Tables.Cast<DataTable>().Select(t => t.Rows.Count));
+
             // one line changed (the lines' own key), then the bill, once unsaved, deleted
             DataSet bill = fee.RetrieveRow(id);
             bill.Tables[1].Select("ServiceItemCode='F13A'")[0]["Amount"] = 99;
@@ -205,6 +210,24 @@ namespace Customs.Tests
             DataTable lines = fee.RetrieveRow(0).Tables[1];
             Assert.Equal(1, fee.AddTabDetail(lines, 0, tab.Tables[1].Select()));
             Assert.Equal(1, fee.AddTabDetail2(lines, 0, tab.Tables[1].Select()));
+        }
+
+        [Fact]
+        public void APushedFreightMadeReceivable_KeepsItsCustomerWhenTheFreightChanges()
+        {
+            FeeLogic fee = new FeeLogic();
+            long bill = NewBill(fee, "1", Var.Userid, 913040, 913, DateTime.Now, "Declaring 13");
+            DataTable carry = new DataTable();
+            foreach (string c in new[] { "CustomsID", "ClientNo", "CarryFeeType", "CarryFeeTypeName", "ChargeObject", "BillNo" }) carry.Columns.Add(c);
+            carry.Rows.Add("913040", "TRUCK13", "C13", "Container 13", "800", "");
+            fee.InsertCarryFee(carry.Rows[0], "2");
+            DataSet pay = fee.FeeRetrieveRow(913040, "2");
+            pay.Tables[0].Rows[0]["finacial_mid"] = bill;
+            fee.BecomeRevFee(pay);
+            carry.Rows[0]["ChargeObject"] = "900";
+            fee.InsertCarryFee(carry.Rows[0], "2");
+            Assert.Equal(new[] { "913:Customer 913" }, Rows(fee.FeeRetrieveRow(913040, "1").Tables[0], "ChargeObject", "ObjectCode"));
+            Assert.Equal(new[] { "900" }, Rows(fee.FeeRetrieveRow(913040, "2").Tables[0], "ChargeObject"));
         }
 
         [Fact]
