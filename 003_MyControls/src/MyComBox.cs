@@ -262,8 +262,10 @@ namespace MyControls
             string str = "";
             string[] strs = setFilterCol.Split(',');
             // Single quotes are doubled so typed text cannot end the RowFilter string literal,
-            // e.g. O'Neil becomes O''Neil.
+            // e.g. O'Neil becomes O''Neil. LIKE's own characters [ ] * and % are each put in
+            // brackets, so typed "a*b" is matched as text and not refused as a bad pattern.
             arg_text = arg_text.Replace("'", "''");
+            arg_text = System.Text.RegularExpressions.Regex.Replace(arg_text, @"[\[\]*%]", "[$0]");
             foreach (string item in strs)
             {
                 // Builds one LIKE term per filter column. With "COMNAME,PIN" and text "ab" the

@@ -204,8 +204,10 @@ namespace MyControls
 
             string[] likecolumn = setFilterCol.Split(',');
             // Single quotes are doubled so typed text cannot end the string literal inside the
-            // RowFilter expression.
+            // RowFilter expression. LIKE's own characters [ ] * and % are each put in brackets, so
+            // typed "a*b" is matched as text and not refused as a bad pattern.
             arg_text = arg_text.Replace("'", "''");
+            arg_text = System.Text.RegularExpressions.Regex.Replace(arg_text, @"[\[\]*%]", "[$0]");
             foreach (var i in likecolumn)
             {
                 // Builds "col like '%text%' or " once per column in SetFilterCol. With "a,b" and

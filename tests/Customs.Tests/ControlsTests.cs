@@ -467,6 +467,23 @@ namespace Customs.Tests
         }
 
         [Fact]
+        public void TypedBracketsAndAsterisksAreMatchedAsText()
+        {
+            DataTable Tagged()
+            {
+                DataTable cus = Customers();
+                cus.Rows.Add("C05", "Steel [North]", "GT*N");
+                return cus;
+            }
+            MyComBox cb = NewComBox(Tagged());
+            Typed(cb, "l [n");
+            Assert.Equal(new[] { "C05" }, cb.Dt.DefaultView.Cast<DataRowView>().Select(r => (string)r["CUSNO"]));
+            MyComTextBox tb = NewComTextBox(Tagged());
+            Typed(tb, "t*n");
+            Assert.Equal(new[] { "C05" }, tb.Dt.DefaultView.Cast<DataRowView>().Select(r => (string)r["CUSNO"]));
+        }
+
+        [Fact]
         public void ClickingAListRowPicksIt()
         {
             MyComBox cb = NewComBox(Customers());
