@@ -289,7 +289,7 @@ namespace MyControls
 
         protected override void OnLeave(EventArgs e)
         {
-            if (this.ReadOnly) return;
+            if (this.ReadOnly) { base.OnLeave(e); return; }
 
             if (_PopupControlHost != null)
             {
@@ -315,7 +315,7 @@ namespace MyControls
 
         protected override void OnTextChanged(EventArgs e)
         {
-            if (this.ReadOnly) return;
+            if (this.ReadOnly) { base.OnTextChanged(e); return; }
 
             if (dt != null && isInput)
             {

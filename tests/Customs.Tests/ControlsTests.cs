@@ -484,6 +484,19 @@ namespace Customs.Tests
         }
 
         [Fact]
+        public void ReadOnlyComTextBoxStillRaisesTextChangedAndLeave()
+        {
+            MyComTextBox tb = NewComTextBox(Customers());
+            tb.ReadOnly = true;
+            List<string> raised = new List<string>();
+            tb.TextChanged += (s, e) => raised.Add(tb.Text);
+            tb.Leave += (s, e) => raised.Add("leave");
+            tb.Text = "C02";
+            Call(tb, "OnLeave", EventArgs.Empty);
+            Assert.Equal(new[] { "C02", "leave" }, raised);
+        }
+
+        [Fact]
         public void ClickingAListRowPicksIt()
         {
             MyComBox cb = NewComBox(Customers());
