@@ -137,6 +137,9 @@ namespace MyControls
                         sb.Append( strrelate + leftkh + colname + operatetext + list + rightkh );
                     }
                     else {
+                        // In filter mode LIKE's own characters [ ] * and % in the value are each put
+                        // in brackets, so RowFilter matches them as text instead of refusing the pattern.
+                        if (isFilter && (operatetext.EndsWith(" Like") || operatetext.EndsWith(" With"))) { strvalue = System.Text.RegularExpressions.Regex.Replace(strvalue, @"[\[\]*%]", "[$0]"); }
                         // Like and Not Like wrap the value on both sides. For example "abc"
                         // becomes "%abc%", a contains match.
                         if (operatetext == " Like" || operatetext == " Not Like")

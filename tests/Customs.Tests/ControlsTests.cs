@@ -358,6 +358,15 @@ namespace Customs.Tests
             Assert.NotEqual(DialogResult.OK, f.DialogResult);
         }
 
+        [Fact]
+        public void LikeValueWithBracketsOrAsteriskFiltersLiterally()
+        {
+            goods.Rows[4]["GoodsName"] = "Rubber [A]*2";
+            WriteTemplate(new[] { "GoodsName", "system.string", " Like", "[a]*2", "" });
+            Assert.Equal("GoodsName Like'%[[]a[]][*]2%'", RunTemplate(true));
+            Assert.Equal(1, goods.DefaultView.Count);
+        }
+
         // ---- FrmSetCol and SetCol ----
 
         [Fact]
