@@ -161,8 +161,9 @@ namespace MyControls
                             operatetext = " Like";
                         }
 
-                        // Column types are matched on the lower-cased full type name. A type
-                        // outside these four cases adds no clause for that row.
+                        // Column types are matched on the lower-cased full type name; whole numbers,
+                        // decimals and singles go with doubles. A type outside these cases adds no
+                        // clause for that row.
                         switch (coltype)
                         {
                             case "system.string":
@@ -181,6 +182,7 @@ namespace MyControls
                                     return;
                                 }
                                 break;
+                            case "system.int16": case "system.int32": case "system.int64": case "system.decimal": case "system.single":
                             case "system.double":
                                 if (isNum(strvalue))
                                 {

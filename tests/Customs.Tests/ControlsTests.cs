@@ -367,6 +367,25 @@ namespace Customs.Tests
             Assert.Equal(1, goods.DefaultView.Count);
         }
 
+        [Fact]
+        public void ConditionOnAnIntegerColumnIsKept()
+        {
+            grid.Columns["Sel"].ValueType = typeof(int);
+            goods.Rows[2]["Sel"] = 1;
+            Drive(() => Menu("ItemFilter", "Code", 0), ("FrmSetFilter", d =>
+            {
+                DataGridView list = ((FrmSetFilter)d).MainList;
+                Click(d, "Btn_Add");
+                Pick(list, "ColText", "选");
+                list.CurrentCell = list["Value", 0];
+                list.EditingControl.Text = "1";
+                list.EndEdit();
+                Click(d, "Btn_Ok");
+            }));
+            Assert.Equal("Sel =1", goods.DefaultView.RowFilter);
+            Assert.Equal(1, goods.DefaultView.Count);
+        }
+
         // ---- FrmSetCol and SetCol ----
 
         [Fact]
