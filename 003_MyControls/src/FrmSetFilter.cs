@@ -137,6 +137,9 @@ namespace MyControls
                         sb.Append( strrelate + leftkh + colname + operatetext + list + rightkh );
                     }
                     else {
+                        // In filter mode LIKE's own characters [ ] * and % in the value are each put
+                        // in brackets, so RowFilter matches them as text instead of refusing the pattern.
+                        if (isFilter && (operatetext.EndsWith(" Like") || operatetext.EndsWith(" With"))) { strvalue = System.Text.RegularExpressions.Regex.Replace(strvalue, @"[\[\]*%]", "[$0]"); }
                         // Like and Not Like wrap the value on both sides. For example "abc"
                         // becomes "%abc%", a contains match.
                         if (operatetext == " Like" || operatetext == " Not Like")
@@ -158,8 +161,9 @@ namespace MyControls
                             operatetext = " Like";
                         }
 
-                        // Column types are matched on the lower-cased full type name. A type
-                        // outside these four cases adds no clause for that row.
+                        // Column types are matched on the lower-cased full type name; whole numbers,
+                        // decimals and singles go with doubles. A type outside these cases adds no
+                        // clause for that row.
                         switch (coltype)
                         {
                             case "system.string":
@@ -178,6 +182,7 @@ namespace MyControls
                                     return;
                                 }
                                 break;
+                            case "system.int16": case "system.int32": case "system.int64": case "system.decimal": case "system.single":
                             case "system.double":
                                 if (isNum(strvalue))
                                 {

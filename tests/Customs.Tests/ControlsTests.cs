@@ -358,6 +358,34 @@ namespace Customs.Tests
             Assert.NotEqual(DialogResult.OK, f.DialogResult);
         }
 
+        [Fact]
+        public void LikeValueWithBracketsOrAsteriskFiltersLiterally()
+        {
+            goods.Rows[4]["GoodsName"] = "Rubber [A]*2";
+            WriteTemplate(new[] { "GoodsName", "system.string", " Like", "[a]*2", "" });
+            Assert.Equal("GoodsName Like'%[[]a[]][*]2%'", RunTemplate(true));
+            Assert.Equal(1, goods.DefaultView.Count);
+        }
+
+        [Fact]
+        public void ConditionOnAnIntegerColumnIsKept()
+        {
+            grid.Columns["Sel"].ValueType = typeof(int);
+            goods.Rows[2]["Sel"] = 1;
+            Drive(() => Menu("ItemFilter", "Code", 0), ("FrmSetFilter", d =>
+            {
+                DataGridView list = ((FrmSetFilter)d).MainList;
+                Click(d, "Btn_Add");
+                Pick(list, "ColText", "选");
+                list.CurrentCell = list["Value", 0];
+                list.EditingControl.Text = "1";
+                list.EndEdit();
+                Click(d, "Btn_Ok");
+            }));
+            Assert.Equal("Sel =1", goods.DefaultView.RowFilter);
+            Assert.Equal(1, goods.DefaultView.Count);
+        }
+
         // ---- FrmSetCol and SetCol ----
 
         [Fact]
@@ -464,6 +492,36 @@ namespace Customs.Tests
             Key(tb, Keys.Return);
             Assert.Equal("C02", tb.Text);
             Assert.Equal(new[] { "C02" }, picked);
+        }
+
+        [Fact]
+        public void TypedBracketsAndAsterisksAreMatchedAsText()
+        {
+            DataTable Tagged()
+            {
+                DataTable cus = Customers();
+                cus.Rows.Add("C05", "Steel [North]", "GT*N");
+                return cus;
+            }
+            MyComBox cb = NewComBox(Tagged());
+            Typed(cb, "l [n");
+            Assert.Equal(new[] { "C05" }, cb.Dt.DefaultView.Cast<DataRowView>().Select(r => (string)r["CUSNO"]));
+            MyComTextBox tb = NewComTextBox(Tagged());
+            Typed(tb, "t*n");
+            Assert.Equal(new[] { "C05" }, tb.Dt.DefaultView.Cast<DataRowView>().Select(r => (string)r["CUSNO"]));
+        }
+
+        [Fact]
+        public void ReadOnlyComTextBoxStillRaisesTextChangedAndLeave()
+        {
+            MyComTextBox tb = NewComTextBox(Customers());
+            tb.ReadOnly = true;
+            List<string> raised = new List<string>();
+            tb.TextChanged += (s, e) => raised.Add(tb.Text);
+            tb.Leave += (s, e) => raised.Add("leave");
+            tb.Text = "C02";
+            Call(tb, "OnLeave", EventArgs.Empty);
+            Assert.Equal(new[] { "C02", "leave" }, raised);
         }
 
         [Fact]
