@@ -189,7 +189,7 @@ namespace customs_bll
                         if (ret > 0)
                         {
                             ssl = "insert into SL_DECLARESTATUS(r_declareseqno,r_appcode,r_baseid) values('{0}','{1}','30010220')";//20121025 预录回执也将报关单号传给总调度系统 mantis1356
-                            ssl = string.Format(ssl, r_cadid, CusNo);
+                            ssl = string.Format(ssl, r_cadid, ENTRY_ID);
                             ret = Op.ExcStr(ssl);
                         } 
                         if (mrn != "")
@@ -212,7 +212,7 @@ namespace customs_bll
                 if (Channel == "9000")//20131107 9000外部主管机关进行预审
                 {
                     ssl = "update RL_DECLAREBASE set r_limittime=to_date('{1}','yyyy-MM-dd hh24:mi:ss'),r_opstatus='{2}', r_momo='{3}' where r_declareseqno='{0}'  ";
-                    ssl = string.Format(ssl, r_cadid, NOTICE_DATE, "99", NOTE);
+                    ssl = string.Format(ssl, Seq_No, NOTICE_DATE, "99", NOTE);
                     ret = Op.ExcStr(ssl);
                     if (ret > 0)//状态为了修改状态增加限制
                     {
@@ -228,7 +228,7 @@ namespace customs_bll
                     {
                         //再修改状态，此时应会触发存储过程生成报关单资料
                         ssl = "update sl_declarestatus set r_opstatus='00', d_date=to_date('{0}','yyyy-mm-dd hh24:mi:ss') where r_baseid='30010220' and  r_declareseqno ='{1}' ";
-                        ssl = string.Format(ssl, NOTICEDATE.ToString("yyy-MM-dd HH:mm:ss"), ENTRY_ID);
+                        ssl = string.Format(ssl, NOTICEDATE.ToString("yyy-MM-dd HH:mm:ss"), r_cadid);
                         Op.ExcStr(ssl);
                     }
                 }

@@ -161,13 +161,18 @@ namespace Customs.Tests
                 cs.GetValue("select r_opstatus from RL_DECLAREBASE where r_declareid = 9200")));
         }
 
+        // A pre-entry receipt passes its entry number on (SL_DECLARESTATUS 30010220, by cadid); channel 9000 sets 99 and that row's 00.
         [Fact]
         public void UpdateCusSta_ReceiptChannelSetsTheStatusAndEntryNumber()
         {
-            cs.ExcStr("insert into RL_DECLAREBASE (r_declareid, r_declareseqno, r_cadid, r_opstatus) values (9250, 'SEQ9250', 'CAD9250', '99')");
+            cs.ExcStr("insert into RL_DECLAREBASE (r_declareid, r_declareseqno, r_cadid, r_opstatus) values (9250, 'SEQ9250', 'CAD9250', '99'), (9251, 'SEQ9251', 'CAD9251', '99')");
             Assert.True(logic.UpdateCusSta("SEQ9250", "9800", "2024-05-18 09:00:00", "ENTRY9250", "2024-05-18 10:00:00", "released") > 0);
             DataTable row = cs.GetDt("select r_opstatus, r_entrybillid, r_momo, r_updatetime from RL_DECLAREBASE where r_declareid = 9250");
             Assert.Equal(new object[] { "6", "ENTRY9250", "released", "10:00:00" }, row.Rows[0].ItemArray);
+            Assert.True(logic.UpdateCusSta("SEQ9251", "9000", "2024-05-18 09:00:00", "ENTRY9251", "2024-05-18 10:00:00", "checked") > 0);
+            Assert.Equal("99", cs.GetValue("select r_opstatus from RL_DECLAREBASE where r_declareid = 9251"));
+            Assert.Equal("CAD9250 ENTRY9250 |CAD9251 ENTRY9251 00", cs.GetValue("select group_concat(r_declareseqno || ' ' || r_appcode || ' ' || ifnull(r_opstatus, ''), '|')"
+                + " from (select * from SL_DECLARESTATUS where r_baseid = '30010220' and r_declareseqno like 'CAD925%' order by r_declareseqno)"));
         }
 
         [Fact]
