@@ -12,7 +12,7 @@ namespace customs_bll
             string SQL="select tab.r_customsbillid,tab.r_pagecount as filecount,(select max(ds.d_date) from sl_declarestatus ds where ds.r_baseid=tab.r_customsbillid and ds.r_opstatus='999') as r_passdate,tab.* from RL_DECLAREBASE tab where tab.r_roadbillid="+arg_roadbillid+" ";
             SQL += " and tab.r_customstype in ('501','503') and tab.r_roadbillid=" + arg_roadbillid + " ";//只有进场和离境申报才上传舱单
             SQL += " and tab.r_opstatus='99' and tab.r_roadbillid=" + arg_roadbillid + " ";//只有放行成功的清单才会上传舱单
-            SQL += "and tab.r_declareid=" + arg_roadbillid + " ";
+            SQL += "and tab.r_roadbillid=" + arg_roadbillid + " ";
             //舱单的商品、商品明细和唛码（WriteRoadXML读Tables[1]-[3]）
             SQL += " select * from tb_decmaindata where customsid=" + arg_roadbillid + " order by gdseqno";
             SQL += " select * from tb_decdata where customsdetailid in (select customsdetailid from tb_decmaindata where customsid=" + arg_roadbillid + ")";

@@ -111,19 +111,19 @@ namespace Customs.Tests
             Assert.Equal("", cs.GetValue("select cu_putfiles from customs where customsid = 9150"));
         }
 
-        // A road declaration released (99) with one goods line, its goods and mark.
+        // A road declaration released (99) on road bill id + 1, with one goods line, its goods and mark.
         void RoadDeclaration(long id)
         {
             cs.ExcStr("insert into RL_DECLAREBASE (r_declareid, r_roadbillid, r_customsbillid, r_cadid, r_customstype, r_opstatus, r_declareseqno,"
                 + " messagesender, customsmaster, decltime, custombilltype, custombillpcno, agenthscode, tradename, tradecountry, agentname,"
-                + " containouterstotal, curr, ownercode, ownername) values (" + id + ", " + id + ", 'CB" + id + "', 'CB" + id + "', '501', '99',"
+                + " containouterstotal, curr, ownercode, ownername) values (" + id + ", " + (id + 1) + ", 'CB" + id + "', 'CB" + id + "', '501', '99',"
                 + " 'SEQ" + id + "', 'SND" + id + "', 'Wuhan', '2024-05-18 10:20:30', 'B', 'PC" + id + "', 'AH', 'Trade " + id + "', 'CN', 'Agent',"
                 + " 3, 'CNY', 'OW" + id + "', 'Owner " + id + "')");
             cs.ExcStr("insert into t_cod_codes values ('CUSTOMSCODE', 'Wuhan', '4700', '1')");
             cs.ExcStr("insert into tb_decmaindata (customsid, customsdetailid, gdseqno, codets, purposeorgcn, count, gqty, brand) values"
-                + " (" + id + ", " + id + "1, 1, '8703', 'Hankou', 1, 2, 'BR" + id + "')");
+                + " (" + (id + 1) + ", " + id + "1, 1, '8703', 'Hankou', 1, 2, 'BR" + id + "')");
             cs.ExcStr("insert into tb_decdata (customsdetailid, gdseqno, subgdseqno, price, curr, qty, unit) values (" + id + "1, 1, 1, 10, 'CNY', 2, 'PCS')");
-            cs.ExcStr("insert into tb_markdata (customsid, customsdetailid, markcnname) values (" + id + ", " + id + "1, 'USE" + id + "')");
+            cs.ExcStr("insert into tb_markdata (customsid, customsdetailid, markcnname) values (" + (id + 1) + ", " + id + "1, 'USE" + id + "')");
         }
 
         [Fact]
@@ -132,7 +132,7 @@ namespace Customs.Tests
             RoadDeclaration(9200);
             string folder = NewFolder();
             Directory.CreateDirectory(Path.Combine(folder, "send_cu"));
-            Assert.True(logic.CreateRoadXml(9200, folder));
+            Assert.True(logic.CreateRoadXml(9201, folder));
             string no = cs.GetValue("select r_customsindate from RL_DECLAREBASE where r_declareid = 9200");
             Assert.StartsWith("CB9200_", no);
             XDocument road = Unzipped(Path.Combine(folder, "send_cu", no + ".bak"), no + ".cu");
