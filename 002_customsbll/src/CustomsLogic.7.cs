@@ -257,7 +257,7 @@ namespace customs_bll
         {
             string path;
             CallService doGetXML = new CallService();
-            bool success = true;
+            bool success = false;
             DataSet ds = null;
             //单票
             if (arg_stype == "null" || arg_stype == "报关单导出")

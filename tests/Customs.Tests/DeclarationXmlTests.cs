@@ -111,6 +111,29 @@ namespace Customs.Tests
             Assert.Equal("", cs.GetValue("select cu_putfiles from customs where customsid = 9150"));
         }
 
+        // No file written (the kind's folder missing, a kind no folder serves, no message readied): false, not marked filed.
+        [Fact]
+        public void CreateReportXml_WritingNothingIsNoSuccess()
+        {
+            Declaration(9160, "A0");
+            Declaration(9170, "Z9");
+            Declaration(9180, "A0");
+            logic.ReadyXml("9160");
+            logic.ReadyXml("9170");
+            string folder = NewFolder(), ini = Path.Combine(folder, "OrderP.ini");
+            File.WriteAllText(ini, "[IniFile]\nHGPath=" + Path.Combine(folder, "missing") + "\n");
+            string old = UseIni(ini);
+            try
+            {
+                Assert.Equal(new[] { false, false, false }, new long[] { 9160, 9170, 9180 }.Select(id => logic.CreateReportXml(id, "null", "")));
+                Assert.Equal("0", cs.GetValue("select count(*) from customs where cu_customsid in (9160, 9170, 9180) and cu_putfiles = '是'"));
+            }
+            finally
+            {
+                UseIni(old);
+            }
+        }
+
         // A road declaration released (99) on road bill id + 1, with one goods line, its goods and mark.
         void RoadDeclaration(long id)
         {
