@@ -233,7 +233,7 @@ namespace customs_bll
         {
             string customsId = Int64.Parse(CustomsID).ToString();
             string sqlstr = "delete from customsxml where customsxml_customsid=" + customsId;
-            sqlstr += " and sourcecode in ('412000018242','412000018184')delete from gcodexmlinfo where customsxml_customsid=" + customsId;
+            sqlstr += " and sourcecode in ('412000018242','412000018184'); delete from gcodexmlinfo where customsxml_customsid=" + customsId;
             int sqlint = Op.ExcStr(sqlstr);
             return sqlint;
         }

@@ -156,13 +156,13 @@ namespace customs_bll
                         if (invtNo != "" && cusEtryTyp != "")
                         {
                             string row = "update  t_billinvt set CusEtry_Typ='{0}',CusEtry_ID='{1}',comb_link_no='{2}' ";
-                            row += " where  CusEtry_Typ is null and  customsid='{3}' and invtno='{4}'";
+                            row += " where  CusEtry_Typ is null and  customsid='{3}' and invtno='{4}';";
                             sql += string.Format(row, EscapeSqlLiteral(cusEtryTyp), EscapeSqlLiteral(cusEtryID), EscapeSqlLiteral(logisticsNo), EscapeSqlLiteral(customsid), EscapeSqlLiteral(invtNo));
                             string invInvtno = Op.GetValue("select id from t_billhead where invt_status='130' and hd_flag='1'  and ie_flag='I' and customsid='" + EscapeSqlLiteral(customsid) + "'");
                             if (invInvtno != "")
                             {
-                                row = " ;update  t_billinvt set CusEtry_Typ='{0}',CusEtry_ID='{1}',comb_link_no='{2}' ";
-                                row += " where  CusEtry_Typ is null and  customsid='{3}' and invtno='{4}'";
+                                row = " update  t_billinvt set CusEtry_Typ='{0}',CusEtry_ID='{1}',comb_link_no='{2}' ";
+                                row += " where  CusEtry_Typ is null and  customsid='{3}' and invtno='{4}';";
                                 sql += string.Format(row, EscapeSqlLiteral(cusEtryTyp), EscapeSqlLiteral(cusEtryID), EscapeSqlLiteral(logisticsNo), EscapeSqlLiteral(invInvtno), EscapeSqlLiteral(invtNo));
                             }
                         }
