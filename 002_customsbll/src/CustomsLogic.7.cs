@@ -233,7 +233,7 @@ namespace customs_bll
         {
             string customsId = Int64.Parse(CustomsID).ToString();
             string sqlstr = "delete from customsxml where customsxml_customsid=" + customsId;
-            sqlstr += " and sourcecode in ('412000018242','412000018184')delete from gcodexmlinfo where customsxml_customsid=" + customsId;
+            sqlstr += " and sourcecode in ('412000018242','412000018184'); delete from gcodexmlinfo where customsxml_customsid=" + customsId;
             int sqlint = Op.ExcStr(sqlstr);
             return sqlint;
         }
@@ -257,7 +257,7 @@ namespace customs_bll
         {
             string path;
             CallService doGetXML = new CallService();
-            bool success = true;
+            bool success = false;
             DataSet ds = null;
             //单票
             if (arg_stype == "null" || arg_stype == "报关单导出")

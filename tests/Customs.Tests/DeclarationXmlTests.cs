@@ -114,19 +114,42 @@ namespace Customs.Tests
             Assert.Equal("", cs.GetValue("select cu_putfiles from customs where customsid = 9150"));
         }
 
-        // A road declaration released (99) with one goods line, its goods and mark.
+        // No file written (the kind's folder missing, a kind no folder serves, no message readied): false, not marked filed.
+        [Fact]
+        public void CreateReportXml_WritingNothingIsNoSuccess()
+        {
+            Declaration(9160, "A0");
+            Declaration(9170, "Z9");
+            Declaration(9180, "A0");
+            logic.ReadyXml("9160");
+            logic.ReadyXml("9170");
+            string folder = NewFolder(), ini = Path.Combine(folder, "OrderP.ini");
+            File.WriteAllText(ini, "[IniFile]\nHGPath=" + Path.Combine(folder, "missing") + "\n");
+            string old = UseIni(ini);
+            try
+            {
+                Assert.Equal(new[] { false, false, false }, new long[] { 9160, 9170, 9180 }.Select(id => logic.CreateReportXml(id, "null", "")));
+                Assert.Equal("0", cs.GetValue("select count(*) from customs where cu_customsid in (9160, 9170, 9180) and cu_putfiles = '是'"));
+            }
+            finally
+            {
+                UseIni(old);
+            }
+        }
+
+        // A road declaration released (99) on road bill id + 1, with one goods line, its goods and mark.
         void RoadDeclaration(long id)
         {
             cs.ExcStr("insert into RL_DECLAREBASE (r_declareid, r_roadbillid, r_customsbillid, r_cadid, r_customstype, r_opstatus, r_declareseqno,"
                 + " messagesender, customsmaster, decltime, custombilltype, custombillpcno, agenthscode, tradename, tradecountry, agentname,"
-                + " containouterstotal, curr, ownercode, ownername) values (" + id + ", " + id + ", 'CB" + id + "', 'CB" + id + "', '501', '99',"
+                + " containouterstotal, curr, ownercode, ownername) values (" + id + ", " + (id + 1) + ", 'CB" + id + "', 'CB" + id + "', '501', '99',"
                 + " 'SEQ" + id + "', 'SND" + id + "', 'Wuhan', '2024-05-18 10:20:30', 'B', 'PC" + id + "', 'AH', 'Trade " + id + "', 'CN', 'Agent',"
                 + " 3, 'CNY', 'OW" + id + "', 'Owner " + id + "')");
             cs.ExcStr("insert into t_cod_codes values ('CUSTOMSCODE', 'Wuhan', '4700', '1')");
             cs.ExcStr("insert into tb_decmaindata (customsid, customsdetailid, gdseqno, codets, purposeorgcn, count, gqty, brand) values"
-                + " (" + id + ", " + id + "1, 1, '8703', 'Hankou', 1, 2, 'BR" + id + "')");
+                + " (" + (id + 1) + ", " + id + "1, 1, '8703', 'Hankou', 1, 2, 'BR" + id + "')");
             cs.ExcStr("insert into tb_decdata (customsdetailid, gdseqno, subgdseqno, price, curr, qty, unit) values (" + id + "1, 1, 1, 10, 'CNY', 2, 'PCS')");
-            cs.ExcStr("insert into tb_markdata (customsid, customsdetailid, markcnname) values (" + id + ", " + id + "1, 'USE" + id + "')");
+            cs.ExcStr("insert into tb_markdata (customsid, customsdetailid, markcnname) values (" + (id + 1) + ", " + id + "1, 'USE" + id + "')");
         }
 
         [Fact]
@@ -135,7 +158,7 @@ namespace Customs.Tests
             RoadDeclaration(9200);
             string folder = NewFolder();
             Directory.CreateDirectory(Path.Combine(folder, "send_cu"));
-            Assert.True(logic.CreateRoadXml(9200, folder));
+            Assert.True(logic.CreateRoadXml(9201, folder));
             string no = cs.GetValue("select r_customsindate from RL_DECLAREBASE where r_declareid = 9200");
             Assert.StartsWith("CB9200_", no);
             XDocument road = Unzipped(Path.Combine(folder, "send_cu", no + ".bak"), no + ".cu");
@@ -164,13 +187,18 @@ namespace Customs.Tests
                 cs.GetValue("select r_opstatus from RL_DECLAREBASE where r_declareid = 9200")));
         }
 
+        // A pre-entry receipt passes its entry number on (SL_DECLARESTATUS 30010220, by cadid); channel 9000 sets 99 and that row's 00.
         [Fact]
         public void UpdateCusSta_ReceiptChannelSetsTheStatusAndEntryNumber()
         {
-            cs.ExcStr("insert into RL_DECLAREBASE (r_declareid, r_declareseqno, r_cadid, r_opstatus) values (9250, 'SEQ9250', 'CAD9250', '99')");
+            cs.ExcStr("insert into RL_DECLAREBASE (r_declareid, r_declareseqno, r_cadid, r_opstatus) values (9250, 'SEQ9250', 'CAD9250', '99'), (9251, 'SEQ9251', 'CAD9251', '99')");
             Assert.True(logic.UpdateCusSta("SEQ9250", "9800", "2024-05-18 09:00:00", "ENTRY9250", "2024-05-18 10:00:00", "released") > 0);
             DataTable row = cs.GetDt("select r_opstatus, r_entrybillid, r_momo, r_updatetime from RL_DECLAREBASE where r_declareid = 9250");
             Assert.Equal(new object[] { "6", "ENTRY9250", "released", "10:00:00" }, row.Rows[0].ItemArray);
+            Assert.True(logic.UpdateCusSta("SEQ9251", "9000", "2024-05-18 09:00:00", "ENTRY9251", "2024-05-18 10:00:00", "checked") > 0);
+            Assert.Equal("99", cs.GetValue("select r_opstatus from RL_DECLAREBASE where r_declareid = 9251"));
+            Assert.Equal("CAD9250 ENTRY9250 |CAD9251 ENTRY9251 00", cs.GetValue("select group_concat(r_declareseqno || ' ' || r_appcode || ' ' || ifnull(r_opstatus, ''), '|')"
+                + " from (select * from SL_DECLARESTATUS where r_baseid = '30010220' and r_declareseqno like 'CAD925%' order by r_declareseqno)"));
         }
 
         [Fact]
