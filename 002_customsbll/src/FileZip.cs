@@ -156,7 +156,9 @@ namespace customs_bll
 							}
 							else//文件
 							{
-	                        // An existing file with the same name is overwritten.
+	                        // An existing file with the same name is overwritten. Its folder is made
+	                        // when the archive holds no entry of its own for it.
+	                        Directory.CreateDirectory(Path.GetDirectoryName(fileName));
 	                        streamWriter = File.Create(fileName);
 	                        int size = 2048;
 	                        byte[] data = new byte[2048];

@@ -149,7 +149,7 @@ namespace customs_bll
                        textWriter.WriteRaw(strTradecode);
                        textWriter.WriteEndElement();
                        textWriter.WriteStartElement("TRADENAME");
-                       textWriter.WriteRaw(strTradename);
+                       textWriter.WriteString(strTradename);
                        textWriter.WriteEndElement();
                        textWriter.WriteEndElement();
                    }

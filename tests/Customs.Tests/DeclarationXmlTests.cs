@@ -6,6 +6,7 @@ using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
 using customs_bll;
+using ICSharpCode.SharpZipLib.Zip;
 using Xunit;
 using static Customs.Tests.UiSupport;
 
@@ -202,7 +203,7 @@ namespace Customs.Tests
                 + " insert into tb_decdata (customsdetailid, gname) values (9400, 'G9400');"
                 + " insert into tb_attach values (9400, 'att9400.txt');"
                 + " insert into tb_logdecaleheaddata values (94, 9400), (95, 9401);"
-                + " insert into tb_logdecaledata (logdecale_id, relationcode, relationname) values (94, '16', 'R9400'), (95, '16', 'R9401')");
+                + " insert into tb_logdecaledata (logdecale_id, relationcode, relationname, tradename) values (94, '16', 'R9400', 'T&B <9400>'), (95, '16', 'R9401', null)");
             cs.Decompress(Gzip(new byte[] { 65, 66 }), "ATTACHFILE", "att9400.txt");
             byte[] lob = { 0xFF, 0x00, 0x80, 0x41 };
             cs.InsertDecMarkLob("9400", "lob.bin", lob);
@@ -213,8 +214,8 @@ namespace Customs.Tests
             Assert.Equal(1, new FileZip().UnZip(zip, back));
             Assert.Equal("AB", File.ReadAllText(Path.Combine(back, "att9400.txt")));
             XDocument xml = XDocument.Load(Path.Combine(back, "SEQ9400.xml"));
-            Assert.Equal(new[] { "G9400", "R9400", Convert.ToBase64String(lob) },
-                new[] { Values(xml, "GNAME").Single(), Values(xml, "RELATIONNAME").Single(), Values(xml, "LOBDATA").Single() });
+            Assert.Equal(new[] { "G9400", "R9400", "T&B <9400>", Convert.ToBase64String(lob) },
+                new[] { Values(xml, "GNAME").Single(), Values(xml, "RELATIONNAME").Single(), Values(xml, "TRADENAME").Single(), Values(xml, "LOBDATA").Single() });
         }
 
         [Fact]
@@ -231,6 +232,16 @@ namespace Customs.Tests
             File.Delete(Path.Combine(back, "a.txt"));
             Assert.Equal(1, zip.UnZip(Path.Combine(zips, "one.zip"), back));
             Assert.Equal("first", File.ReadAllText(Path.Combine(back, "a.txt")));
+
+            // A file in a folder with no entry of its own for the folder, as many zip tools write it.
+            string nested = Path.Combine(zips, "nested.zip");
+            using (ZipOutputStream z = new ZipOutputStream(File.Create(nested)))
+            {
+                z.PutNextEntry(new ZipEntry("sub/c.txt"));
+                z.Write(new byte[] { 67 }, 0, 1);
+            }
+            Assert.Equal(1, zip.UnZip(nested, back));
+            Assert.Equal("C", File.ReadAllText(Path.Combine(back, "sub", "c.txt")));
         }
     }
 }
