@@ -65,8 +65,7 @@ namespace customs_bll
 
         /// <summary>
         /// Posts hsCode as a form body with the import flag set. Any failure (network, HTTP error,
-        /// encoding) is swallowed and yields an empty string, so callers get no matches rather than
-        /// an exception.
+        /// encoding) is passed on, so callers return null rather than a row of empty values.
         /// </summary>
         private string GetPostContent(string strUrl, string hsCode)
         {
@@ -106,6 +105,7 @@ namespace customs_bll
             }
             catch
             {
+                throw;
             }
 
             return strContent;
@@ -430,14 +430,13 @@ namespace customs_bll
                     // ProdUnits is a list of numbered unit entries such as "1:…;2:…".
                     string qtyname = "" + dt.Rows[0]["ProdUnits"].ToString();//"千克/罐;升/罐";
                     // Rewrites each "k:" marker, for k from 0 to 50, as "</select>" plus k+2 and a
-                    // colon, then wraps the whole string in <select>…</select>. Replacements run
-                    // in increasing k, so markers produced by an earlier pass can be rewritten
-                    // again by a later one.
-                    for (int k = 0; k < 51; k++)
+                    // colon, then wraps the whole string in <select>…</select>. A marker is a whole
+                    // number and k runs down, so a rewritten marker is not rewritten again.
+                    for (int k = 50; k >= 0; k--)
                     {
-                        string sname = "" + k.ToString() + ":";
+                        string sname = "(?<![0-9])" + k.ToString() + ":";
                         string snamea = "</select>" + System.Convert.ToInt16(k + 2).ToString() + ":";
-                        qtyname = qtyname.Replace(sname, snamea);
+                        qtyname = Regex.Replace(qtyname, sname, snamea);
                     }
                     qtygrp = "<select>" + qtyname + "</select>";
                     dr["DeclareItemGoodsSpec"] = qtygrp;
@@ -521,11 +520,11 @@ namespace customs_bll
                         string qtygrp = "";
                         string qtyname = "" + dt2.Rows[0]["ProdUnits"].ToString();//"千克/罐;升/罐";
                         // Same unit-marker rewrite as GetDeclareItem, with k from 0 to 50.
-                        for (int k = 0; k < 51; k++)
+                        for (int k = 50; k >= 0; k--)
                         {
-                            string sname = "" + k.ToString() + ":";
+                            string sname = "(?<![0-9])" + k.ToString() + ":";
                             string snamea = "</select>" + System.Convert.ToInt16(k + 2).ToString() + ":";
-                            qtyname = qtyname.Replace(sname, snamea);
+                            qtyname = Regex.Replace(qtyname, sname, snamea);
                         }
                         qtygrp = "<select>" + qtyname + "</select>";
                         dr["DeclareItemGoodsSpec"] = qtygrp;
@@ -767,11 +766,11 @@ namespace customs_bll
                                 tempss = "" + tempss;
                                 // Same unit-marker rewrite as GetDeclareItem, but only for k from
                                 // 0 to 29.
-                                for (int k = 0; k < 30; k++)
+                                for (int k = 29; k >= 0; k--)
                                 {
-                                    string sname = "" + k.ToString() + ":";
+                                    string sname = "(?<![0-9])" + k.ToString() + ":";
                                     string snamea = "</select>" + System.Convert.ToInt16(k + 2).ToString() + ":";
-                                    tempss = tempss.Replace(sname, snamea);
+                                    tempss = Regex.Replace(tempss, sname, snamea);
                                 }
                                 tempss = "<select>" + tempss + "</select>";
                                 dr[2] = tempss;
@@ -896,6 +895,8 @@ namespace customs_bll
                 StreamReader sr = new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("utf-8"));
 
                 strContent = sr.ReadToEnd();
+                sr.Close();
+                response.Close();
 
                 //去除空格、回车、换行符
                 strContent = Regex.Replace(strContent, @"\s", "");
@@ -937,11 +938,11 @@ namespace customs_bll
                                 break;
                             case 12:
                                 tempss = "" + tempss;
-                                for (int k = 0; k < 30; k++)
+                                for (int k = 29; k >= 0; k--)
                                 {
-                                    string sname = "" + k.ToString() + ":";
+                                    string sname = "(?<![0-9])" + k.ToString() + ":";
                                     string snamea = "</select>" + System.Convert.ToInt16(k + 2).ToString() + ":";
-                                    tempss = tempss.Replace(sname, snamea);
+                                    tempss = Regex.Replace(tempss, sname, snamea);
                                 }
                                 tempss = "<select>" + tempss + "</select>";
                                 dr2[2] = tempss;

@@ -49,7 +49,7 @@ namespace Customs_Bll
             }
             catch
             {
-
+                throw;
             }
 
             return content;

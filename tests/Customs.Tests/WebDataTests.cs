@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Threading.Tasks;
 using customs_bll;
 using Customs_Bll;
 using Xunit;
@@ -15,11 +16,12 @@ namespace Customs.Tests
     {
         readonly string shippedIni;
         readonly CallService cs;
+        readonly string here;
 
         public WebDataTests(ServerFixture server)
         {
             shippedIni = UseIni(ShippedIni());
-            string here = "http://127.0.0.1:" + server.Port;
+            here = "http://127.0.0.1:" + server.Port;
             OparateIni.WriteIniData("WebData", "HsQuery", here + "/hsquery/services/dyn");
             OparateIni.WriteIniData("WebData", "Tariff", here + "/hscxWAction.do");
             OparateIni.WriteIniData("WebData", "Commodity", here + "/bsk_commodity_search/customs_comm.action");
@@ -56,9 +58,11 @@ namespace Customs.Tests
             Assert.Equal(new[] { "9920000012", "WD咖啡", "8", "13", "JAPAN" },
                 Row(new GetWebData().DataContent("9920000012"), NameAndRates.Concat(new[] { "Declareitemtarifftype" }).ToArray()));
 
-            cs.ExcStr("update hs_code set ProdName = 'WD新茶' where HSCode = '9920000011'");
+            cs.ExcStr("update hs_code set ProdName = 'WD新茶', ProdUnits = '1:千克;2:升' where HSCode = '9920000011'");
             Assert.Equal("WD茶叶", Row(new GetWebData().DataContent("9920000011"), "DeclareItemGoodsNo")[0]);
-            Assert.Equal("WD新茶", Row(new GetWebData().GetDeclareItem("9920000011"), "DeclareItemGoodsNo")[0]);
+            // Each numbered unit's marker is rewritten once.
+            Assert.Equal(new[] { "WD新茶", "<select></select>3:千克;</select>4:升</select>" },
+                Row(new GetWebData().GetDeclareItem("9920000011"), "DeclareItemGoodsNo", "DeclareItemGoodsSpec"));
             Assert.Equal("1", cs.GetValue("select count(*) from DeclareItem where DeclareItemHsCode = '9920000011'"));
 
             Assert.Null(new GetWebData().GetHsCode("9920000019"));
@@ -93,6 +97,19 @@ namespace Customs.Tests
             Assert.Equal("WD大米", Row(new GetWebData().DataContent2_Bak("9920000021"), "DeclareItemGoodsNo")[0]);
         }
 
+        // Lookups one after another through the tariff page's GET form, each a cache miss, all come
+        // back: each lets its connection to the page go.
+        [Fact]
+        public void TariffLookupsOneAfterAnotherAllComeBack()
+        {
+            Code("9920000061", "WD燕麦", "10", "9");
+            Code("9920000062", "WD荞麦", "10", "9");
+            Task<string[]> names = Task.Run(() => new[] { "9920000061", "9920000062" }
+                .Select(c => Row(new GetWebData().DataContent2_Bak(c), "DeclareItemGoodsNo")[0]).ToArray());
+            Assert.True(names.Wait(30000), "a lookup did not come back");
+            Assert.Equal(new[] { "WD燕麦", "WD荞麦" }, names.Result);
+        }
+
         // The tariff page's two layouts (POST for GetDeclareItem2, GET for the _Bak form) give the
         // same values as the HS-code service; the CIQ and HS code lists; the item view and CIQ names.
         [Fact]
@@ -102,7 +119,9 @@ namespace Customs.Tests
             string[] columns = NameAndRates.Concat(new[] { "DeclareItemQty2", "DeclareItemExistOrigin", "DeclareItemPrice", "DeclareItemTotal", "DeclareItemVatDesc" }).ToArray();
             string[] expected = { "9920000031", "WD小麦", "20", "9", "1", "30", "5", "AB", "A" };
             Assert.Equal(expected, Row(new GetWebData().GetDeclareItem2("9920000031"), columns));
-            Assert.Equal(expected, Row(new GetWebData().GetDeclareItem2_Bak("9920000031"), columns));
+            DataTable bak = new GetWebData().GetDeclareItem2_Bak("9920000031");
+            Assert.Equal(expected, Row(bak, columns));
+            Assert.Equal("<select></select>3:千克</select>", Row(bak, "DeclareItemGoodsSpec")[0]);
             Assert.Equal(new[] { "", "" }, Row(new GetWebData().GetDeclareItem2("9920000039"), "DeclareItemHsCode", "DeclareItemGoodsNo"));
 
             DataRow ciq = new GetWebData().GetCiqNo().Select("HSCode = '9920000031'").Single();
@@ -116,6 +135,19 @@ namespace Customs.Tests
             Assert.Equal("9920000031", Row(new GetWebData().RetrieveRow("WD-31"), "DeclareItemHsCode")[0]);
             cs.ExcStr("insert into PDCIQno (CIQno, pddesrible) values ('9920000031101', 'WD小麦种子')");
             Assert.Equal("WD小麦种子", new GetWebData().GetPdDesrible("9920000031101"));
+        }
+
+        // A tariff page or commodity search answering with an error is the lookup's failure (null),
+        // not a row of empty values, and nothing is kept in the cache.
+        [Fact]
+        public void ALookupWhoseServiceAnswersWithAnErrorGivesNull()
+        {
+            OparateIni.WriteIniData("WebData", "Tariff", here + "/gone.do");
+            OparateIni.WriteIniData("WebData", "Commodity", here + "/gone.action");
+            string cached = cs.GetValue("select count(*) from DeclareItem");
+            Assert.Null(new GetWebData().DataContent2("9920000051"));
+            Assert.Equal(cached, cs.GetValue("select count(*) from DeclareItem"));
+            Assert.Null(new GetWebData2().DataContent("992000005"));
         }
 
         [Fact]
