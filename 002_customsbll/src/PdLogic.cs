@@ -127,16 +127,16 @@ namespace customs_bll
 
         public DataTable SelectCustomsDetail(string arg_where, string Arg_type)
         {
-            string tempStr = @"select m.TableID, m.RecID '记录ID', m.解布控处理意见 '解布控处理意见', m.具体布控内容 '具体布控内容'
-                                     from (select p.tableid, p.recid, p.removesupervisemanner  '解布控处理意见', p.controlarea || '；' || p.customsarea || '；' || p.producearea || '；' || p.custommanner || '；' || p.remark  '具体布控内容'
+            string tempStr = @"select m.TableID, m.RecID 记录ID, m.解布控处理意见 解布控处理意见, m.具体布控内容 具体布控内容
+                                     from (select p.tableid, p.recid, p.removesupervisemanner  解布控处理意见, p.controlarea || '；' || p.customsarea || '；' || p.producearea || '；' || p.custommanner || '；' || p.remark  具体布控内容
                                              from B_CS_SM_PIPELINE p
                                             where 1 = 1 " + arg_where + @"
                                           union all
-                                           select p.tableid, p.recid, p.removesupervisemanner  '解布控处理意见', p.impgoodsname || '；' || p.impunit || '；' || p.modelnumber || '；' ||  p.custommanner || '；' || p.remark  '具体布控内容'
+                                           select p.tableid, p.recid, p.removesupervisemanner  解布控处理意见, p.impgoodsname || '；' || p.impunit || '；' || p.modelnumber || '；' ||  p.custommanner || '；' || p.remark  具体布控内容
                                              from B_DE_IE_PIPELINE p
                                             where 1 = 1 " + Arg_type + @"
                                           union all
-                                           select p.tableid, p.recid, p.removesupervisemanner  '解布控处理意见', odg.GetGName('o_cargotrackcancel', o.CategoryCustoms) || '；' || p.standardkind || '；' || p.standardname || '；' || p.custommanner || '；' || p.remark  '具体布控内容'
+                                           select p.tableid, p.recid, p.removesupervisemanner  解布控处理意见, odg.GetGName('o_cargotrackcancel', o.CategoryCustoms) || '；' || p.standardkind || '；' || p.standardname || '；' || p.custommanner || '；' || p.remark  具体布控内容
                                              from B_DE_SD_PIPELINE p
                                              LEFT JOIN O_CargoTrackCancel o ON p.CargoTrackCancelID = o.ID
                                             where 1 = 1 ) m";
