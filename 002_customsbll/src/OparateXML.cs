@@ -819,7 +819,7 @@ namespace customs_bll
                 for (int j = 0; j < dt.Columns.Count; ++j)
                 {
 
-                    sbXML.AppendLine("<" + dt.Columns[j].ColumnName + ">" + dt.Rows[i][j] + "</" + dt.Columns[j].ColumnName + ">");
+                    sbXML.AppendLine("<" + dt.Columns[j].ColumnName + ">" + System.Security.SecurityElement.Escape(dt.Rows[i][j].ToString()) + "</" + dt.Columns[j].ColumnName + ">");
 
                 }
                 sbXML.AppendLine("</Data_Row>");

@@ -219,6 +219,15 @@ namespace Customs.Tests
         }
 
         [Fact]
+        public void ConvertDataTableToXml_KeepsATradeNameWithAnAmpersandAsText()
+        {
+            DataTable t = new DataTable();
+            t.Columns.Add("TRADENAME");
+            t.Rows.Add("T&B <1>");
+            Assert.Equal("T&B <1>", XDocument.Parse(new OparateXML().ConvertDataTableToXml(t)).Root.Element("Data_Row").Element("TRADENAME").Value);
+        }
+
+        [Fact]
         public void FileZip_ZipsAFolderAndAFileThatUnzipBack()
         {
             string folder = NewFolder(), zips = NewFolder(), back = NewFolder();
