@@ -149,7 +149,7 @@ namespace customs_bll
                        textWriter.WriteRaw(strTradecode);
                        textWriter.WriteEndElement();
                        textWriter.WriteStartElement("TRADENAME");
-                       textWriter.WriteRaw(strTradename);
+                       textWriter.WriteString(strTradename);
                        textWriter.WriteEndElement();
                        textWriter.WriteEndElement();
                    }
@@ -819,7 +819,7 @@ namespace customs_bll
                 for (int j = 0; j < dt.Columns.Count; ++j)
                 {
 
-                    sbXML.AppendLine("<" + dt.Columns[j].ColumnName + ">" + dt.Rows[i][j] + "</" + dt.Columns[j].ColumnName + ">");
+                    sbXML.AppendLine("<" + dt.Columns[j].ColumnName + ">" + System.Security.SecurityElement.Escape(dt.Rows[i][j].ToString()) + "</" + dt.Columns[j].ColumnName + ">");
 
                 }
                 sbXML.AppendLine("</Data_Row>");
