@@ -18,7 +18,6 @@ namespace customs_bll
             // Starts true and is only ever set to false. No check returns early, so one pass
             // records every failure against the manifest, not just the first one.
             bool checktask_result = true;
-            Op.ExcStr("update CUSTOMS set FAIL_XML=null WHERE CUSTOMSID=" + arg_customsid);
 
             #region " 基础检查 "
 

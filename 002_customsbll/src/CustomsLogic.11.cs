@@ -17,7 +17,6 @@ namespace customs_bll
         bool EndorsementVerification(long arg_customsid, DataSet Myset)
         {
             bool ret = true;
-            Op.ExcStr("update CUSTOMS set FAIL_XML=null WHERE CUSTOMSID=" + arg_customsid);
             string DeclarationKind = Myset.Tables[3].Rows[0]["DCLARE_TYPE"].ToString();//获得报关类型
 
             //发货人中文企业名称

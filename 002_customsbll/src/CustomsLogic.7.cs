@@ -259,6 +259,7 @@ namespace customs_bll
             CallService doGetXML = new CallService();
             bool success = false;
             DataSet ds = null;
+            Op.ExcStr("update CUSTOMS set FAIL_XML=null WHERE CUSTOMSID=" + arg_customsid);//每次检查只留本次的失败原因
             //单票
             if (arg_stype == "null" || arg_stype == "报关单导出")
             {
