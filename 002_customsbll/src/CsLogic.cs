@@ -35,7 +35,7 @@ namespace customs_bll
             re_row["isdeleted"] = 0;
             re_row["iseditable"] = 0;
             re_row["isprinted"] = 0;
-            re_row["createtime"] = Var.Username;
+            re_row["createtime"] = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             re_row["createdate"] = System.DateTime.Now.ToString("yyyyMMddHHmmss");
             re_set.Tables[0].Rows.Add(re_row);
             return re_set;

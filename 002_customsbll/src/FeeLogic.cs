@@ -441,7 +441,8 @@ namespace customs_bll
 			DataTable revPayDt = Op.GetDt("Select Customerid,Customername from t_financial where ID=" + payId);
 			string fiId = Op.GetValue("select financialId from t_financial_fee where carryfeevalue=" + revBillID + " and FeeType='1'");
 			if (fiId == "") fiId = "0";
-			DataSet ds = FeeRetrieveRow(long.Parse(fiId), "1"); //带入应收账单
+			DataSet ds = FeeRetrieveRow(long.Parse(arg_set.Tables[0].Rows[0]["CustomsId"].ToString()), "1"); //带入应收账单
+			foreach (DataTable t in ds.Tables) foreach (DataRow other in t.Select("FinancialId<>" + fiId)) t.Rows.Remove(other); //只留该应收账单
 			DataRow Row;
 			if (ds.Tables[0].Rows.Count == 0)
 			{
@@ -459,6 +460,7 @@ namespace customs_bll
 				}
 			}
 			ds.Tables[0].Rows[0]["FinancialID"] = fiId;
+			ds.Tables[0].Rows[0]["CarryFeeValue"] = revBillID;
 			ds.Tables[0].Rows[0]["FeeType"] = "1";
 			ds.Tables[0].Rows[0]["chargeobject"] = revPayDt.Rows[0]["Customerid"];
 			ds.Tables[0].Rows[0]["ObjectCode"] = revPayDt.Rows[0]["Customername"];

@@ -91,8 +91,10 @@ namespace Customs.Tests
             Assert.StartsWith("EXPCS" + DateTime.Now.ToString("yyyyMMdd"), cs.GetCsNo("出口"));
             Assert.StartsWith("IMPCS", cs.GetCsNo("进口"));
             DataRow d = cs.InsertRow("进口").Tables[0].Rows[0];
-            Assert.Equal(new object[] { "新单", "0", "无", "待定", "1", Var.Userid, Var.Username },
-                new[] { d["expcsno"], d["dump1"], d["dump2"], d["expdate"], d["serverstatus"].ToString(), d["creater"], d["createtime"] });
+            Assert.Equal(new object[] { "新单", "0", "无", "待定", "1", Var.Userid },
+                new[] { d["expcsno"], d["dump1"], d["dump2"], d["expdate"], d["serverstatus"].ToString(), d["creater"] });
+            // the creation time holds the time, not the creator's name
+            Assert.True((DateTime.Now - DateTime.Parse(d["createtime"].ToString())).TotalMinutes < 1);
 
             // the first line goes first, any other after the current one
             DataTable goods = cs.PublicRetrieve("select * from CommodityItem where 1=2").Tables[0];

@@ -186,6 +186,12 @@ namespace Customs.Tests
                 cs.GetValue("select customsid from T_BUSINESSCODE where businessId = 'BIZ9200'"),
                 cs.GetValue("select group_concat(CusEtry_Typ) from t_billinvt where customsid = '9200'"),
                 cs.GetValue("select r_opstatus from RL_DECLAREBASE where r_declareid = 9200")));
+            // the entries related to inventories: each gets its own entry type, entry number and logistics number
+            cs.ExcStr("insert into t_billinvt (customsid, invtno) values ('9200', 'INV3'), ('9200', 'INV4')");
+            doc.LoadXml("<Receipt><InvRltEtry><invtno>INV3</invtno><entryType>1</entryType><customsEntryId>E3</customsEntryId><logisticsNo>L3</logisticsNo></InvRltEtry>"
+                + "<InvRltEtry><invtno>INV4</invtno><entryType>2</entryType><customsEntryId>E4</customsEntryId><logisticsNo>L4</logisticsNo></InvRltEtry></Receipt>");
+            Assert.Equal(2, logic.ReadBondInvtDt2(doc, "9200"));
+            Assert.Equal("1:E3:L3,2:E4:L4", cs.GetValue("select group_concat(r) from (select CusEtry_Typ||':'||CusEtry_ID||':'||comb_link_no as r from t_billinvt where invtno in ('INV3','INV4') order by invtno)"));
         }
 
         // A pre-entry receipt passes its entry number on (SL_DECLARESTATUS 30010220, by cadid); channel 9000 sets 99 and that row's 00.

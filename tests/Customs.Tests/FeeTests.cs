@@ -228,6 +228,11 @@ namespace Customs.Tests
             fee.InsertCarryFee(carry.Rows[0], "2");
             Assert.Equal(new[] { "913:Customer 913" }, Rows(fee.FeeRetrieveRow(913040, "1").Tables[0], "ChargeObject", "ObjectCode"));
             Assert.Equal(new[] { "900" }, Rows(fee.FeeRetrieveRow(913040, "2").Tables[0], "ChargeObject"));
+            // pushed again: the receivable it made is found and taken up, not made twice
+            pay = fee.FeeRetrieveRow(913040, "2");
+            pay.Tables[0].Rows[0]["finacial_mid"] = bill;
+            fee.BecomeRevFee(pay);
+            Assert.Equal(new[] { "913:Customer 913" }, Rows(fee.FeeRetrieveRow(913040, "1").Tables[0], "ChargeObject", "ObjectCode"));
         }
 
         [Fact]
