@@ -1,5 +1,3 @@
-using System.Runtime.Serialization.Formatters.Binary;
-
 namespace CompressDataSet.Common
 {
     /// <summary>
@@ -7,18 +5,12 @@ namespace CompressDataSet.Common
     /// </summary>
     public enum CompressionLevel
     {
-        /// <summary>
-        /// Implicit value 0, so default(CompressionLevel) is this member.
-        /// </summary>
         BestCompression,
 
         DefaultCompression,
 
         BestSpeed,
 
-        /// <summary>
-        /// Values follow declaration order; reordering members renumbers them.
-        /// </summary>
         NoCompression,
 
         Fastest
