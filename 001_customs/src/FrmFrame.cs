@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using customs.Archive;
@@ -72,7 +71,6 @@ namespace customs
         private MyFlatButton Btn_Work;
         private MyFlatButton Btn_Emp;
 
-                [MethodImpl(MethodImplOptions.NoInlining)]
         public FrmFrame()
         {
             
@@ -85,7 +83,6 @@ namespace customs
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Btn_Clicked(object sender, EventArgs e)
         {
 
@@ -163,7 +160,6 @@ namespace customs
 			/// <summary>
 			/// 控制显示的主菜单按钮权限丢到.dll里了
 			/// </summary>
-			[MethodImpl(MethodImplOptions.NoInlining)]
         private void SetRole()
         {
 
@@ -180,7 +176,6 @@ namespace customs
 	    /// <summary>
 	    /// 主窗口加载
 	    /// </summary>
-	    [MethodImpl(MethodImplOptions.NoInlining)]
 	    private void FrmFrame_Load(object sender, EventArgs e)
         {
             // This runs before SetRole, so ItemRole has the last word on this button's visibility.
@@ -242,7 +237,6 @@ namespace customs
       /// <summary>
       ///  显示预录单位信息
       /// </summary>
-      [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowCompany()
         {
 						string pic_path = BaseOp.ReadIniData(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(4610), fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(17896), "");
@@ -292,7 +286,6 @@ namespace customs
        /// <summary>
        /// 显示滚动条状态
        /// </summary>
-       [MethodImpl(MethodImplOptions.NoInlining)]
         public void ShowProgress(int arg_maxnum, bool arg_bool)
         {
             if (arg_bool)
@@ -312,7 +305,6 @@ namespace customs
                 Progress.Position = 0;
             }
         }
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				public int Position(int arg_Position)
         {
             try
@@ -334,7 +326,6 @@ namespace customs
        /// <summary>
        /// 主程序退出时调用
        /// </summary>
-       [MethodImpl(MethodImplOptions.NoInlining)]
         private void Application_Exit(object sender, EventArgs e)
         {
             //注销
@@ -354,7 +345,6 @@ namespace customs
        /// 添加多tab的容器
        /// </summary>
        /// <param name="arg_frm"></param>
-       [MethodImpl(MethodImplOptions.NoInlining)]
         private void Addtab(Form arg_frm)
         {
             TabPage tab_new = new TabPage();
@@ -380,7 +370,6 @@ namespace customs
 			/// 关闭多tab容器
 			/// </summary>
 			/// <param name="arg_name"></param>
-			[MethodImpl(MethodImplOptions.NoInlining)]
         private void Removetab(string arg_name)
         {
             try
@@ -406,7 +395,6 @@ namespace customs
 			/// <summary>
 			/// 单据窗口打开事件
 			/// </summary>
-			[MethodImpl(MethodImplOptions.NoInlining)]
         private void ButtonItem_Click(object sender, EventArgs e)
         {
             MyFlatButton arg_btn = (MyFlatButton)sender;
@@ -465,7 +453,6 @@ namespace customs
 			/// <summary>
 			/// 单据窗口从历史记录中打开
 			/// </summary>
-			[MethodImpl(MethodImplOptions.NoInlining)]
         private void ButtonItem_Open(object sender, EventArgs e)
         {
             MyFlatButton arg_btn = (MyFlatButton)sender;
@@ -510,7 +497,6 @@ namespace customs
 			/// <summary>
 			/// 选择tab
 			/// </summary>
-			[MethodImpl(MethodImplOptions.NoInlining)]
         private void SelectTab(string arg_winname)
         {
             try
@@ -528,7 +514,6 @@ namespace customs
 			/// <summary>
 			/// 更换程序图标
 			/// </summary>
-			[MethodImpl(MethodImplOptions.NoInlining)]
         private void Menu_ChangePic_Click(object sender, EventArgs e)
         {
 
@@ -556,7 +541,6 @@ namespace customs
        /// <summary>
        /// 判断窗口是否已打开没有权限就不能打开
        /// </summary>
-       [MethodImpl(MethodImplOptions.NoInlining)]
         public bool CheckOpen(string arg_winname)
         {
             bool limit = false;
@@ -604,7 +588,6 @@ namespace customs
 			/// <summary>
 			/// 判断窗口是已经存在只是打开切换到该窗口
 			/// </summary>
-			[MethodImpl(MethodImplOptions.NoInlining)]
         public bool IfCheckOpen(string arg_winname)
         {
             foreach (Form form_own in this.OwnedForms)
@@ -624,7 +607,6 @@ namespace customs
        /// <summary>
        /// 修改密码
        /// </summary>
-       [MethodImpl(MethodImplOptions.NoInlining)]
         private void Menu_ModifyPwd_Click(object sender, EventArgs e)
         {
             using(FrmModifyPassWord fmodify = new FrmModifyPassWord())
@@ -637,14 +619,12 @@ namespace customs
 			/// <summary>
 			/// 重新启动程序
 			/// </summary>
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			private void Menu_NenPrograme_Click(object sender, EventArgs e)
 			{
 			}
         /// <summary>
         /// 系统帮助
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Menu_SysHelp_Click(object sender, EventArgs e)
         {
 						string url = BaseOp.ReadIniData(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(4610), fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(4646), "");
@@ -655,7 +635,6 @@ namespace customs
             }
             System.Diagnostics.Process.Start(url);
         }
-			[MethodImpl(MethodImplOptions.NoInlining)]
         private void Btn_MyMail_Click(object sender, EventArgs e)
         {
             FrmAbout about = new FrmAbout();
@@ -665,7 +644,6 @@ namespace customs
         /// <summary>
         /// 注销
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Btn_Logout_Click(object sender, EventArgs e)
         {
             BaseOp.SetLogOut();
@@ -681,7 +659,6 @@ namespace customs
             this.Close();
 
          }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Btn_Lock_Click(object sender, EventArgs e)
         {
             using(FrmSetMyWork f = new FrmSetMyWork())
@@ -689,7 +666,6 @@ namespace customs
                 f.ShowDialog();
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void BtnLinkeMe_Click(object sender, EventArgs e)
         {
             try
@@ -702,7 +678,6 @@ namespace customs
             }
            
         }
-			[MethodImpl(MethodImplOptions.NoInlining)]
         private void 信息反馈ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             using (FrmFeedback f = new FrmFeedback())
@@ -710,7 +685,6 @@ namespace customs
                 f.ShowDialog();
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Pic_logo_Click(object sender, EventArgs e)
         {
 						System.Diagnostics.Process.Start(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(4708));
@@ -718,7 +692,6 @@ namespace customs
         /// <summary>
         /// tab切换
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void MyTabList_SelectedIndexChanged(object sender, EventArgs e)
         {
 						string arg_tag = MyTabList.SelectedTab.Text;
@@ -737,7 +710,6 @@ namespace customs
         /// <summary>
         /// 退出程序
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Btn_Exit_Click(object sender, EventArgs e)
         {
             if (BaseOp.Msg("确定要退出程序吗?", 2) == DialogResult.Yes)
@@ -753,7 +725,6 @@ namespace customs
 
         #endregion
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             // Only designer components are disposed here. Forms added to tabs are child controls
@@ -765,7 +736,6 @@ namespace customs
             base.Dispose(disposing);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
