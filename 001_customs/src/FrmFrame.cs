@@ -399,7 +399,7 @@ namespace customs
         {
             MyFlatButton arg_btn = (MyFlatButton)sender;
             string arg_tag = "";
-            string assamblephase = "";
+            string assemblyName = "";
             string arg_frmName = "";
             string arg_types = "";
             arg_tag = arg_btn.Tag == null ? "" : arg_btn.Tag.ToString();
@@ -410,7 +410,7 @@ namespace customs
 							string[] tag_array = arg_tag.Split(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(17996).ToCharArray());
             if (arg_tag != "")
             {
-                assamblephase = tag_array[0];
+                assemblyName = tag_array[0];
                 arg_frmName = tag_array[1];
                 arg_types = tag_array[2];
             }
@@ -425,11 +425,11 @@ namespace customs
                 return;
             }
             //反射装载路径给窗口
-						System.Reflection.Assembly asm = System.Reflection.Assembly.Load(assamblephase);//加载
+            System.Reflection.Assembly asm = System.Reflection.Assembly.Load(assemblyName);//加载
 						// The type name is the assembly name, a separator and the form name. The
 						// form class must therefore sit under a namespace that starts with the
 						// assembly name, or GetType returns null.
-						System.Type tClass = asm.GetType(assamblephase + fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(18002) + arg_frmName);//加载类
+            System.Type tClass = asm.GetType(assemblyName + fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(18002) + arg_frmName);//加载类
             // CreateInstance with no arguments needs a public parameterless constructor on the
             // form.
             Object o = tClass.InvokeMember("", System.Reflection.BindingFlags.CreateInstance, null, null, null);//载入form实例
@@ -457,14 +457,14 @@ namespace customs
         {
             MyFlatButton arg_btn = (MyFlatButton)sender;
             string arg_tag = "";
-            string assamblephase = "";
+            string assemblyName = "";
             string arg_frmName = "";
             string arg_types = "";
             arg_tag = arg_btn.Tag == null ? "" : arg_btn.Tag.ToString();
 						string[] tag_array = arg_tag.Split(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(17996).ToCharArray());
             if (arg_tag != "")
             {
-                assamblephase = tag_array[0];
+                assemblyName = tag_array[0];
                 arg_frmName = tag_array[1];
                 arg_types = tag_array[2];
             }
@@ -481,8 +481,8 @@ namespace customs
             }
 
             //反射装载路径给窗口
-					System.Reflection.Assembly asm = System.Reflection.Assembly.Load(assamblephase);//加载
-					System.Type tClass = asm.GetType(assamblephase + fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(18002) + arg_frmName);//加载类
+            System.Reflection.Assembly asm = System.Reflection.Assembly.Load(assemblyName);//加载
+            System.Type tClass = asm.GetType(assemblyName + fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(18002) + arg_frmName);//加载类
             Object o = tClass.InvokeMember("", System.Reflection.BindingFlags.CreateInstance, null, null, null);//载入form实例
 
             Form frm_open = (Form)o;//把实例载入形成的再转换成类

@@ -42,9 +42,9 @@ namespace customs
             // Doubling single quotes keeps an apostrophe from ending the SQL literal.
             StrSql = string.Format(StrSql, this.Txt_RegNo.Text.Replace("'", "''"));
             
-            int lll = BaseOp.ExcStr(StrSql);
+            int rows = BaseOp.ExcStr(StrSql);
             // A result of zero or less reports failure and leaves the dialog open.
-            if (lll > 0)
+            if (rows > 0)
             {
                 BaseOp.Msg("设置成功");
                 this.Close();

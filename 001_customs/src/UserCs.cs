@@ -271,9 +271,9 @@ namespace customs
 		{
 			// The clearance-documents tile bypasses the shared handler: it builds its own form
 			// from Global_Var.CsSetSystem and opens it as a tab.
-			Customs.FrmNotRetrieve frmTest = new Customs.FrmNotRetrieve(Global_Var.CsSetSystem);
-			Customs.Public.BaseOp.Addtab(frmTest);
-			frmTest.Show();
+			Customs.FrmNotRetrieve frmNotRetrieve = new Customs.FrmNotRetrieve(Global_Var.CsSetSystem);
+			Customs.Public.BaseOp.Addtab(frmNotRetrieve);
+			frmNotRetrieve.Show();
 		}
 
 

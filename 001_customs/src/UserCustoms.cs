@@ -50,9 +50,9 @@ namespace customs
         /// </summary>
         private void Btn_DefaultCheckDatanotctr_Click(object sender, EventArgs e)
         {
-            customs.customsmanage.FrmDefaultCheckData frmDefaultData = new customs.customsmanage.FrmDefaultCheckData();
-            frmDefaultData.Owner = this.FindForm();
-            frmDefaultData.Show();
+            customs.customsmanage.FrmDefaultCheckData frmDefaultCheckData = new customs.customsmanage.FrmDefaultCheckData();
+            frmDefaultCheckData.Owner = this.FindForm();
+            frmDefaultCheckData.Show();
         }
 
         private void FrmRoadDefault_Click(object sender, EventArgs e)

@@ -55,9 +55,9 @@ namespace customs
         #region 发送邮件
         private void Btn_2_Click(object sender, EventArgs e)
         {
-            using (FrmSendMail _FrmSendMail = new FrmSendMail())
+            using (FrmSendMail frm = new FrmSendMail())
             {
-                _FrmSendMail.ShowDialog();
+                frm.ShowDialog();
             }            
 
         }

@@ -86,9 +86,9 @@ namespace customs
         {
             // ShowDialog blocks until the form closes, and a modal form is not disposed when it
             // closes, so the using block disposes it.
-            using (var frmReceipt = new setsystem.FrmFileup())
+            using (var frmFileup = new setsystem.FrmFileup())
             {
-                frmReceipt.ShowDialog();
+                frmFileup.ShowDialog();
             }
         }
         /// <summary>
