@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-
 namespace RuntimeSupport
 {
     class ModuleInitializer
@@ -9,10 +7,6 @@ namespace RuntimeSupport
         /// </summary>
         static bool initialized;
 
-        /// <summary>
-        /// NoInlining keeps this empty method as a distinct call.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void Initialize()
         {
         }

@@ -1,7 +1,6 @@
 namespace customs_bll.customswebservice {
     public partial class customservice : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ExcStrAsync(string arg_sql, object userState) {
             if ((this.ExcStrOperationCompleted == null)) {
                 this.ExcStrOperationCompleted = new System.Threading.SendOrPostCallback(this.OnExcStrOperationCompleted);
@@ -12,7 +11,6 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as1, e1, this.ExcStrOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnExcStrOperationCompleted(object arg) {
             if ((this.u != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -20,12 +18,10 @@ namespace customs_bll.customswebservice {
             }
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetServerDateAsync() {
             this.GetServerDateAsync(null);
         }
 
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetServerDateAsync(object userState) {
             if ((this.GetServerDateOperationCompleted == null)) {
                 this.GetServerDateOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetServerDateOperationCompleted);
@@ -33,7 +29,6 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176424), new object[0], this.GetServerDateOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnGetServerDateOperationCompleted(object arg) {
             if ((this.v != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -42,18 +37,15 @@ namespace customs_bll.customswebservice {
         }
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetServerDate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.DateTime GetServerDate() {
             object[] results = this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176424), new object[0]);
             return ((System.DateTime)(results[0]));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void BatchAddAsync(byte[] zipBuffer, string tablename) {
             this.BatchAddAsync(zipBuffer, tablename, null);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void BatchAddAsync(byte[] zipBuffer, string tablename, object userState) {
             if ((this.BatchAddOperationCompleted == null)) {
                 this.BatchAddOperationCompleted = new System.Threading.SendOrPostCallback(this.OnBatchAddOperationCompleted);
@@ -65,7 +57,6 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as2, e2, this.BatchAddOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnBatchAddOperationCompleted(object arg) {
             if ((this.w != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -74,7 +65,6 @@ namespace customs_bll.customswebservice {
         }
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/BatchAdd", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int BatchAdd([global::System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")] byte[] zipBuffer, string tablename) {
             object[] results = this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176454), new object[] {
                         zipBuffer,
@@ -82,12 +72,10 @@ namespace customs_bll.customswebservice {
             return ((int)(results[0]));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void MulBatchAddAsync(byte[] zipBuffer) {
             this.MulBatchAddAsync(zipBuffer, null);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void MulBatchAddAsync(byte[] zipBuffer, object userState) {
             if ((this.MulBatchAddOperationCompleted == null)) {
                 this.MulBatchAddOperationCompleted = new System.Threading.SendOrPostCallback(this.OnMulBatchAddOperationCompleted);
@@ -98,7 +86,6 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as3, e3, this.MulBatchAddOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnMulBatchAddOperationCompleted(object arg) {
             if ((this.x != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -107,19 +94,16 @@ namespace customs_bll.customswebservice {
         }
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/MulBatchAdd", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int MulBatchAdd([global::System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")] byte[] zipBuffer) {
             object[] results = this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176474), new object[] {
                         zipBuffer});
             return ((int)(results[0]));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Still_AmtAsync(string arg_csno) {
             this.Still_AmtAsync(arg_csno, null);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Still_AmtAsync(string arg_csno, object userState) {
             if ((this.Still_AmtOperationCompleted == null)) {
                 this.Still_AmtOperationCompleted = new System.Threading.SendOrPostCallback(this.OnStill_AmtOperationCompleted);
@@ -130,7 +114,6 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as4, e4, this.Still_AmtOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnStill_AmtOperationCompleted(object arg) {
             if ((this.y != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -140,19 +123,16 @@ namespace customs_bll.customswebservice {
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Still_Amt", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: global::System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public byte[] Still_Amt(string arg_csno) {
             object[] results = this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176500), new object[] {
                         arg_csno});
             return ((byte[])(results[0]));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GatheringSummaryAsync(string arg_csno, string arg_bgdate, string arg_eddate) {
             this.GatheringSummaryAsync(arg_csno, arg_bgdate, arg_eddate, null);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GatheringSummaryAsync(string arg_csno, string arg_bgdate, string arg_eddate, object userState) {
             if ((this.GatheringSummaryOperationCompleted == null)) {
                 this.GatheringSummaryOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGatheringSummaryOperationCompleted);
@@ -165,7 +145,6 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as5, e5, this.GatheringSummaryOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnGatheringSummaryOperationCompleted(object arg) {
             if ((this.z != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -175,7 +154,6 @@ namespace customs_bll.customswebservice {
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GatheringSummary", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: global::System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public byte[] GatheringSummary(string arg_csno, string arg_bgdate, string arg_eddate) {
             object[] results = this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176522), new object[] {
                         arg_csno,
@@ -184,12 +162,10 @@ namespace customs_bll.customswebservice {
             return ((byte[])(results[0]));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void PaySummaryAsync(string arg_csno, string arg_bgdate, string arg_eddate) {
             this.PaySummaryAsync(arg_csno, arg_bgdate, arg_eddate, null);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void PaySummaryAsync(string arg_csno, string arg_bgdate, string arg_eddate, object userState) {
             if ((this.PaySummaryOperationCompleted == null)) {
                 this.PaySummaryOperationCompleted = new System.Threading.SendOrPostCallback(this.OnPaySummaryOperationCompleted);
@@ -202,7 +178,6 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as6, e6, this.PaySummaryOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnPaySummaryOperationCompleted(object arg) {
             if ((this.aa != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -212,7 +187,6 @@ namespace customs_bll.customswebservice {
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/PaySummary", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: global::System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public byte[] PaySummary(string arg_csno, string arg_bgdate, string arg_eddate) {
             object[] results = this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176558), new object[] {
                         arg_csno,
@@ -221,12 +195,10 @@ namespace customs_bll.customswebservice {
             return ((byte[])(results[0]));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ProfitsAsync(string arg_csno, string arg_bgdate, string arg_eddate) {
             this.ProfitsAsync(arg_csno, arg_bgdate, arg_eddate, null);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ProfitsAsync(string arg_csno, string arg_bgdate, string arg_eddate, object userState) {
             if ((this.ProfitsOperationCompleted == null)) {
                 this.ProfitsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnProfitsOperationCompleted);
@@ -239,7 +211,6 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as7, e7, this.ProfitsOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnProfitsOperationCompleted(object arg) {
             if ((this.ab != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -249,7 +220,6 @@ namespace customs_bll.customswebservice {
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Profits", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: global::System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public byte[] Profits(string arg_csno, string arg_bgdate, string arg_eddate) {
             object[] results = this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176582), new object[] {
                         arg_csno,
@@ -258,12 +228,10 @@ namespace customs_bll.customswebservice {
             return ((byte[])(results[0]));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ReceiveReportAsync(string arg_csno, string arg_bgdate, string arg_eddate, string arg_feetype) {
             this.ReceiveReportAsync(arg_csno, arg_bgdate, arg_eddate, arg_feetype, null);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ReceiveReportAsync(string arg_csno, string arg_bgdate, string arg_eddate, string arg_feetype, object userState) {
             if ((this.ReceiveReportOperationCompleted == null)) {
                 this.ReceiveReportOperationCompleted = new System.Threading.SendOrPostCallback(this.OnReceiveReportOperationCompleted);
@@ -277,7 +245,6 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as8, e8, this.ReceiveReportOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnReceiveReportOperationCompleted(object arg) {
             if ((this.ac != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -287,7 +254,6 @@ namespace customs_bll.customswebservice {
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ReceiveReport", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: global::System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public byte[] ReceiveReport(string arg_csno, string arg_bgdate, string arg_eddate, string arg_feetype) {
             object[] results = this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176600), new object[] {
                         arg_csno,
@@ -297,12 +263,10 @@ namespace customs_bll.customswebservice {
             return ((byte[])(results[0]));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InsertLogAsync(string arg_username, string arg_computename, string arg_computeip, string arg_oparatememo) {
             this.InsertLogAsync(arg_username, arg_computename, arg_computeip, arg_oparatememo, null);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InsertLogAsync(string arg_username, string arg_computename, string arg_computeip, string arg_oparatememo, object userState) {
             if ((this.InsertLogOperationCompleted == null)) {
                 this.InsertLogOperationCompleted = new System.Threading.SendOrPostCallback(this.OnInsertLogOperationCompleted);
@@ -316,7 +280,6 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as9, e9, this.InsertLogOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnInsertLogOperationCompleted(object arg) {
             if ((this.ad != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -325,7 +288,6 @@ namespace customs_bll.customswebservice {
         }
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/InsertLog", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InsertLog(string arg_username, string arg_computename, string arg_computeip, string arg_oparatememo) {
             this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176630), new object[] {
                         arg_username,
@@ -334,12 +296,10 @@ namespace customs_bll.customswebservice {
                         arg_oparatememo});
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InsertTrendAsync(long arg_userid, string arg_tile, string arg_memo) {
             this.InsertTrendAsync(arg_userid, arg_tile, arg_memo, null);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InsertTrendAsync(long arg_userid, string arg_tile, string arg_memo, object userState) {
             if ((this.InsertTrendOperationCompleted == null)) {
                 this.InsertTrendOperationCompleted = new System.Threading.SendOrPostCallback(this.OnInsertTrendOperationCompleted);
@@ -352,7 +312,6 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as10, e10, this.InsertTrendOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnInsertTrendOperationCompleted(object arg) {
             if ((this.ae != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -361,7 +320,6 @@ namespace customs_bll.customswebservice {
         }
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/InsertTrend", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InsertTrend(long arg_userid, string arg_tile, string arg_memo) {
             this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176652), new object[] {
                         arg_userid,
@@ -369,12 +327,10 @@ namespace customs_bll.customswebservice {
                         arg_memo});
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SaveAsAsync(long arg_customsid) {
             this.SaveAsAsync(arg_customsid, null);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SaveAsAsync(long arg_customsid, object userState) {
             if ((this.SaveAsOperationCompleted == null)) {
                 this.SaveAsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSaveAsOperationCompleted);
@@ -385,7 +341,6 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as11, e11, this.SaveAsOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnSaveAsOperationCompleted(object arg) {
             if ((this.af != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -394,19 +349,16 @@ namespace customs_bll.customswebservice {
         }
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SaveAs", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public long SaveAs(long arg_customsid) {
             object[] results = this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176678), new object[] {
                         arg_customsid});
             return ((long)(results[0]));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ComstomSaveAsAsync(long arg_customsid, string arg_customno, string arg_type) {
             this.ComstomSaveAsAsync(arg_customsid, arg_customno, arg_type, null);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ComstomSaveAsAsync(long arg_customsid, string arg_customno, string arg_type, object userState) {
             if ((this.ComstomSaveAsOperationCompleted == null)) {
                 this.ComstomSaveAsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnComstomSaveAsOperationCompleted);
@@ -419,7 +371,6 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as12, e12, this.ComstomSaveAsOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnComstomSaveAsOperationCompleted(object arg) {
             if ((this.ag != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -428,7 +379,6 @@ namespace customs_bll.customswebservice {
         }
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ComstomSaveAs", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public long ComstomSaveAs(long arg_customsid, string arg_customno, string arg_type) {
             object[] results = this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176694), new object[] {
                         arg_customsid,
@@ -439,7 +389,6 @@ namespace customs_bll.customswebservice {
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CustomReport", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: global::System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public byte[] CustomReport(long arg_customsid, int arg_nullcount) {
             object[] results = this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176724), new object[] {
                         arg_customsid,
@@ -447,7 +396,6 @@ namespace customs_bll.customswebservice {
             return ((byte[])(results[0]));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void CustomReportAsync(long arg_customsid, int arg_nullcount) {
             this.CustomReportAsync(arg_customsid, arg_nullcount, null);
         }

@@ -8,7 +8,6 @@ namespace customs_bll.customswebservice {
     public partial class customservice : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnDecompressOperationCompleted(object arg) {
             // The completion handler runs only when av is non-null, so a Decompress call started
             // with nothing in av finishes without notice and its result or error is dropped.
@@ -23,7 +22,6 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Compress", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
         public byte[] Compress(string direct, string fileName) {
@@ -38,7 +36,6 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void CompressAsync(string direct, string fileName) {
             // A null user state marks the call as anonymous. It cannot be told apart from other
             // anonymous calls when it completes.
@@ -46,7 +43,6 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void CompressAsync(string direct, string fileName, object userState) {
             // The callback delegate is made once, on first use, and then reused. Every later
             // CompressAsync call posts back to the same OnCompressOperationCompleted.
@@ -65,7 +61,6 @@ namespace customs_bll.customswebservice {
         /// This runs on the posted callback, not on the caller's stack, so an exception thrown by
         /// the handler does not reach the code that started the call.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnCompressOperationCompleted(object arg) {
             // If aw is null when the call finishes, the compressed bytes are discarded even though
             // the server did the work.
@@ -78,7 +73,6 @@ namespace customs_bll.customswebservice {
         }
 
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/FileExists", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool FileExists(string direct, string fileName) {
             // Arguments go by position into the wrapped request: direct, then fileName.
@@ -91,7 +85,6 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void FileExistsAsync(string direct, string fileName) {
             // Forwards with a null user state. See the three-argument overload for how completion
             // is reported.
@@ -99,7 +92,6 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void FileExistsAsync(string direct, string fileName, object userState) {
             // The delegate is created lazily and cached on the instance, so repeated calls do not
             // allocate a new callback.
@@ -117,7 +109,6 @@ namespace customs_bll.customswebservice {
         /// Runs when the asynchronous FileExists call finishes, with its arguments boxed as an
         /// object.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnFileExistsOperationCompleted(object arg) {
             // A missing ax handler means the existence check result is silently lost.
             if ((this.ax != null)) {
@@ -129,7 +120,6 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/DelFile", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void DelFile(string direct, string fileName) {
             // The method returns nothing, so the call's result is discarded. A server-side failure
@@ -140,14 +130,12 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void DelFileAsync(string direct, string fileName) {
             // Forwards with a null user state.
             this.DelFileAsync(direct, fileName, null);
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void DelFileAsync(string direct, string fileName, object userState) {
             // The delegate is cached after the first call, so DelFile completions always route
             // through OnDelFileOperationCompleted.
@@ -163,7 +151,6 @@ namespace customs_bll.customswebservice {
         /// <summary>
         /// A completion callback for an operation that returns nothing.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnDelFileOperationCompleted(object arg) {
             // Nothing is reported if ay is null, including any error from the delete.
             if ((this.ay != null)) {
@@ -175,7 +162,6 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CreateFolder", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int CreateFolder(string direct) {
             // A single-argument wrapped request carrying only the folder path.
@@ -187,14 +173,12 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void CreateFolderAsync(string direct) {
             // Forwards with a null user state.
             this.CreateFolderAsync(direct, null);
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void CreateFolderAsync(string direct, object userState) {
             // The callback is created once and reused for every CreateFolderAsync call.
             if ((this.CreateFolderOperationCompleted == null)) {
@@ -208,7 +192,6 @@ namespace customs_bll.customswebservice {
         /// <summary>
         /// Runs when the asynchronous CreateFolder call finishes.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnCreateFolderOperationCompleted(object arg) {
             // With az null, the int result and any error are dropped.
             if ((this.az != null)) {
@@ -219,7 +202,6 @@ namespace customs_bll.customswebservice {
         }
 
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/DelFolder", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int DelFolder(string direct) {
             // The request holds only the folder path. The response is read as a single int.
@@ -230,14 +212,12 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void DelFolderAsync(string direct) {
             // Forwards with a null user state.
             this.DelFolderAsync(direct, null);
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void DelFolderAsync(string direct, object userState) {
             // The delegate is cached on first use.
             if ((this.DelFolderOperationCompleted == null)) {
@@ -251,7 +231,6 @@ namespace customs_bll.customswebservice {
         /// <summary>
         /// Runs when the asynchronous DelFolder call finishes.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnDelFolderOperationCompleted(object arg) {
             // Skipped entirely when ba is null.
             if ((this.ba != null)) {
@@ -262,7 +241,6 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetDirectories", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string[] GetDirectories(string direct) {
             // The server returns an array of strings for the given path.
@@ -274,14 +252,12 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetDirectoriesAsync(string direct) {
             // Forwards with a null user state.
             this.GetDirectoriesAsync(direct, null);
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetDirectoriesAsync(string direct, object userState) {
             // The delegate is created once per instance.
             if ((this.GetDirectoriesOperationCompleted == null)) {
@@ -295,7 +271,6 @@ namespace customs_bll.customswebservice {
         /// <summary>
         /// Runs when the asynchronous GetDirectories call finishes.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnGetDirectoriesOperationCompleted(object arg) {
             // No handler in bb means the listing is lost.
             if ((this.bb != null)) {
@@ -307,7 +282,6 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/RenameFile", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void RenameFile(string direct, string olefilename, string newfilename) {
             // Positional order is direct, olefilename, newfilename. Swapping the two names would
@@ -319,14 +293,12 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RenameFileAsync(string direct, string olefilename, string newfilename) {
             // Forwards with a null user state and the same argument order.
             this.RenameFileAsync(direct, olefilename, newfilename, null);
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RenameFileAsync(string direct, string olefilename, string newfilename, object userState) {
             // The delegate is cached after the first rename.
             if ((this.RenameFileOperationCompleted == null)) {
@@ -342,7 +314,6 @@ namespace customs_bll.customswebservice {
         /// <summary>
         /// A completion callback for a rename that returns nothing.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnRenameFileOperationCompleted(object arg) {
             // When bc is null, a failed rename goes unreported.
             if ((this.bc != null)) {
@@ -353,7 +324,6 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/RenameFolder", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int RenameFolder(string OldDirect, string NewDirect) {
             // Old path first, then new path. The server reads them by element position and name.
@@ -365,14 +335,12 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RenameFolderAsync(string OldDirect, string NewDirect) {
             // Forwards with a null user state.
             this.RenameFolderAsync(OldDirect, NewDirect, null);
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RenameFolderAsync(string OldDirect, string NewDirect, object userState) {
             // The callback is created once and reused.
             if ((this.RenameFolderOperationCompleted == null)) {
@@ -387,7 +355,6 @@ namespace customs_bll.customswebservice {
         /// <summary>
         /// Runs when the asynchronous RenameFolder call finishes.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnRenameFolderOperationCompleted(object arg) {
             // With bd null, the outcome is discarded.
             if ((this.bd != null)) {
@@ -398,7 +365,6 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetFiles", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
         public byte[] GetFiles(string direct) {
@@ -411,14 +377,12 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetFilesAsync(string direct) {
             // Forwards with a null user state.
             this.GetFilesAsync(direct, null);
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetFilesAsync(string direct, object userState) {
             // The delegate is cached on first use.
             if ((this.GetFilesOperationCompleted == null)) {
@@ -432,7 +396,6 @@ namespace customs_bll.customswebservice {
         /// <summary>
         /// Runs when the asynchronous GetFiles call finishes.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnGetFilesOperationCompleted(object arg) {
             // The byte payload is lost if be is null.
             if ((this.be != null)) {
@@ -443,7 +406,6 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ComputeData", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void ComputeData(string arg_type) {
             // This call blocks until the server finishes and returns no data. Any outcome must be
@@ -453,14 +415,12 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ComputeDataAsync(string arg_type) {
             // Forwards with a null user state.
             this.ComputeDataAsync(arg_type, null);
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ComputeDataAsync(string arg_type, object userState) {
             // The delegate is created once per instance.
             if ((this.ComputeDataOperationCompleted == null)) {
@@ -475,7 +435,6 @@ namespace customs_bll.customswebservice {
         /// <summary>
         /// Completion only signals that the call ended. No computed data is carried.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnComputeDataOperationCompleted(object arg) {
             // A failure of the computation goes unseen when bf is null.
             if ((this.bf != null)) {
@@ -486,7 +445,6 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/StatFee", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
         public byte[] StatFee(string arg_csno, string arg_orderno, string arg_billdate_bg, string arg_billdate_ed, string arg_bgdate, string arg_eddate, string arg_Feetype, string arg_stype) {
@@ -506,14 +464,12 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void StatFeeAsync(string arg_csno, string arg_orderno, string arg_billdate_bg, string arg_billdate_ed, string arg_bgdate, string arg_eddate, string arg_Feetype, string arg_stype) {
             // Forwards all eight filters unchanged, with a null user state.
             this.StatFeeAsync(arg_csno, arg_orderno, arg_billdate_bg, arg_billdate_ed, arg_bgdate, arg_eddate, arg_Feetype, arg_stype, null);
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void StatFeeAsync(string arg_csno, string arg_orderno, string arg_billdate_bg, string arg_billdate_ed, string arg_bgdate, string arg_eddate, string arg_Feetype, string arg_stype, object userState) {
             // The delegate is cached on first use.
             if ((this.StatFeeOperationCompleted == null)) {
@@ -534,7 +490,6 @@ namespace customs_bll.customswebservice {
         /// <summary>
         /// Runs when the asynchronous StatFee call finishes.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnStatFeeOperationCompleted(object arg) {
             // The statistics bytes are dropped if bg is null.
             if ((this.bg != null)) {
@@ -545,7 +500,6 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/StatTabFee", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
         public byte[] StatTabFee(long arg_bill_mID, string arg_stype) {
@@ -559,14 +513,12 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void StatTabFeeAsync(long arg_bill_mID, string arg_stype) {
             // Forwards with a null user state.
             this.StatTabFeeAsync(arg_bill_mID, arg_stype, null);
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void StatTabFeeAsync(long arg_bill_mID, string arg_stype, object userState) {
             // The callback is created once and reused.
             if ((this.StatTabFeeOperationCompleted == null)) {
@@ -581,7 +533,6 @@ namespace customs_bll.customswebservice {
         /// <summary>
         /// Runs when the asynchronous StatTabFee call finishes.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnStatTabFeeOperationCompleted(object arg) {
             // Without a handler in bh, the result is discarded.
             if ((this.bh != null)) {
@@ -592,7 +543,6 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/StatFeeDetail", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
         public byte[] StatFeeDetail(string arg_where, string arg_stype) {
@@ -606,14 +556,12 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void StatFeeDetailAsync(string arg_where, string arg_stype) {
             // Forwards with a null user state.
             this.StatFeeDetailAsync(arg_where, arg_stype, null);
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void StatFeeDetailAsync(string arg_where, string arg_stype, object userState) {
             // The delegate is created once per instance.
             if ((this.StatFeeDetailOperationCompleted == null)) {
@@ -628,7 +576,6 @@ namespace customs_bll.customswebservice {
         /// <summary>
         /// Runs when the asynchronous StatFeeDetail call finishes.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnStatFeeDetailOperationCompleted(object arg) {
             // The detail bytes are lost if bi is null.
             if ((this.bi != null)) {

@@ -122,7 +122,6 @@ namespace customs_bll.customswebservice {
 		private bool useDefaultCredentialsSetExplicitly;
 		
 		/// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public customservice() {
             this.Url = "http://service.example:8103/Service/customservice.asmx";
             if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
@@ -136,11 +135,9 @@ namespace customs_bll.customswebservice {
         
         /// <remarks/>
         public new string Url {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return base.Url;
             }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 if (((this.IsLocalFileSystemWebService(base.Url) == true) 
                             && (this.useDefaultCredentialsSetExplicitly == false) 
@@ -153,11 +150,9 @@ namespace customs_bll.customswebservice {
         
         /// <remarks/>
         public new bool UseDefaultCredentials {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return base.UseDefaultCredentials;
             }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 base.UseDefaultCredentials = value;
                 this.useDefaultCredentialsSetExplicitly = true;
