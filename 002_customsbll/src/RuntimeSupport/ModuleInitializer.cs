@@ -3,7 +3,7 @@ namespace RuntimeSupport
     class ModuleInitializer
     {
         /// <summary>
-        /// Never read or set in the code shown.
+        /// Never read or set.
         /// </summary>
         static bool initialized;
 
