@@ -7,46 +7,46 @@ namespace customs_bll.customswebservice {
         public event InsertTrendCompletedEventHandler InsertTrendCompleted {
             // Each subscription is combined with the handlers already stored, so adding the same
             // handler twice makes it run twice for one completed call.
-            add { ae += value; }
+            add { insertTrendCompleted += value; }
             // Removal takes off the most recently added matching handler. Removing one that was
             // never added leaves the stored handlers as they were.
-            remove { ae -= value; }
+            remove { insertTrendCompleted -= value; }
         }
 
         /// <remarks/>
         public event SaveAsCompletedEventHandler SaveAsCompleted {
-            add { af += value; }
-            remove { af -= value; }
+            add { saveAsCompleted += value; }
+            remove { saveAsCompleted -= value; }
         }
 
         /// <remarks/>
         public event ComstomSaveAsCompletedEventHandler ComstomSaveAsCompleted {
-            add { ag += value; }
-            remove { ag -= value; }
+            add { comstomSaveAsCompleted += value; }
+            remove { comstomSaveAsCompleted -= value; }
         }
 
         /// <remarks/>
         public event CustomReportCompletedEventHandler CustomReportCompleted {
-            add { ah += value; }
-            remove { ah -= value; }
+            add { customReportCompleted += value; }
+            remove { customReportCompleted -= value; }
         }
 
         /// <remarks/>
         public event CustomEnglishReportCompletedEventHandler CustomEnglishReportCompleted {
-            add { ai += value; }
-            remove { ai -= value; }
+            add { customEnglishReportCompleted += value; }
+            remove { customEnglishReportCompleted -= value; }
         }
 
         /// <remarks/>
         public event InsertUpdateFileCompletedEventHandler InsertUpdateFileCompleted {
-            add { aj += value; }
-            remove { aj -= value; }
+            add { insertUpdateFileCompleted += value; }
+            remove { insertUpdateFileCompleted -= value; }
         }
 
         /// <remarks/>
         public event InsertDecMarkLobCompletedEventHandler InsertDecMarkLobCompleted {
-            add { ak += value; }
-            remove { ak -= value; }
+            add { insertDecMarkLobCompleted += value; }
+            remove { insertDecMarkLobCompleted -= value; }
         }
 
         /// <remarks/>
@@ -54,46 +54,46 @@ namespace customs_bll.customswebservice {
             // Download completion goes through the same add and remove pattern as every other
             // event here. Callers must unsubscribe before dropping the proxy, or the proxy keeps
             // their handler object reachable.
-            add { al += value; }
-            remove { al -= value; }
+            add { downFileCompleted += value; }
+            remove { downFileCompleted -= value; }
         }
 
         /// <remarks/>
         public event GetVersionCompletedEventHandler GetVersionCompleted {
             // Subscribing after the version check's asynchronous call has already finished does
             // not replay that result to the new handler.
-            add { am += value; }
-            remove { am -= value; }
+            add { getVersionCompleted += value; }
+            remove { getVersionCompleted -= value; }
         }
 
         /// <remarks/>
         public event GetCsFeeCompletedEventHandler GetCsFeeCompleted {
-            add { an += value; }
-            remove { an -= value; }
+            add { getCsFeeCompleted += value; }
+            remove { getCsFeeCompleted -= value; }
         }
 
         /// <remarks/>
         public event SetValidFeeCompletedEventHandler SetValidFeeCompleted {
-            add { ao += value; }
-            remove { ao -= value; }
+            add { setValidFeeCompleted += value; }
+            remove { setValidFeeCompleted -= value; }
         }
 
         /// <remarks/>
         public event Profit_DetailCompletedEventHandler Profit_DetailCompleted {
-            add { ap += value; }
-            remove { ap -= value; }
+            add { profit_DetailCompleted += value; }
+            remove { profit_DetailCompleted -= value; }
         }
 
         /// <remarks/>
         public event ReturnStringCompletedEventHandler ReturnStringCompleted {
-            add { aq += value; }
-            remove { aq -= value; }
+            add { returnStringCompleted += value; }
+            remove { returnStringCompleted -= value; }
         }
 
         /// <remarks/>
         public event SumStillAmtCompletedEventHandler SumStillAmtCompleted {
-            add { ar += value; }
-            remove { ar -= value; }
+            add { sumStillAmtCompleted += value; }
+            remove { sumStillAmtCompleted -= value; }
         }
 
         /// <remarks/>
@@ -101,66 +101,66 @@ namespace customs_bll.customswebservice {
             // This event and the one below each keep their own handler storage, separate from
             // every other event. Wiring a handler to one never makes it fire for another
             // operation.
-            add { at += value; }
-            remove { at -= value; }
+            add { account_LogCompleted += value; }
+            remove { account_LogCompleted -= value; }
         }
 
         /// <remarks/>
         public event NetProfitsCompletedEventHandler NetProfitsCompleted {
-            add { au += value; }
-            remove { au -= value; }
+            add { netProfitsCompleted += value; }
+            remove { netProfitsCompleted -= value; }
         }
 
         /// <remarks/>
         public event DecompressCompletedEventHandler DecompressCompleted {
             // The decompress and compress events keep separate handler storage. A handler meant
             // for both must be added to each event.
-            add { av += value; }
-            remove { av -= value; }
+            add { decompressCompleted += value; }
+            remove { decompressCompleted -= value; }
         }
 
         /// <remarks/>
         public event CompressCompletedEventHandler CompressCompleted {
-            add { aw += value; }
-            remove { aw -= value; }
+            add { compressCompleted += value; }
+            remove { compressCompleted -= value; }
         }
 
         /// <remarks/>
         public event FileExistsCompletedEventHandler FileExistsCompleted {
-            add { ax += value; }
-            remove { ax -= value; }
+            add { fileExistsCompleted += value; }
+            remove { fileExistsCompleted -= value; }
         }
 
         /// <remarks/>
         public event DelFileCompletedEventHandler DelFileCompleted {
-            add { ay += value; }
-            remove { ay -= value; }
+            add { delFileCompleted += value; }
+            remove { delFileCompleted -= value; }
         }
 
         /// <remarks/>
         public event CreateFolderCompletedEventHandler CreateFolderCompleted {
-            add { az += value; }
-            remove { az -= value; }
+            add { createFolderCompleted += value; }
+            remove { createFolderCompleted -= value; }
         }
 
         /// <remarks/>
         public event DelFolderCompletedEventHandler DelFolderCompleted {
-            add { ba += value; }
-            remove { ba -= value; }
+            add { delFolderCompleted += value; }
+            remove { delFolderCompleted -= value; }
         }
 
         /// <remarks/>
         public event GetDirectoriesCompletedEventHandler GetDirectoriesCompleted {
-            add { bb += value; }
-            remove { bb -= value; }
+            add { getDirectoriesCompleted += value; }
+            remove { getDirectoriesCompleted -= value; }
         }
 
         /// <remarks/>
         public event RenameFileCompletedEventHandler RenameFileCompleted {
             // Rename completion keeps its own handler storage, the last in this sequence of
             // events.
-            add { bc += value; }
-            remove { bc -= value; }
+            add { renameFileCompleted += value; }
+            remove { renameFileCompleted -= value; }
         }
     }
 }

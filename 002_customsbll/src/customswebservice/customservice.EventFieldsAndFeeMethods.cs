@@ -3,109 +3,109 @@
 namespace customs_bll.customswebservice {
     public partial class customservice : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
-        private LoginCompletedEventHandler l;
+        private LoginCompletedEventHandler loginCompleted;
 
-        private IsRegCompletedEventHandler m;
+        private IsRegCompletedEventHandler isRegCompleted;
 
-        private IPaddressCompletedEventHandler n;
+        private IPaddressCompletedEventHandler ipaddressCompleted;
 
-        private ReturnDataSetCompletedEventHandler p;
+        private ReturnDataSetCompletedEventHandler returnDataSetCompleted;
 
-        private ReturnDataTableCompletedEventHandler q;
+        private ReturnDataTableCompletedEventHandler returnDataTableCompleted;
 
-        private ExecuteSqlCompletedEventHandler r;
+        private ExecuteSqlCompletedEventHandler executeSqlCompleted;
 
-        private GetTableIdCompletedEventHandler s;
+        private GetTableIdCompletedEventHandler getTableIdCompleted;
 
-        private GetBillNoCompletedEventHandler t;
+        private GetBillNoCompletedEventHandler getBillNoCompleted;
 
-        private ExcStrCompletedEventHandler u;
+        private ExcStrCompletedEventHandler excStrCompleted;
 
-        private GetServerDateCompletedEventHandler v;
+        private GetServerDateCompletedEventHandler getServerDateCompleted;
 
-        private BatchAddCompletedEventHandler w;
+        private BatchAddCompletedEventHandler batchAddCompleted;
 
-        private MulBatchAddCompletedEventHandler x;
+        private MulBatchAddCompletedEventHandler mulBatchAddCompleted;
 
-        private Still_AmtCompletedEventHandler y;
+        private Still_AmtCompletedEventHandler still_AmtCompleted;
 
-        private GatheringSummaryCompletedEventHandler z;
+        private GatheringSummaryCompletedEventHandler gatheringSummaryCompleted;
 
-        private PaySummaryCompletedEventHandler aa;
+        private PaySummaryCompletedEventHandler paySummaryCompleted;
 
-        private ProfitsCompletedEventHandler ab;
+        private ProfitsCompletedEventHandler profitsCompleted;
 
-        private ReceiveReportCompletedEventHandler ac;
+        private ReceiveReportCompletedEventHandler receiveReportCompleted;
 
-        private InsertLogCompletedEventHandler ad;
+        private InsertLogCompletedEventHandler insertLogCompleted;
 
-        private InsertTrendCompletedEventHandler ae;
+        private InsertTrendCompletedEventHandler insertTrendCompleted;
 
-        private SaveAsCompletedEventHandler af;
+        private SaveAsCompletedEventHandler saveAsCompleted;
 
-        private ComstomSaveAsCompletedEventHandler ag;
+        private ComstomSaveAsCompletedEventHandler comstomSaveAsCompleted;
 
-        private CustomReportCompletedEventHandler ah;
+        private CustomReportCompletedEventHandler customReportCompleted;
 
-        private CustomEnglishReportCompletedEventHandler ai;
+        private CustomEnglishReportCompletedEventHandler customEnglishReportCompleted;
 
-        private InsertUpdateFileCompletedEventHandler aj;
+        private InsertUpdateFileCompletedEventHandler insertUpdateFileCompleted;
 
-        private InsertDecMarkLobCompletedEventHandler ak;
+        private InsertDecMarkLobCompletedEventHandler insertDecMarkLobCompleted;
 
-        private DownFileCompletedEventHandler al;
+        private DownFileCompletedEventHandler downFileCompleted;
 
-        private GetVersionCompletedEventHandler am;
+        private GetVersionCompletedEventHandler getVersionCompleted;
 
-        private GetCsFeeCompletedEventHandler an;
+        private GetCsFeeCompletedEventHandler getCsFeeCompleted;
 
-        private SetValidFeeCompletedEventHandler ao;
+        private SetValidFeeCompletedEventHandler setValidFeeCompleted;
 
-        private Profit_DetailCompletedEventHandler ap;
+        private Profit_DetailCompletedEventHandler profit_DetailCompleted;
 
-        private ReturnStringCompletedEventHandler aq;
+        private ReturnStringCompletedEventHandler returnStringCompleted;
 
-        private SumStillAmtCompletedEventHandler ar;
+        private SumStillAmtCompletedEventHandler sumStillAmtCompleted;
 
-        private Account_LogCompletedEventHandler at;
+        private Account_LogCompletedEventHandler account_LogCompleted;
 
-        private NetProfitsCompletedEventHandler au;
+        private NetProfitsCompletedEventHandler netProfitsCompleted;
 
-        private DecompressCompletedEventHandler av;
+        private DecompressCompletedEventHandler decompressCompleted;
 
-        private CompressCompletedEventHandler aw;
+        private CompressCompletedEventHandler compressCompleted;
 
-        private FileExistsCompletedEventHandler ax;
+        private FileExistsCompletedEventHandler fileExistsCompleted;
 
-        private DelFileCompletedEventHandler ay;
+        private DelFileCompletedEventHandler delFileCompleted;
 
-        private CreateFolderCompletedEventHandler az;
+        private CreateFolderCompletedEventHandler createFolderCompleted;
 
-        private DelFolderCompletedEventHandler ba;
+        private DelFolderCompletedEventHandler delFolderCompleted;
 
-        private GetDirectoriesCompletedEventHandler bb;
+        private GetDirectoriesCompletedEventHandler getDirectoriesCompleted;
 
-        private RenameFileCompletedEventHandler bc;
+        private RenameFileCompletedEventHandler renameFileCompleted;
 
-        private RenameFolderCompletedEventHandler bd;
+        private RenameFolderCompletedEventHandler renameFolderCompleted;
 
-        private GetFilesCompletedEventHandler be;
+        private GetFilesCompletedEventHandler getFilesCompleted;
 
-        private ComputeDataCompletedEventHandler bf;
+        private ComputeDataCompletedEventHandler computeDataCompleted;
 
-        private StatFeeCompletedEventHandler bg;
+        private StatFeeCompletedEventHandler statFeeCompleted;
 
-        private StatTabFeeCompletedEventHandler bh;
+        private StatTabFeeCompletedEventHandler statTabFeeCompleted;
 
-        private StatFeeDetailCompletedEventHandler bi;
+        private StatFeeDetailCompletedEventHandler statFeeDetailCompleted;
 
-        private FeeAmtCompletedEventHandler bj;
+        private FeeAmtCompletedEventHandler feeAmtCompleted;
 
-        private FeeAmtDetailCompletedEventHandler bk;
+        private FeeAmtDetailCompletedEventHandler feeAmtDetailCompleted;
 
-        private CustomsXMLCompletedEventHandler bl;
+        private CustomsXMLCompletedEventHandler customsXMLCompleted;
 
-        private SingleXMLCompletedEventHandler bm;
+        private SingleXMLCompletedEventHandler singleXMLCompleted;
 
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CustomEnglishReport", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -133,9 +133,9 @@ namespace customs_bll.customswebservice {
         }
 
         private void OnCustomEnglishReportOperationCompleted(object arg) {
-            if ((this.ai != null)) {
+            if ((this.customEnglishReportCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ai(this, new CustomEnglishReportCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.customEnglishReportCompleted(this, new CustomEnglishReportCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -161,9 +161,9 @@ namespace customs_bll.customswebservice {
         }
 
         private void OnInsertUpdateFileOperationCompleted(object arg) {
-            if ((this.aj != null)) {
+            if ((this.insertUpdateFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aj(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.insertUpdateFileCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -193,9 +193,9 @@ namespace customs_bll.customswebservice {
         }
 
         private void OnInsertDecMarkLobOperationCompleted(object arg) {
-            if ((this.ak != null)) {
+            if ((this.insertDecMarkLobCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ak(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.insertDecMarkLobCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -225,9 +225,9 @@ namespace customs_bll.customswebservice {
         }
 
         private void OnDownFileOperationCompleted(object arg) {
-            if ((this.al != null)) {
+            if ((this.downFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.al(this, new DownFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.downFileCompleted(this, new DownFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -252,9 +252,9 @@ namespace customs_bll.customswebservice {
         }
 
         private void OnGetVersionOperationCompleted(object arg) {
-            if ((this.am != null)) {
+            if ((this.getVersionCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.am(this, new GetVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getVersionCompleted(this, new GetVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -289,9 +289,9 @@ namespace customs_bll.customswebservice {
         }
 
         private void OnGetCsFeeOperationCompleted(object arg) {
-            if ((this.an != null)) {
+            if ((this.getCsFeeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.an(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getCsFeeCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -317,9 +317,9 @@ namespace customs_bll.customswebservice {
         }
 
         private void OnSetValidFeeOperationCompleted(object arg) {
-            if ((this.ao != null)) {
+            if ((this.setValidFeeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ao(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setValidFeeCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -347,9 +347,9 @@ namespace customs_bll.customswebservice {
         }
 
         private void OnProfit_DetailOperationCompleted(object arg) {
-            if ((this.ap != null)) {
+            if ((this.profit_DetailCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ap(this, new Profit_DetailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.profit_DetailCompleted(this, new Profit_DetailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -376,9 +376,9 @@ namespace customs_bll.customswebservice {
         }
 
         private void OnReturnStringOperationCompleted(object arg) {
-            if ((this.aq != null)) {
+            if ((this.returnStringCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aq(this, new ReturnStringCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.returnStringCompleted(this, new ReturnStringCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -412,9 +412,9 @@ namespace customs_bll.customswebservice {
         }
 
         private void OnSumStillAmtOperationCompleted(object arg) {
-            if ((this.ar != null)) {
+            if ((this.sumStillAmtCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ar(this, new SumStillAmtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sumStillAmtCompleted(this, new SumStillAmtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -446,9 +446,9 @@ namespace customs_bll.customswebservice {
         }
 
         private void OnAccount_LogOperationCompleted(object arg) {
-            if ((this.at != null)) {
+            if ((this.account_LogCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.at(this, new Account_LogCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.account_LogCompleted(this, new Account_LogCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -478,9 +478,9 @@ namespace customs_bll.customswebservice {
         }
 
         private void OnNetProfitsOperationCompleted(object arg) {
-            if ((this.au != null)) {
+            if ((this.netProfitsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.au(this, new NetProfitsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.netProfitsCompleted(this, new NetProfitsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -542,9 +542,9 @@ namespace customs_bll.customswebservice {
         }
 
         private void OnFeeAmtOperationCompleted(object arg) {
-            if ((this.bj != null)) {
+            if ((this.feeAmtCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bj(this, new FeeAmtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.feeAmtCompleted(this, new FeeAmtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -582,9 +582,9 @@ namespace customs_bll.customswebservice {
         }
 
         private void OnFeeAmtDetailOperationCompleted(object arg) {
-            if ((this.bk != null)) {
+            if ((this.feeAmtDetailCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bk(this, new FeeAmtDetailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.feeAmtDetailCompleted(this, new FeeAmtDetailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -612,9 +612,9 @@ namespace customs_bll.customswebservice {
         }
 
         private void OnCustomsXMLOperationCompleted(object arg) {
-            if ((this.bl != null)) {
+            if ((this.customsXMLCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bl(this, new CustomsXMLCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.customsXMLCompleted(this, new CustomsXMLCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -642,9 +642,9 @@ namespace customs_bll.customswebservice {
         }
 
         private void OnSingleXMLOperationCompleted(object arg) {
-            if ((this.bm != null)) {
+            if ((this.singleXMLCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bm(this, new SingleXMLCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.singleXMLCompleted(this, new SingleXMLCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -659,9 +659,9 @@ namespace customs_bll.customswebservice {
         }
 
         private void OnCustomReportOperationCompleted(object arg) {
-            if ((this.ah != null)) {
+            if ((this.customReportCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ah(this, new CustomReportCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.customReportCompleted(this, new CustomReportCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

@@ -13,25 +13,25 @@ namespace customs_bll.customswebservice
         {
             add
             {
-                RenameFolderCompletedEventHandler renameFolderCompletedEventHandler = bd;
+                RenameFolderCompletedEventHandler renameFolderCompletedEventHandler = renameFolderCompleted;
                 RenameFolderCompletedEventHandler renameFolderCompletedEventHandler2;
                 do
                 {
                     renameFolderCompletedEventHandler2 = renameFolderCompletedEventHandler;
                     RenameFolderCompletedEventHandler value2 = (RenameFolderCompletedEventHandler)System.Delegate.Combine(renameFolderCompletedEventHandler2, value);
-                    renameFolderCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bd, value2, renameFolderCompletedEventHandler2);
+                    renameFolderCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref renameFolderCompleted, value2, renameFolderCompletedEventHandler2);
                 }
                 while ((object)renameFolderCompletedEventHandler != renameFolderCompletedEventHandler2);
             }
             remove
             {
-                RenameFolderCompletedEventHandler renameFolderCompletedEventHandler = bd;
+                RenameFolderCompletedEventHandler renameFolderCompletedEventHandler = renameFolderCompleted;
                 RenameFolderCompletedEventHandler renameFolderCompletedEventHandler2;
                 do
                 {
                     renameFolderCompletedEventHandler2 = renameFolderCompletedEventHandler;
                     RenameFolderCompletedEventHandler value2 = (RenameFolderCompletedEventHandler)System.Delegate.Remove(renameFolderCompletedEventHandler2, value);
-                    renameFolderCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bd, value2, renameFolderCompletedEventHandler2);
+                    renameFolderCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref renameFolderCompleted, value2, renameFolderCompletedEventHandler2);
                 }
                 while ((object)renameFolderCompletedEventHandler != renameFolderCompletedEventHandler2);
             }
@@ -41,25 +41,25 @@ namespace customs_bll.customswebservice
         {
             add
             {
-                GetFilesCompletedEventHandler getFilesCompletedEventHandler = be;
+                GetFilesCompletedEventHandler getFilesCompletedEventHandler = getFilesCompleted;
                 GetFilesCompletedEventHandler getFilesCompletedEventHandler2;
                 do
                 {
                     getFilesCompletedEventHandler2 = getFilesCompletedEventHandler;
                     GetFilesCompletedEventHandler value2 = (GetFilesCompletedEventHandler)System.Delegate.Combine(getFilesCompletedEventHandler2, value);
-                    getFilesCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref be, value2, getFilesCompletedEventHandler2);
+                    getFilesCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref getFilesCompleted, value2, getFilesCompletedEventHandler2);
                 }
                 while ((object)getFilesCompletedEventHandler != getFilesCompletedEventHandler2);
             }
             remove
             {
-                GetFilesCompletedEventHandler getFilesCompletedEventHandler = be;
+                GetFilesCompletedEventHandler getFilesCompletedEventHandler = getFilesCompleted;
                 GetFilesCompletedEventHandler getFilesCompletedEventHandler2;
                 do
                 {
                     getFilesCompletedEventHandler2 = getFilesCompletedEventHandler;
                     GetFilesCompletedEventHandler value2 = (GetFilesCompletedEventHandler)System.Delegate.Remove(getFilesCompletedEventHandler2, value);
-                    getFilesCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref be, value2, getFilesCompletedEventHandler2);
+                    getFilesCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref getFilesCompleted, value2, getFilesCompletedEventHandler2);
                 }
                 while ((object)getFilesCompletedEventHandler != getFilesCompletedEventHandler2);
             }
@@ -69,25 +69,25 @@ namespace customs_bll.customswebservice
         {
             add
             {
-                ComputeDataCompletedEventHandler computeDataCompletedEventHandler = bf;
+                ComputeDataCompletedEventHandler computeDataCompletedEventHandler = computeDataCompleted;
                 ComputeDataCompletedEventHandler computeDataCompletedEventHandler2;
                 do
                 {
                     computeDataCompletedEventHandler2 = computeDataCompletedEventHandler;
                     ComputeDataCompletedEventHandler value2 = (ComputeDataCompletedEventHandler)System.Delegate.Combine(computeDataCompletedEventHandler2, value);
-                    computeDataCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bf, value2, computeDataCompletedEventHandler2);
+                    computeDataCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref computeDataCompleted, value2, computeDataCompletedEventHandler2);
                 }
                 while ((object)computeDataCompletedEventHandler != computeDataCompletedEventHandler2);
             }
             remove
             {
-                ComputeDataCompletedEventHandler computeDataCompletedEventHandler = bf;
+                ComputeDataCompletedEventHandler computeDataCompletedEventHandler = computeDataCompleted;
                 ComputeDataCompletedEventHandler computeDataCompletedEventHandler2;
                 do
                 {
                     computeDataCompletedEventHandler2 = computeDataCompletedEventHandler;
                     ComputeDataCompletedEventHandler value2 = (ComputeDataCompletedEventHandler)System.Delegate.Remove(computeDataCompletedEventHandler2, value);
-                    computeDataCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bf, value2, computeDataCompletedEventHandler2);
+                    computeDataCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref computeDataCompleted, value2, computeDataCompletedEventHandler2);
                 }
                 while ((object)computeDataCompletedEventHandler != computeDataCompletedEventHandler2);
             }
@@ -97,25 +97,25 @@ namespace customs_bll.customswebservice
         {
             add
             {
-                StatFeeCompletedEventHandler statFeeCompletedEventHandler = bg;
+                StatFeeCompletedEventHandler statFeeCompletedEventHandler = statFeeCompleted;
                 StatFeeCompletedEventHandler statFeeCompletedEventHandler2;
                 do
                 {
                     statFeeCompletedEventHandler2 = statFeeCompletedEventHandler;
                     StatFeeCompletedEventHandler value2 = (StatFeeCompletedEventHandler)System.Delegate.Combine(statFeeCompletedEventHandler2, value);
-                    statFeeCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bg, value2, statFeeCompletedEventHandler2);
+                    statFeeCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref statFeeCompleted, value2, statFeeCompletedEventHandler2);
                 }
                 while ((object)statFeeCompletedEventHandler != statFeeCompletedEventHandler2);
             }
             remove
             {
-                StatFeeCompletedEventHandler statFeeCompletedEventHandler = bg;
+                StatFeeCompletedEventHandler statFeeCompletedEventHandler = statFeeCompleted;
                 StatFeeCompletedEventHandler statFeeCompletedEventHandler2;
                 do
                 {
                     statFeeCompletedEventHandler2 = statFeeCompletedEventHandler;
                     StatFeeCompletedEventHandler value2 = (StatFeeCompletedEventHandler)System.Delegate.Remove(statFeeCompletedEventHandler2, value);
-                    statFeeCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bg, value2, statFeeCompletedEventHandler2);
+                    statFeeCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref statFeeCompleted, value2, statFeeCompletedEventHandler2);
                 }
                 while ((object)statFeeCompletedEventHandler != statFeeCompletedEventHandler2);
             }
@@ -125,25 +125,25 @@ namespace customs_bll.customswebservice
         {
             add
             {
-                StatTabFeeCompletedEventHandler statTabFeeCompletedEventHandler = bh;
+                StatTabFeeCompletedEventHandler statTabFeeCompletedEventHandler = statTabFeeCompleted;
                 StatTabFeeCompletedEventHandler statTabFeeCompletedEventHandler2;
                 do
                 {
                     statTabFeeCompletedEventHandler2 = statTabFeeCompletedEventHandler;
                     StatTabFeeCompletedEventHandler value2 = (StatTabFeeCompletedEventHandler)System.Delegate.Combine(statTabFeeCompletedEventHandler2, value);
-                    statTabFeeCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bh, value2, statTabFeeCompletedEventHandler2);
+                    statTabFeeCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref statTabFeeCompleted, value2, statTabFeeCompletedEventHandler2);
                 }
                 while ((object)statTabFeeCompletedEventHandler != statTabFeeCompletedEventHandler2);
             }
             remove
             {
-                StatTabFeeCompletedEventHandler statTabFeeCompletedEventHandler = bh;
+                StatTabFeeCompletedEventHandler statTabFeeCompletedEventHandler = statTabFeeCompleted;
                 StatTabFeeCompletedEventHandler statTabFeeCompletedEventHandler2;
                 do
                 {
                     statTabFeeCompletedEventHandler2 = statTabFeeCompletedEventHandler;
                     StatTabFeeCompletedEventHandler value2 = (StatTabFeeCompletedEventHandler)System.Delegate.Remove(statTabFeeCompletedEventHandler2, value);
-                    statTabFeeCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bh, value2, statTabFeeCompletedEventHandler2);
+                    statTabFeeCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref statTabFeeCompleted, value2, statTabFeeCompletedEventHandler2);
                 }
                 while ((object)statTabFeeCompletedEventHandler != statTabFeeCompletedEventHandler2);
             }
@@ -153,25 +153,25 @@ namespace customs_bll.customswebservice
         {
             add
             {
-                StatFeeDetailCompletedEventHandler statFeeDetailCompletedEventHandler = bi;
+                StatFeeDetailCompletedEventHandler statFeeDetailCompletedEventHandler = statFeeDetailCompleted;
                 StatFeeDetailCompletedEventHandler statFeeDetailCompletedEventHandler2;
                 do
                 {
                     statFeeDetailCompletedEventHandler2 = statFeeDetailCompletedEventHandler;
                     StatFeeDetailCompletedEventHandler value2 = (StatFeeDetailCompletedEventHandler)System.Delegate.Combine(statFeeDetailCompletedEventHandler2, value);
-                    statFeeDetailCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bi, value2, statFeeDetailCompletedEventHandler2);
+                    statFeeDetailCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref statFeeDetailCompleted, value2, statFeeDetailCompletedEventHandler2);
                 }
                 while ((object)statFeeDetailCompletedEventHandler != statFeeDetailCompletedEventHandler2);
             }
             remove
             {
-                StatFeeDetailCompletedEventHandler statFeeDetailCompletedEventHandler = bi;
+                StatFeeDetailCompletedEventHandler statFeeDetailCompletedEventHandler = statFeeDetailCompleted;
                 StatFeeDetailCompletedEventHandler statFeeDetailCompletedEventHandler2;
                 do
                 {
                     statFeeDetailCompletedEventHandler2 = statFeeDetailCompletedEventHandler;
                     StatFeeDetailCompletedEventHandler value2 = (StatFeeDetailCompletedEventHandler)System.Delegate.Remove(statFeeDetailCompletedEventHandler2, value);
-                    statFeeDetailCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bi, value2, statFeeDetailCompletedEventHandler2);
+                    statFeeDetailCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref statFeeDetailCompleted, value2, statFeeDetailCompletedEventHandler2);
                 }
                 while ((object)statFeeDetailCompletedEventHandler != statFeeDetailCompletedEventHandler2);
             }
@@ -181,25 +181,25 @@ namespace customs_bll.customswebservice
         {
             add
             {
-                FeeAmtCompletedEventHandler feeAmtCompletedEventHandler = bj;
+                FeeAmtCompletedEventHandler feeAmtCompletedEventHandler = feeAmtCompleted;
                 FeeAmtCompletedEventHandler feeAmtCompletedEventHandler2;
                 do
                 {
                     feeAmtCompletedEventHandler2 = feeAmtCompletedEventHandler;
                     FeeAmtCompletedEventHandler value2 = (FeeAmtCompletedEventHandler)System.Delegate.Combine(feeAmtCompletedEventHandler2, value);
-                    feeAmtCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bj, value2, feeAmtCompletedEventHandler2);
+                    feeAmtCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref feeAmtCompleted, value2, feeAmtCompletedEventHandler2);
                 }
                 while ((object)feeAmtCompletedEventHandler != feeAmtCompletedEventHandler2);
             }
             remove
             {
-                FeeAmtCompletedEventHandler feeAmtCompletedEventHandler = bj;
+                FeeAmtCompletedEventHandler feeAmtCompletedEventHandler = feeAmtCompleted;
                 FeeAmtCompletedEventHandler feeAmtCompletedEventHandler2;
                 do
                 {
                     feeAmtCompletedEventHandler2 = feeAmtCompletedEventHandler;
                     FeeAmtCompletedEventHandler value2 = (FeeAmtCompletedEventHandler)System.Delegate.Remove(feeAmtCompletedEventHandler2, value);
-                    feeAmtCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bj, value2, feeAmtCompletedEventHandler2);
+                    feeAmtCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref feeAmtCompleted, value2, feeAmtCompletedEventHandler2);
                 }
                 while ((object)feeAmtCompletedEventHandler != feeAmtCompletedEventHandler2);
             }
@@ -209,25 +209,25 @@ namespace customs_bll.customswebservice
         {
             add
             {
-                FeeAmtDetailCompletedEventHandler feeAmtDetailCompletedEventHandler = bk;
+                FeeAmtDetailCompletedEventHandler feeAmtDetailCompletedEventHandler = feeAmtDetailCompleted;
                 FeeAmtDetailCompletedEventHandler feeAmtDetailCompletedEventHandler2;
                 do
                 {
                     feeAmtDetailCompletedEventHandler2 = feeAmtDetailCompletedEventHandler;
                     FeeAmtDetailCompletedEventHandler value2 = (FeeAmtDetailCompletedEventHandler)System.Delegate.Combine(feeAmtDetailCompletedEventHandler2, value);
-                    feeAmtDetailCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bk, value2, feeAmtDetailCompletedEventHandler2);
+                    feeAmtDetailCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref feeAmtDetailCompleted, value2, feeAmtDetailCompletedEventHandler2);
                 }
                 while ((object)feeAmtDetailCompletedEventHandler != feeAmtDetailCompletedEventHandler2);
             }
             remove
             {
-                FeeAmtDetailCompletedEventHandler feeAmtDetailCompletedEventHandler = bk;
+                FeeAmtDetailCompletedEventHandler feeAmtDetailCompletedEventHandler = feeAmtDetailCompleted;
                 FeeAmtDetailCompletedEventHandler feeAmtDetailCompletedEventHandler2;
                 do
                 {
                     feeAmtDetailCompletedEventHandler2 = feeAmtDetailCompletedEventHandler;
                     FeeAmtDetailCompletedEventHandler value2 = (FeeAmtDetailCompletedEventHandler)System.Delegate.Remove(feeAmtDetailCompletedEventHandler2, value);
-                    feeAmtDetailCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bk, value2, feeAmtDetailCompletedEventHandler2);
+                    feeAmtDetailCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref feeAmtDetailCompleted, value2, feeAmtDetailCompletedEventHandler2);
                 }
                 while ((object)feeAmtDetailCompletedEventHandler != feeAmtDetailCompletedEventHandler2);
             }
@@ -237,25 +237,25 @@ namespace customs_bll.customswebservice
         {
             add
             {
-                CustomsXMLCompletedEventHandler customsXMLCompletedEventHandler = bl;
+                CustomsXMLCompletedEventHandler customsXMLCompletedEventHandler = customsXMLCompleted;
                 CustomsXMLCompletedEventHandler customsXMLCompletedEventHandler2;
                 do
                 {
                     customsXMLCompletedEventHandler2 = customsXMLCompletedEventHandler;
                     CustomsXMLCompletedEventHandler value2 = (CustomsXMLCompletedEventHandler)System.Delegate.Combine(customsXMLCompletedEventHandler2, value);
-                    customsXMLCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bl, value2, customsXMLCompletedEventHandler2);
+                    customsXMLCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref customsXMLCompleted, value2, customsXMLCompletedEventHandler2);
                 }
                 while ((object)customsXMLCompletedEventHandler != customsXMLCompletedEventHandler2);
             }
             remove
             {
-                CustomsXMLCompletedEventHandler customsXMLCompletedEventHandler = bl;
+                CustomsXMLCompletedEventHandler customsXMLCompletedEventHandler = customsXMLCompleted;
                 CustomsXMLCompletedEventHandler customsXMLCompletedEventHandler2;
                 do
                 {
                     customsXMLCompletedEventHandler2 = customsXMLCompletedEventHandler;
                     CustomsXMLCompletedEventHandler value2 = (CustomsXMLCompletedEventHandler)System.Delegate.Remove(customsXMLCompletedEventHandler2, value);
-                    customsXMLCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bl, value2, customsXMLCompletedEventHandler2);
+                    customsXMLCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref customsXMLCompleted, value2, customsXMLCompletedEventHandler2);
                 }
                 while ((object)customsXMLCompletedEventHandler != customsXMLCompletedEventHandler2);
             }
@@ -265,25 +265,25 @@ namespace customs_bll.customswebservice
         {
             add
             {
-                SingleXMLCompletedEventHandler singleXMLCompletedEventHandler = bm;
+                SingleXMLCompletedEventHandler singleXMLCompletedEventHandler = singleXMLCompleted;
                 SingleXMLCompletedEventHandler singleXMLCompletedEventHandler2;
                 do
                 {
                     singleXMLCompletedEventHandler2 = singleXMLCompletedEventHandler;
                     SingleXMLCompletedEventHandler value2 = (SingleXMLCompletedEventHandler)System.Delegate.Combine(singleXMLCompletedEventHandler2, value);
-                    singleXMLCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bm, value2, singleXMLCompletedEventHandler2);
+                    singleXMLCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref singleXMLCompleted, value2, singleXMLCompletedEventHandler2);
                 }
                 while ((object)singleXMLCompletedEventHandler != singleXMLCompletedEventHandler2);
             }
             remove
             {
-                SingleXMLCompletedEventHandler singleXMLCompletedEventHandler = bm;
+                SingleXMLCompletedEventHandler singleXMLCompletedEventHandler = singleXMLCompleted;
                 SingleXMLCompletedEventHandler singleXMLCompletedEventHandler2;
                 do
                 {
                     singleXMLCompletedEventHandler2 = singleXMLCompletedEventHandler;
                     SingleXMLCompletedEventHandler value2 = (SingleXMLCompletedEventHandler)System.Delegate.Remove(singleXMLCompletedEventHandler2, value);
-                    singleXMLCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref bm, value2, singleXMLCompletedEventHandler2);
+                    singleXMLCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref singleXMLCompleted, value2, singleXMLCompletedEventHandler2);
                 }
                 while ((object)singleXMLCompletedEventHandler != singleXMLCompletedEventHandler2);
             }
@@ -316,10 +316,10 @@ namespace customs_bll.customswebservice
 
         private void OnLoginOperationCompleted(object arg)
         {
-            if ((this.l != null))
+            if ((this.loginCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.l(this, new LoginCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.loginCompleted(this, new LoginCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -346,10 +346,10 @@ namespace customs_bll.customswebservice
 
         private void OnIsRegOperationCompleted(object arg)
         {
-            if ((this.m != null))
+            if ((this.isRegCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.m(this, new IsRegCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.isRegCompleted(this, new IsRegCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -376,10 +376,10 @@ namespace customs_bll.customswebservice
 
         private void OnIPaddressOperationCompleted(object arg)
         {
-            if ((this.n != null))
+            if ((this.ipaddressCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.n(this, new IPaddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ipaddressCompleted(this, new IPaddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -411,10 +411,10 @@ namespace customs_bll.customswebservice
 
         private void OnReturnDataSetOperationCompleted(object arg)
         {
-            if ((this.p != null))
+            if ((this.returnDataSetCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.p(this, new ReturnDataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.returnDataSetCompleted(this, new ReturnDataSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -444,10 +444,10 @@ namespace customs_bll.customswebservice
 
         private void OnReturnDataTableOperationCompleted(object arg)
         {
-            if ((this.q != null))
+            if ((this.returnDataTableCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.q(this, new ReturnDataTableCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.returnDataTableCompleted(this, new ReturnDataTableCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -476,10 +476,10 @@ namespace customs_bll.customswebservice
 
         private void OnExecuteSqlOperationCompleted(object arg)
         {
-            if ((this.r != null))
+            if ((this.executeSqlCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.r(this, new ExecuteSqlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.executeSqlCompleted(this, new ExecuteSqlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -508,10 +508,10 @@ namespace customs_bll.customswebservice
 
         private void OnGetTableIdOperationCompleted(object arg)
         {
-            if ((this.s != null))
+            if ((this.getTableIdCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.s(this, new GetTableIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTableIdCompleted(this, new GetTableIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -540,10 +540,10 @@ namespace customs_bll.customswebservice
 
         private void OnGetBillNoOperationCompleted(object arg)
         {
-            if ((this.t != null))
+            if ((this.getBillNoCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.t(this, new GetBillNoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getBillNoCompleted(this, new GetBillNoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

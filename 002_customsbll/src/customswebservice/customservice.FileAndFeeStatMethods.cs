@@ -9,15 +9,15 @@ namespace customs_bll.customswebservice {
 
         /// <remarks/>
         private void OnDecompressOperationCompleted(object arg) {
-            // The completion handler runs only when av is non-null, so a Decompress call started
-            // with nothing in av finishes without notice and its result or error is dropped.
-            if ((this.av != null)) {
+            // The completion handler runs only when decompressCompleted is non-null, so a Decompress call started
+            // with nothing in decompressCompleted finishes without notice and its result or error is dropped.
+            if ((this.decompressCompleted != null)) {
                 // The framework hands back an InvokeCompletedEventArgs as a plain object, so this
                 // cast depends on the callback having been started through InvokeAsync.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error, Cancelled and UserState are passed through unchanged, so a caller must
                 // check Error before reading the result from the event args.
-                this.av(this, new DecompressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.decompressCompleted(this, new DecompressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -62,13 +62,13 @@ namespace customs_bll.customswebservice {
         /// the handler does not reach the code that started the call.
         /// </summary>
         private void OnCompressOperationCompleted(object arg) {
-            // If aw is null when the call finishes, the compressed bytes are discarded even though
+            // If compressCompleted is null when the call finishes, the compressed bytes are discarded even though
             // the server did the work.
-            if ((this.aw != null)) {
+            if ((this.compressCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // CompressCompletedEventArgs wraps the raw Results array. The byte array is read
                 // from it, not from a return value.
-                this.aw(this, new CompressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.compressCompleted(this, new CompressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -110,12 +110,12 @@ namespace customs_bll.customswebservice {
         /// object.
         /// </summary>
         private void OnFileExistsOperationCompleted(object arg) {
-            // A missing ax handler means the existence check result is silently lost.
-            if ((this.ax != null)) {
+            // A missing fileExistsCompleted handler means the existence check result is silently lost.
+            if ((this.fileExistsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // FileExistsCompletedEventArgs carries the bool inside Results. Reading it when
                 // Error is set raises that error.
-                this.ax(this, new FileExistsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fileExistsCompleted(this, new FileExistsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -152,12 +152,12 @@ namespace customs_bll.customswebservice {
         /// A completion callback for an operation that returns nothing.
         /// </summary>
         private void OnDelFileOperationCompleted(object arg) {
-            // Nothing is reported if ay is null, including any error from the delete.
-            if ((this.ay != null)) {
+            // Nothing is reported if delFileCompleted is null, including any error from the delete.
+            if ((this.delFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // A plain AsyncCompletedEventArgs is used because there is no result to carry,
                 // only error, cancellation and user state.
-                this.ay(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.delFileCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -193,11 +193,11 @@ namespace customs_bll.customswebservice {
         /// Runs when the asynchronous CreateFolder call finishes.
         /// </summary>
         private void OnCreateFolderOperationCompleted(object arg) {
-            // With az null, the int result and any error are dropped.
-            if ((this.az != null)) {
+            // With createFolderCompleted null, the int result and any error are dropped.
+            if ((this.createFolderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The integer is carried inside Results, the same as the synchronous return value.
-                this.az(this, new CreateFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createFolderCompleted(this, new CreateFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -232,11 +232,11 @@ namespace customs_bll.customswebservice {
         /// Runs when the asynchronous DelFolder call finishes.
         /// </summary>
         private void OnDelFolderOperationCompleted(object arg) {
-            // Skipped entirely when ba is null.
-            if ((this.ba != null)) {
+            // Skipped entirely when delFolderCompleted is null.
+            if ((this.delFolderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // DelFolderCompletedEventArgs exposes the server's int through Results.
-                this.ba(this, new DelFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.delFolderCompleted(this, new DelFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -272,12 +272,12 @@ namespace customs_bll.customswebservice {
         /// Runs when the asynchronous GetDirectories call finishes.
         /// </summary>
         private void OnGetDirectoriesOperationCompleted(object arg) {
-            // No handler in bb means the listing is lost.
-            if ((this.bb != null)) {
+            // No handler in getDirectoriesCompleted means the listing is lost.
+            if ((this.getDirectoriesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The string array is passed through inside Results without being copied or
                 // checked.
-                this.bb(this, new GetDirectoriesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDirectoriesCompleted(this, new GetDirectoriesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -315,11 +315,11 @@ namespace customs_bll.customswebservice {
         /// A completion callback for a rename that returns nothing.
         /// </summary>
         private void OnRenameFileOperationCompleted(object arg) {
-            // When bc is null, a failed rename goes unreported.
-            if ((this.bc != null)) {
+            // When renameFileCompleted is null, a failed rename goes unreported.
+            if ((this.renameFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // There is no result to carry, so the base AsyncCompletedEventArgs is enough.
-                this.bc(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.renameFileCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -356,11 +356,11 @@ namespace customs_bll.customswebservice {
         /// Runs when the asynchronous RenameFolder call finishes.
         /// </summary>
         private void OnRenameFolderOperationCompleted(object arg) {
-            // With bd null, the outcome is discarded.
-            if ((this.bd != null)) {
+            // With renameFolderCompleted null, the outcome is discarded.
+            if ((this.renameFolderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The int result stays inside Results for the handler to read.
-                this.bd(this, new RenameFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.renameFolderCompleted(this, new RenameFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -397,11 +397,11 @@ namespace customs_bll.customswebservice {
         /// Runs when the asynchronous GetFiles call finishes.
         /// </summary>
         private void OnGetFilesOperationCompleted(object arg) {
-            // The byte payload is lost if be is null.
-            if ((this.be != null)) {
+            // The byte payload is lost if getFilesCompleted is null.
+            if ((this.getFilesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // GetFilesCompletedEventArgs carries the raw byte array in Results.
-                this.be(this, new GetFilesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFilesCompleted(this, new GetFilesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -436,11 +436,11 @@ namespace customs_bll.customswebservice {
         /// Completion only signals that the call ended. No computed data is carried.
         /// </summary>
         private void OnComputeDataOperationCompleted(object arg) {
-            // A failure of the computation goes unseen when bf is null.
-            if ((this.bf != null)) {
+            // A failure of the computation goes unseen when computeDataCompleted is null.
+            if ((this.computeDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // There is no result, so only error, cancellation and user state are passed on.
-                this.bf(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.computeDataCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -491,11 +491,11 @@ namespace customs_bll.customswebservice {
         /// Runs when the asynchronous StatFee call finishes.
         /// </summary>
         private void OnStatFeeOperationCompleted(object arg) {
-            // The statistics bytes are dropped if bg is null.
-            if ((this.bg != null)) {
+            // The statistics bytes are dropped if statFeeCompleted is null.
+            if ((this.statFeeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // StatFeeCompletedEventArgs exposes the byte array through Results.
-                this.bg(this, new StatFeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.statFeeCompleted(this, new StatFeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -534,11 +534,11 @@ namespace customs_bll.customswebservice {
         /// Runs when the asynchronous StatTabFee call finishes.
         /// </summary>
         private void OnStatTabFeeOperationCompleted(object arg) {
-            // Without a handler in bh, the result is discarded.
-            if ((this.bh != null)) {
+            // Without a handler in statTabFeeCompleted, the result is discarded.
+            if ((this.statTabFeeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The bytes are passed through in Results without being copied.
-                this.bh(this, new StatTabFeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.statTabFeeCompleted(this, new StatTabFeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -577,11 +577,11 @@ namespace customs_bll.customswebservice {
         /// Runs when the asynchronous StatFeeDetail call finishes.
         /// </summary>
         private void OnStatFeeDetailOperationCompleted(object arg) {
-            // The detail bytes are lost if bi is null.
-            if ((this.bi != null)) {
+            // The detail bytes are lost if statFeeDetailCompleted is null.
+            if ((this.statFeeDetailCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // StatFeeDetailCompletedEventArgs carries the byte array in Results.
-                this.bi(this, new StatFeeDetailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.statFeeDetailCompleted(this, new StatFeeDetailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

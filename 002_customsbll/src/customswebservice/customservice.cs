@@ -160,58 +160,58 @@ namespace customs_bll.customswebservice {
         }
         
 		/// <remarks/>
-		public event LoginCompletedEventHandler LoginCompleted { add { l += value; } remove { l -= value; } }
+		public event LoginCompletedEventHandler LoginCompleted { add { loginCompleted += value; } remove { loginCompleted -= value; } }
 		
 		/// <remarks/>
-		public event IsRegCompletedEventHandler IsRegCompleted { add { m += value; } remove { m -= value; } }
+		public event IsRegCompletedEventHandler IsRegCompleted { add { isRegCompleted += value; } remove { isRegCompleted -= value; } }
 		
 		/// <remarks/>
-		public event IPaddressCompletedEventHandler IPaddressCompleted { add { n += value; } remove { n -= value; } }
+		public event IPaddressCompletedEventHandler IPaddressCompleted { add { ipaddressCompleted += value; } remove { ipaddressCompleted -= value; } }
 		
 		/// <remarks/>
-		public event ReturnDataSetCompletedEventHandler ReturnDataSetCompleted { add { p += value; } remove { p -= value; } }
+		public event ReturnDataSetCompletedEventHandler ReturnDataSetCompleted { add { returnDataSetCompleted += value; } remove { returnDataSetCompleted -= value; } }
 		
 		/// <remarks/>
-		public event ReturnDataTableCompletedEventHandler ReturnDataTableCompleted { add { q += value; } remove { q -= value; } }
+		public event ReturnDataTableCompletedEventHandler ReturnDataTableCompleted { add { returnDataTableCompleted += value; } remove { returnDataTableCompleted -= value; } }
 		
 		/// <remarks/>
-		public event ExecuteSqlCompletedEventHandler ExecuteSqlCompleted { add { r += value; } remove { r -= value; } }
+		public event ExecuteSqlCompletedEventHandler ExecuteSqlCompleted { add { executeSqlCompleted += value; } remove { executeSqlCompleted -= value; } }
 		
 		/// <remarks/>
-		public event GetTableIdCompletedEventHandler GetTableIdCompleted { add { s += value; } remove { s -= value; } }
+		public event GetTableIdCompletedEventHandler GetTableIdCompleted { add { getTableIdCompleted += value; } remove { getTableIdCompleted -= value; } }
 		
 		/// <remarks/>
-		public event GetBillNoCompletedEventHandler GetBillNoCompleted { add { t += value; } remove { t -= value; } }
+		public event GetBillNoCompletedEventHandler GetBillNoCompleted { add { getBillNoCompleted += value; } remove { getBillNoCompleted -= value; } }
 		
 		/// <remarks/>
-		public event ExcStrCompletedEventHandler ExcStrCompleted { add { u += value; } remove { u -= value; } }
+		public event ExcStrCompletedEventHandler ExcStrCompleted { add { excStrCompleted += value; } remove { excStrCompleted -= value; } }
 		
 		/// <remarks/>
-		public event GetServerDateCompletedEventHandler GetServerDateCompleted { add { v += value; } remove { v -= value; } }
+		public event GetServerDateCompletedEventHandler GetServerDateCompleted { add { getServerDateCompleted += value; } remove { getServerDateCompleted -= value; } }
 		
 		/// <remarks/>
-		public event BatchAddCompletedEventHandler BatchAddCompleted { add { w += value; } remove { w -= value; } }
+		public event BatchAddCompletedEventHandler BatchAddCompleted { add { batchAddCompleted += value; } remove { batchAddCompleted -= value; } }
 
 		/// <remarks/>
-		public event MulBatchAddCompletedEventHandler MulBatchAddCompleted { add { x += value; } remove { x -= value; } }
+		public event MulBatchAddCompletedEventHandler MulBatchAddCompleted { add { mulBatchAddCompleted += value; } remove { mulBatchAddCompleted -= value; } }
 
 		/// <remarks/>
-		public event Still_AmtCompletedEventHandler Still_AmtCompleted { add { y += value; } remove { y -= value; } }
+		public event Still_AmtCompletedEventHandler Still_AmtCompleted { add { still_AmtCompleted += value; } remove { still_AmtCompleted -= value; } }
 
 		/// <remarks/>
-		public event GatheringSummaryCompletedEventHandler GatheringSummaryCompleted { add { z += value; } remove { z -= value; } }
+		public event GatheringSummaryCompletedEventHandler GatheringSummaryCompleted { add { gatheringSummaryCompleted += value; } remove { gatheringSummaryCompleted -= value; } }
 		
 		/// <remarks/>
-		public event PaySummaryCompletedEventHandler PaySummaryCompleted { add { aa += value; } remove { aa -= value; } }
+		public event PaySummaryCompletedEventHandler PaySummaryCompleted { add { paySummaryCompleted += value; } remove { paySummaryCompleted -= value; } }
 		
 		/// <remarks/>
-		public event ProfitsCompletedEventHandler ProfitsCompleted { add { ab += value; } remove { ab -= value; } }
+		public event ProfitsCompletedEventHandler ProfitsCompleted { add { profitsCompleted += value; } remove { profitsCompleted -= value; } }
 
 		/// <remarks/>
-		public event ReceiveReportCompletedEventHandler ReceiveReportCompleted { add { ac += value; } remove { ac -= value; } }
+		public event ReceiveReportCompletedEventHandler ReceiveReportCompleted { add { receiveReportCompleted += value; } remove { receiveReportCompleted -= value; } }
 		
 		/// <remarks/>
-		public event InsertLogCompletedEventHandler InsertLogCompleted { add { ad += value; } remove { ad -= value; } }
+		public event InsertLogCompletedEventHandler InsertLogCompleted { add { insertLogCompleted += value; } remove { insertLogCompleted -= value; } }
     }
 }
 
