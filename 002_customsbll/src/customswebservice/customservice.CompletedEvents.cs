@@ -157,8 +157,7 @@ namespace customs_bll.customswebservice {
 
         /// <remarks/>
         public event RenameFileCompletedEventHandler RenameFileCompleted {
-            // Rename completion keeps its own handler storage, the last in this sequence of
-            // events.
+            // Rename completion keeps its own handler storage.
             add { renameFileCompleted += value; }
             remove { renameFileCompleted -= value; }
         }
