@@ -1,7 +1,6 @@
 namespace customs_bll.customswebservice {
     public partial class customservice : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ExcStrAsync(string arg_sql, object userState) {
             if ((this.ExcStrOperationCompleted == null)) {
                 this.ExcStrOperationCompleted = new System.Threading.SendOrPostCallback(this.OnExcStrOperationCompleted);
@@ -12,20 +11,17 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as1, e1, this.ExcStrOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnExcStrOperationCompleted(object arg) {
-            if ((this.u != null)) {
+            if ((this.excStrCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.u(this, new ExcStrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.excStrCompleted(this, new ExcStrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetServerDateAsync() {
             this.GetServerDateAsync(null);
         }
 
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetServerDateAsync(object userState) {
             if ((this.GetServerDateOperationCompleted == null)) {
                 this.GetServerDateOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetServerDateOperationCompleted);
@@ -33,27 +29,23 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176424), new object[0], this.GetServerDateOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnGetServerDateOperationCompleted(object arg) {
-            if ((this.v != null)) {
+            if ((this.getServerDateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.v(this, new GetServerDateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getServerDateCompleted(this, new GetServerDateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetServerDate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.DateTime GetServerDate() {
             object[] results = this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176424), new object[0]);
             return ((System.DateTime)(results[0]));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void BatchAddAsync(byte[] zipBuffer, string tablename) {
             this.BatchAddAsync(zipBuffer, tablename, null);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void BatchAddAsync(byte[] zipBuffer, string tablename, object userState) {
             if ((this.BatchAddOperationCompleted == null)) {
                 this.BatchAddOperationCompleted = new System.Threading.SendOrPostCallback(this.OnBatchAddOperationCompleted);
@@ -65,16 +57,14 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as2, e2, this.BatchAddOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnBatchAddOperationCompleted(object arg) {
-            if ((this.w != null)) {
+            if ((this.batchAddCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.w(this, new BatchAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.batchAddCompleted(this, new BatchAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/BatchAdd", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int BatchAdd([global::System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")] byte[] zipBuffer, string tablename) {
             object[] results = this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176454), new object[] {
                         zipBuffer,
@@ -82,12 +72,10 @@ namespace customs_bll.customswebservice {
             return ((int)(results[0]));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void MulBatchAddAsync(byte[] zipBuffer) {
             this.MulBatchAddAsync(zipBuffer, null);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void MulBatchAddAsync(byte[] zipBuffer, object userState) {
             if ((this.MulBatchAddOperationCompleted == null)) {
                 this.MulBatchAddOperationCompleted = new System.Threading.SendOrPostCallback(this.OnMulBatchAddOperationCompleted);
@@ -98,28 +86,24 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as3, e3, this.MulBatchAddOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnMulBatchAddOperationCompleted(object arg) {
-            if ((this.x != null)) {
+            if ((this.mulBatchAddCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.x(this, new MulBatchAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.mulBatchAddCompleted(this, new MulBatchAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/MulBatchAdd", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int MulBatchAdd([global::System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")] byte[] zipBuffer) {
             object[] results = this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176474), new object[] {
                         zipBuffer});
             return ((int)(results[0]));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Still_AmtAsync(string arg_csno) {
             this.Still_AmtAsync(arg_csno, null);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Still_AmtAsync(string arg_csno, object userState) {
             if ((this.Still_AmtOperationCompleted == null)) {
                 this.Still_AmtOperationCompleted = new System.Threading.SendOrPostCallback(this.OnStill_AmtOperationCompleted);
@@ -130,29 +114,25 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as4, e4, this.Still_AmtOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnStill_AmtOperationCompleted(object arg) {
-            if ((this.y != null)) {
+            if ((this.still_AmtCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.y(this, new Still_AmtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.still_AmtCompleted(this, new Still_AmtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Still_Amt", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: global::System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public byte[] Still_Amt(string arg_csno) {
             object[] results = this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176500), new object[] {
                         arg_csno});
             return ((byte[])(results[0]));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GatheringSummaryAsync(string arg_csno, string arg_bgdate, string arg_eddate) {
             this.GatheringSummaryAsync(arg_csno, arg_bgdate, arg_eddate, null);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GatheringSummaryAsync(string arg_csno, string arg_bgdate, string arg_eddate, object userState) {
             if ((this.GatheringSummaryOperationCompleted == null)) {
                 this.GatheringSummaryOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGatheringSummaryOperationCompleted);
@@ -165,17 +145,15 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as5, e5, this.GatheringSummaryOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnGatheringSummaryOperationCompleted(object arg) {
-            if ((this.z != null)) {
+            if ((this.gatheringSummaryCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.z(this, new GatheringSummaryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.gatheringSummaryCompleted(this, new GatheringSummaryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GatheringSummary", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: global::System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public byte[] GatheringSummary(string arg_csno, string arg_bgdate, string arg_eddate) {
             object[] results = this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176522), new object[] {
                         arg_csno,
@@ -184,12 +162,10 @@ namespace customs_bll.customswebservice {
             return ((byte[])(results[0]));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void PaySummaryAsync(string arg_csno, string arg_bgdate, string arg_eddate) {
             this.PaySummaryAsync(arg_csno, arg_bgdate, arg_eddate, null);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void PaySummaryAsync(string arg_csno, string arg_bgdate, string arg_eddate, object userState) {
             if ((this.PaySummaryOperationCompleted == null)) {
                 this.PaySummaryOperationCompleted = new System.Threading.SendOrPostCallback(this.OnPaySummaryOperationCompleted);
@@ -202,17 +178,15 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as6, e6, this.PaySummaryOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnPaySummaryOperationCompleted(object arg) {
-            if ((this.aa != null)) {
+            if ((this.paySummaryCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aa(this, new PaySummaryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.paySummaryCompleted(this, new PaySummaryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/PaySummary", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: global::System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public byte[] PaySummary(string arg_csno, string arg_bgdate, string arg_eddate) {
             object[] results = this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176558), new object[] {
                         arg_csno,
@@ -221,12 +195,10 @@ namespace customs_bll.customswebservice {
             return ((byte[])(results[0]));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ProfitsAsync(string arg_csno, string arg_bgdate, string arg_eddate) {
             this.ProfitsAsync(arg_csno, arg_bgdate, arg_eddate, null);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ProfitsAsync(string arg_csno, string arg_bgdate, string arg_eddate, object userState) {
             if ((this.ProfitsOperationCompleted == null)) {
                 this.ProfitsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnProfitsOperationCompleted);
@@ -239,17 +211,15 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as7, e7, this.ProfitsOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnProfitsOperationCompleted(object arg) {
-            if ((this.ab != null)) {
+            if ((this.profitsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ab(this, new ProfitsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.profitsCompleted(this, new ProfitsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Profits", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: global::System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public byte[] Profits(string arg_csno, string arg_bgdate, string arg_eddate) {
             object[] results = this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176582), new object[] {
                         arg_csno,
@@ -258,12 +228,10 @@ namespace customs_bll.customswebservice {
             return ((byte[])(results[0]));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ReceiveReportAsync(string arg_csno, string arg_bgdate, string arg_eddate, string arg_feetype) {
             this.ReceiveReportAsync(arg_csno, arg_bgdate, arg_eddate, arg_feetype, null);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ReceiveReportAsync(string arg_csno, string arg_bgdate, string arg_eddate, string arg_feetype, object userState) {
             if ((this.ReceiveReportOperationCompleted == null)) {
                 this.ReceiveReportOperationCompleted = new System.Threading.SendOrPostCallback(this.OnReceiveReportOperationCompleted);
@@ -277,17 +245,15 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as8, e8, this.ReceiveReportOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnReceiveReportOperationCompleted(object arg) {
-            if ((this.ac != null)) {
+            if ((this.receiveReportCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ac(this, new ReceiveReportCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.receiveReportCompleted(this, new ReceiveReportCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ReceiveReport", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: global::System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public byte[] ReceiveReport(string arg_csno, string arg_bgdate, string arg_eddate, string arg_feetype) {
             object[] results = this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176600), new object[] {
                         arg_csno,
@@ -297,12 +263,10 @@ namespace customs_bll.customswebservice {
             return ((byte[])(results[0]));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InsertLogAsync(string arg_username, string arg_computename, string arg_computeip, string arg_oparatememo) {
             this.InsertLogAsync(arg_username, arg_computename, arg_computeip, arg_oparatememo, null);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InsertLogAsync(string arg_username, string arg_computename, string arg_computeip, string arg_oparatememo, object userState) {
             if ((this.InsertLogOperationCompleted == null)) {
                 this.InsertLogOperationCompleted = new System.Threading.SendOrPostCallback(this.OnInsertLogOperationCompleted);
@@ -316,16 +280,14 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as9, e9, this.InsertLogOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnInsertLogOperationCompleted(object arg) {
-            if ((this.ad != null)) {
+            if ((this.insertLogCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ad(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.insertLogCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/InsertLog", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InsertLog(string arg_username, string arg_computename, string arg_computeip, string arg_oparatememo) {
             this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176630), new object[] {
                         arg_username,
@@ -334,12 +296,10 @@ namespace customs_bll.customswebservice {
                         arg_oparatememo});
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InsertTrendAsync(long arg_userid, string arg_tile, string arg_memo) {
             this.InsertTrendAsync(arg_userid, arg_tile, arg_memo, null);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InsertTrendAsync(long arg_userid, string arg_tile, string arg_memo, object userState) {
             if ((this.InsertTrendOperationCompleted == null)) {
                 this.InsertTrendOperationCompleted = new System.Threading.SendOrPostCallback(this.OnInsertTrendOperationCompleted);
@@ -352,16 +312,14 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as10, e10, this.InsertTrendOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnInsertTrendOperationCompleted(object arg) {
-            if ((this.ae != null)) {
+            if ((this.insertTrendCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ae(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.insertTrendCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/InsertTrend", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InsertTrend(long arg_userid, string arg_tile, string arg_memo) {
             this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176652), new object[] {
                         arg_userid,
@@ -369,12 +327,10 @@ namespace customs_bll.customswebservice {
                         arg_memo});
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SaveAsAsync(long arg_customsid) {
             this.SaveAsAsync(arg_customsid, null);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SaveAsAsync(long arg_customsid, object userState) {
             if ((this.SaveAsOperationCompleted == null)) {
                 this.SaveAsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSaveAsOperationCompleted);
@@ -385,28 +341,24 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as11, e11, this.SaveAsOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnSaveAsOperationCompleted(object arg) {
-            if ((this.af != null)) {
+            if ((this.saveAsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.af(this, new SaveAsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.saveAsCompleted(this, new SaveAsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SaveAs", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public long SaveAs(long arg_customsid) {
             object[] results = this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176678), new object[] {
                         arg_customsid});
             return ((long)(results[0]));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ComstomSaveAsAsync(long arg_customsid, string arg_customno, string arg_type) {
             this.ComstomSaveAsAsync(arg_customsid, arg_customno, arg_type, null);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ComstomSaveAsAsync(long arg_customsid, string arg_customno, string arg_type, object userState) {
             if ((this.ComstomSaveAsOperationCompleted == null)) {
                 this.ComstomSaveAsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnComstomSaveAsOperationCompleted);
@@ -419,16 +371,14 @@ namespace customs_bll.customswebservice {
             this.InvokeAsync(as12, e12, this.ComstomSaveAsOperationCompleted, userState);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnComstomSaveAsOperationCompleted(object arg) {
-            if ((this.ag != null)) {
+            if ((this.comstomSaveAsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ag(this, new ComstomSaveAsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.comstomSaveAsCompleted(this, new ComstomSaveAsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ComstomSaveAs", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public long ComstomSaveAs(long arg_customsid, string arg_customno, string arg_type) {
             object[] results = this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176694), new object[] {
                         arg_customsid,
@@ -439,7 +389,6 @@ namespace customs_bll.customswebservice {
         
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CustomReport", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: global::System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public byte[] CustomReport(long arg_customsid, int arg_nullcount) {
             object[] results = this.Invoke(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176724), new object[] {
                         arg_customsid,
@@ -447,7 +396,6 @@ namespace customs_bll.customswebservice {
             return ((byte[])(results[0]));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void CustomReportAsync(long arg_customsid, int arg_nullcount) {
             this.CustomReportAsync(arg_customsid, arg_nullcount, null);
         }

@@ -8,22 +8,20 @@ namespace customs_bll.customswebservice {
     public partial class customservice : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnDecompressOperationCompleted(object arg) {
-            // The completion handler runs only when av is non-null, so a Decompress call started
-            // with nothing in av finishes without notice and its result or error is dropped.
-            if ((this.av != null)) {
+            // The completion handler runs only when decompressCompleted is non-null, so a Decompress call started
+            // with nothing in decompressCompleted finishes without notice and its result or error is dropped.
+            if ((this.decompressCompleted != null)) {
                 // The framework hands back an InvokeCompletedEventArgs as a plain object, so this
                 // cast depends on the callback having been started through InvokeAsync.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error, Cancelled and UserState are passed through unchanged, so a caller must
                 // check Error before reading the result from the event args.
-                this.av(this, new DecompressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.decompressCompleted(this, new DecompressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Compress", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
         public byte[] Compress(string direct, string fileName) {
@@ -38,7 +36,6 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void CompressAsync(string direct, string fileName) {
             // A null user state marks the call as anonymous. It cannot be told apart from other
             // anonymous calls when it completes.
@@ -46,7 +43,6 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void CompressAsync(string direct, string fileName, object userState) {
             // The callback delegate is made once, on first use, and then reused. Every later
             // CompressAsync call posts back to the same OnCompressOperationCompleted.
@@ -65,20 +61,18 @@ namespace customs_bll.customswebservice {
         /// This runs on the posted callback, not on the caller's stack, so an exception thrown by
         /// the handler does not reach the code that started the call.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnCompressOperationCompleted(object arg) {
-            // If aw is null when the call finishes, the compressed bytes are discarded even though
+            // If compressCompleted is null when the call finishes, the compressed bytes are discarded even though
             // the server did the work.
-            if ((this.aw != null)) {
+            if ((this.compressCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // CompressCompletedEventArgs wraps the raw Results array. The byte array is read
                 // from it, not from a return value.
-                this.aw(this, new CompressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.compressCompleted(this, new CompressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/FileExists", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool FileExists(string direct, string fileName) {
             // Arguments go by position into the wrapped request: direct, then fileName.
@@ -91,7 +85,6 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void FileExistsAsync(string direct, string fileName) {
             // Forwards with a null user state. See the three-argument overload for how completion
             // is reported.
@@ -99,7 +92,6 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void FileExistsAsync(string direct, string fileName, object userState) {
             // The delegate is created lazily and cached on the instance, so repeated calls do not
             // allocate a new callback.
@@ -117,19 +109,17 @@ namespace customs_bll.customswebservice {
         /// Runs when the asynchronous FileExists call finishes, with its arguments boxed as an
         /// object.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnFileExistsOperationCompleted(object arg) {
-            // A missing ax handler means the existence check result is silently lost.
-            if ((this.ax != null)) {
+            // A missing fileExistsCompleted handler means the existence check result is silently lost.
+            if ((this.fileExistsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // FileExistsCompletedEventArgs carries the bool inside Results. Reading it when
                 // Error is set raises that error.
-                this.ax(this, new FileExistsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fileExistsCompleted(this, new FileExistsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/DelFile", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void DelFile(string direct, string fileName) {
             // The method returns nothing, so the call's result is discarded. A server-side failure
@@ -140,14 +130,12 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void DelFileAsync(string direct, string fileName) {
             // Forwards with a null user state.
             this.DelFileAsync(direct, fileName, null);
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void DelFileAsync(string direct, string fileName, object userState) {
             // The delegate is cached after the first call, so DelFile completions always route
             // through OnDelFileOperationCompleted.
@@ -163,19 +151,17 @@ namespace customs_bll.customswebservice {
         /// <summary>
         /// A completion callback for an operation that returns nothing.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnDelFileOperationCompleted(object arg) {
-            // Nothing is reported if ay is null, including any error from the delete.
-            if ((this.ay != null)) {
+            // Nothing is reported if delFileCompleted is null, including any error from the delete.
+            if ((this.delFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // A plain AsyncCompletedEventArgs is used because there is no result to carry,
                 // only error, cancellation and user state.
-                this.ay(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.delFileCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CreateFolder", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int CreateFolder(string direct) {
             // A single-argument wrapped request carrying only the folder path.
@@ -187,14 +173,12 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void CreateFolderAsync(string direct) {
             // Forwards with a null user state.
             this.CreateFolderAsync(direct, null);
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void CreateFolderAsync(string direct, object userState) {
             // The callback is created once and reused for every CreateFolderAsync call.
             if ((this.CreateFolderOperationCompleted == null)) {
@@ -208,18 +192,16 @@ namespace customs_bll.customswebservice {
         /// <summary>
         /// Runs when the asynchronous CreateFolder call finishes.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnCreateFolderOperationCompleted(object arg) {
-            // With az null, the int result and any error are dropped.
-            if ((this.az != null)) {
+            // With createFolderCompleted null, the int result and any error are dropped.
+            if ((this.createFolderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The integer is carried inside Results, the same as the synchronous return value.
-                this.az(this, new CreateFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createFolderCompleted(this, new CreateFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/DelFolder", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int DelFolder(string direct) {
             // The request holds only the folder path. The response is read as a single int.
@@ -230,14 +212,12 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void DelFolderAsync(string direct) {
             // Forwards with a null user state.
             this.DelFolderAsync(direct, null);
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void DelFolderAsync(string direct, object userState) {
             // The delegate is cached on first use.
             if ((this.DelFolderOperationCompleted == null)) {
@@ -251,18 +231,16 @@ namespace customs_bll.customswebservice {
         /// <summary>
         /// Runs when the asynchronous DelFolder call finishes.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnDelFolderOperationCompleted(object arg) {
-            // Skipped entirely when ba is null.
-            if ((this.ba != null)) {
+            // Skipped entirely when delFolderCompleted is null.
+            if ((this.delFolderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // DelFolderCompletedEventArgs exposes the server's int through Results.
-                this.ba(this, new DelFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.delFolderCompleted(this, new DelFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetDirectories", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string[] GetDirectories(string direct) {
             // The server returns an array of strings for the given path.
@@ -274,14 +252,12 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetDirectoriesAsync(string direct) {
             // Forwards with a null user state.
             this.GetDirectoriesAsync(direct, null);
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetDirectoriesAsync(string direct, object userState) {
             // The delegate is created once per instance.
             if ((this.GetDirectoriesOperationCompleted == null)) {
@@ -295,19 +271,17 @@ namespace customs_bll.customswebservice {
         /// <summary>
         /// Runs when the asynchronous GetDirectories call finishes.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnGetDirectoriesOperationCompleted(object arg) {
-            // No handler in bb means the listing is lost.
-            if ((this.bb != null)) {
+            // No handler in getDirectoriesCompleted means the listing is lost.
+            if ((this.getDirectoriesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The string array is passed through inside Results without being copied or
                 // checked.
-                this.bb(this, new GetDirectoriesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDirectoriesCompleted(this, new GetDirectoriesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/RenameFile", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void RenameFile(string direct, string olefilename, string newfilename) {
             // Positional order is direct, olefilename, newfilename. Swapping the two names would
@@ -319,14 +293,12 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RenameFileAsync(string direct, string olefilename, string newfilename) {
             // Forwards with a null user state and the same argument order.
             this.RenameFileAsync(direct, olefilename, newfilename, null);
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RenameFileAsync(string direct, string olefilename, string newfilename, object userState) {
             // The delegate is cached after the first rename.
             if ((this.RenameFileOperationCompleted == null)) {
@@ -342,18 +314,16 @@ namespace customs_bll.customswebservice {
         /// <summary>
         /// A completion callback for a rename that returns nothing.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnRenameFileOperationCompleted(object arg) {
-            // When bc is null, a failed rename goes unreported.
-            if ((this.bc != null)) {
+            // When renameFileCompleted is null, a failed rename goes unreported.
+            if ((this.renameFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // There is no result to carry, so the base AsyncCompletedEventArgs is enough.
-                this.bc(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.renameFileCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/RenameFolder", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int RenameFolder(string OldDirect, string NewDirect) {
             // Old path first, then new path. The server reads them by element position and name.
@@ -365,14 +335,12 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RenameFolderAsync(string OldDirect, string NewDirect) {
             // Forwards with a null user state.
             this.RenameFolderAsync(OldDirect, NewDirect, null);
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RenameFolderAsync(string OldDirect, string NewDirect, object userState) {
             // The callback is created once and reused.
             if ((this.RenameFolderOperationCompleted == null)) {
@@ -387,18 +355,16 @@ namespace customs_bll.customswebservice {
         /// <summary>
         /// Runs when the asynchronous RenameFolder call finishes.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnRenameFolderOperationCompleted(object arg) {
-            // With bd null, the outcome is discarded.
-            if ((this.bd != null)) {
+            // With renameFolderCompleted null, the outcome is discarded.
+            if ((this.renameFolderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The int result stays inside Results for the handler to read.
-                this.bd(this, new RenameFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.renameFolderCompleted(this, new RenameFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetFiles", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
         public byte[] GetFiles(string direct) {
@@ -411,14 +377,12 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetFilesAsync(string direct) {
             // Forwards with a null user state.
             this.GetFilesAsync(direct, null);
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetFilesAsync(string direct, object userState) {
             // The delegate is cached on first use.
             if ((this.GetFilesOperationCompleted == null)) {
@@ -432,18 +396,16 @@ namespace customs_bll.customswebservice {
         /// <summary>
         /// Runs when the asynchronous GetFiles call finishes.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnGetFilesOperationCompleted(object arg) {
-            // The byte payload is lost if be is null.
-            if ((this.be != null)) {
+            // The byte payload is lost if getFilesCompleted is null.
+            if ((this.getFilesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // GetFilesCompletedEventArgs carries the raw byte array in Results.
-                this.be(this, new GetFilesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFilesCompleted(this, new GetFilesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ComputeData", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void ComputeData(string arg_type) {
             // This call blocks until the server finishes and returns no data. Any outcome must be
@@ -453,14 +415,12 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ComputeDataAsync(string arg_type) {
             // Forwards with a null user state.
             this.ComputeDataAsync(arg_type, null);
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ComputeDataAsync(string arg_type, object userState) {
             // The delegate is created once per instance.
             if ((this.ComputeDataOperationCompleted == null)) {
@@ -475,18 +435,16 @@ namespace customs_bll.customswebservice {
         /// <summary>
         /// Completion only signals that the call ended. No computed data is carried.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnComputeDataOperationCompleted(object arg) {
-            // A failure of the computation goes unseen when bf is null.
-            if ((this.bf != null)) {
+            // A failure of the computation goes unseen when computeDataCompleted is null.
+            if ((this.computeDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // There is no result, so only error, cancellation and user state are passed on.
-                this.bf(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.computeDataCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/StatFee", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
         public byte[] StatFee(string arg_csno, string arg_orderno, string arg_billdate_bg, string arg_billdate_ed, string arg_bgdate, string arg_eddate, string arg_Feetype, string arg_stype) {
@@ -506,14 +464,12 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void StatFeeAsync(string arg_csno, string arg_orderno, string arg_billdate_bg, string arg_billdate_ed, string arg_bgdate, string arg_eddate, string arg_Feetype, string arg_stype) {
             // Forwards all eight filters unchanged, with a null user state.
             this.StatFeeAsync(arg_csno, arg_orderno, arg_billdate_bg, arg_billdate_ed, arg_bgdate, arg_eddate, arg_Feetype, arg_stype, null);
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void StatFeeAsync(string arg_csno, string arg_orderno, string arg_billdate_bg, string arg_billdate_ed, string arg_bgdate, string arg_eddate, string arg_Feetype, string arg_stype, object userState) {
             // The delegate is cached on first use.
             if ((this.StatFeeOperationCompleted == null)) {
@@ -534,18 +490,16 @@ namespace customs_bll.customswebservice {
         /// <summary>
         /// Runs when the asynchronous StatFee call finishes.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnStatFeeOperationCompleted(object arg) {
-            // The statistics bytes are dropped if bg is null.
-            if ((this.bg != null)) {
+            // The statistics bytes are dropped if statFeeCompleted is null.
+            if ((this.statFeeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // StatFeeCompletedEventArgs exposes the byte array through Results.
-                this.bg(this, new StatFeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.statFeeCompleted(this, new StatFeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/StatTabFee", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
         public byte[] StatTabFee(long arg_bill_mID, string arg_stype) {
@@ -559,14 +513,12 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void StatTabFeeAsync(long arg_bill_mID, string arg_stype) {
             // Forwards with a null user state.
             this.StatTabFeeAsync(arg_bill_mID, arg_stype, null);
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void StatTabFeeAsync(long arg_bill_mID, string arg_stype, object userState) {
             // The callback is created once and reused.
             if ((this.StatTabFeeOperationCompleted == null)) {
@@ -581,18 +533,16 @@ namespace customs_bll.customswebservice {
         /// <summary>
         /// Runs when the asynchronous StatTabFee call finishes.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnStatTabFeeOperationCompleted(object arg) {
-            // Without a handler in bh, the result is discarded.
-            if ((this.bh != null)) {
+            // Without a handler in statTabFeeCompleted, the result is discarded.
+            if ((this.statTabFeeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The bytes are passed through in Results without being copied.
-                this.bh(this, new StatTabFeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.statTabFeeCompleted(this, new StatTabFeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/StatFeeDetail", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
         public byte[] StatFeeDetail(string arg_where, string arg_stype) {
@@ -606,14 +556,12 @@ namespace customs_bll.customswebservice {
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void StatFeeDetailAsync(string arg_where, string arg_stype) {
             // Forwards with a null user state.
             this.StatFeeDetailAsync(arg_where, arg_stype, null);
         }
         
         /// <remarks/>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void StatFeeDetailAsync(string arg_where, string arg_stype, object userState) {
             // The delegate is created once per instance.
             if ((this.StatFeeDetailOperationCompleted == null)) {
@@ -628,13 +576,12 @@ namespace customs_bll.customswebservice {
         /// <summary>
         /// Runs when the asynchronous StatFeeDetail call finishes.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnStatFeeDetailOperationCompleted(object arg) {
-            // The detail bytes are lost if bi is null.
-            if ((this.bi != null)) {
+            // The detail bytes are lost if statFeeDetailCompleted is null.
+            if ((this.statFeeDetailCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // StatFeeDetailCompletedEventArgs carries the byte array in Results.
-                this.bi(this, new StatFeeDetailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.statFeeDetailCompleted(this, new StatFeeDetailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }
