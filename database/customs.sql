@@ -489,9 +489,10 @@ create table U_Return_List (
 );
 
 -- CustomsLogic, SQL Server side (issue 18).
--- Cross-border orders and their goods lines (CustomsLogic.cs/.2: Handbook*, CusTmss): lines with
--- comefrom 'CK' and 'DK'. The same customs table holds the supply-chain declarations of .5 (CsProfit,
--- CustomsDetail, InOutRelation, ComputeDate, SetCwStatus), keyed by customid.
+-- Cross-border orders and their goods lines (CustomsLogic.cs and CustomsLogic.Handbook: Handbook*,
+-- CusTmss): lines with comefrom 'CK' and 'DK'. The same customs table holds the supply-chain
+-- declarations of CustomsLogic.SupplyChain (CsProfit, CustomsDetail, InOutRelation, ComputeDate,
+-- SetCwStatus), keyed by customid.
 create table customs (
   customs_id bigint, customs_type varchar(20), customs_code varchar(50), last_update_date datetime,
   customid bigint, customsid varchar(50), contractno varchar(50), gdsseqno varchar(20), is_in_out varchar(10),
@@ -512,8 +513,9 @@ create table customs (
   auditstatus varchar(10), qtygoodsfirst decimal(18,3), firstafterconvert decimal(18,2), normaltime varchar(50),
   mustfqgoodstotal decimal(18,2), mainfeegoodstotal decimal(18,2), exceedfee decimal(18,2), printpaperdate datetime,
   isbacktax varchar(1), customs_status varchar(20), customs_status_time varchar(50), customs_status_recorder varchar(50),
-  -- The Oracle declaration (CustomsLogic .7, keyed by CU_CUSTOMSID), the single-window head that
-  -- EndorsementVerification checks, and the manifest columns of .11 (keyed by customsid).
+  -- The Oracle declaration (CustomsLogic.DeclarationXml, keyed by CU_CUSTOMSID), the single-window
+  -- head that EndorsementVerification checks, and the manifest columns of
+  -- CustomsLogic.EndorsementAndManifests (keyed by customsid).
   CU_ID bigint, CU_CUSTOMSID bigint, CU_BILLNO varchar(50), CU_STATE varchar(20), CU_FUNDAT datetime,
   CU_BONDINVTNO varchar(50), CU_PUTFILES varchar(10), CU_PUTFILESDATE datetime, CU_CUSTOMSCODE varchar(20),
   CU_SCECP varchar(10), NOTE varchar(200), NOTEPACK varchar(200), INWARDGZINFO varchar(200),
@@ -536,7 +538,7 @@ create table customs_detail (
   attribute13 varchar(200)
 );
 
--- CS_Customs declarations (CustomsLogic.3): the header, its goods lines, trucks, bills, dates,
+-- CS_Customs declarations (CustomsLogic.Declarations): the header, its goods lines, trucks, bills, dates,
 -- the companies it is shown to (CS_CustomsForPerm; a user's company in AppUserPower), fees,
 -- contracts and truck numbers; companies and trucks for the names InsertRow shows.
 create table CS_Customs (
@@ -604,7 +606,7 @@ create table PT_KP_GOODINFO_M (
 create table pt_kp_gys (cpb01 varchar(50), cpb07 varchar(200));
 create view GET_PT_KP_SAMPLE_M as select a.*, b.cpb07 from PT_KP_GOODINFO_M a left outer join pt_kp_gys b on a.pd01 = b.cpb01;
 
--- Supply chain (CustomsLogic.5). The server's other databases ([scmdata].[dbo].x, [list].[dbo].x) are
+-- Supply chain (CustomsLogic.SupplyChain). The server's other databases ([scmdata].[dbo].x, [list].[dbo].x) are
 -- one name each here (the stand-in drops the prefix): contract items and stock, contracts, goods in and
 -- out, and the tables its functions read: f_goodstype (goods_type), f_attro_name (attro), f_flowcode (flow).
 create table capa_item (item_no varchar(50), gds_seq_no varchar(20), capa_subtype varchar(20));
@@ -632,7 +634,7 @@ create table ordersfee (
 create table feetype (FeeTypeID bigint, feetype varchar(50));
 create view FeetList as select ordersfee.*, feetype.feetype from ordersfee join feetype on ordersfee.FeeTypeID = feetype.FeeTypeID;
 
--- Overseas logistics (CustomsLogic.12): unshipped waybills by their unique code, customers,
+-- Overseas logistics (CustomsLogic.OverseasLogistics): unshipped waybills by their unique code, customers,
 -- senders and receivers (office_log), bills to merge (Reconciliation).
 create table OVERSEAS_UNSHIPPED_DETAILS (
   Uniquementcode varchar(50), DocDate datetime, AgentNames varchar(200), Kind varchar(200), office_description varchar(200),
@@ -777,7 +779,8 @@ create table W_CHS_USERINFO (
 create table W_CHS_LOGININFO (
   LOG_USER varchar(50), LOG_IP varchar(50), LOG_DATETIME datetime, loginstatus int, logindesc varchar(200), PDA_ID varchar(50)
 );
--- Declaration XML, receipts and manifests (CustomsLogic .7-.11, OparateXML; the server's SingleXML,
+-- Declaration XML, receipts and manifests (CustomsLogic.DeclarationXml, ReceiptStatus,
+-- BondedInventory, ManifestCheck and EndorsementAndManifests, OparateXML; the server's SingleXML,
 -- CustomsXML and InsertDecMarkLob). The declaration is a customs row (its columns above); customsentry
 -- holds its goods (cen_cu_id = cu_id). Upper-case names, as Oracle gives them: the XML writers name
 -- elements after the columns and compare some names by case.

@@ -12,8 +12,9 @@ using static Customs.Tests.UiSupport;
 
 namespace Customs.Tests
 {
-    // CustomsLogic's Oracle side (issue 19): declaration XML (.7), receipts and statuses (.8, .9), the
-    // checks (.10, .11), manifests (.11), OparateXML and FileZip, against the server stand-in.
+    // CustomsLogic's Oracle side (issue 19): declaration XML (DeclarationXml), receipts and statuses
+    // (ReceiptStatus, BondedInventory), the checks (ManifestCheck, EndorsementAndManifests), manifests
+    // (EndorsementAndManifests), OparateXML and FileZip, against the server stand-in.
     [Collection("server")]
     public class DeclarationXmlTests
     {
