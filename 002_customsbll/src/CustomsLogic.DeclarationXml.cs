@@ -6,7 +6,6 @@ using System.Data;
 using System.Web.Services;
 using ICSharpCode.SharpZipLib.Zip;
 using System.IO;
-using System.Runtime.CompilerServices;
 
 namespace customs_bll
 {
@@ -16,7 +15,6 @@ namespace customs_bll
         /// 生成汇总报关单
         /// </summary>
         /// <param name="arg_customsid">报关单ID</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public int BecomeCustoms(Int64 arg_customsid)
         {
             DataSet Ds = RetrieveRow(arg_customsid);
@@ -150,7 +148,6 @@ namespace customs_bll
         /// 判断是否有表体
         /// </summary>
         /// <param name="arg_customsid"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public int isTab(string arg_customsid)
         {
             int i = 0;
@@ -160,7 +157,6 @@ namespace customs_bll
             return i;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public int isFinancial(string arg_customsid)
         {
             int i = 0;
@@ -169,7 +165,6 @@ namespace customs_bll
             return i;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void LogicComput(DataRow arg_Row)
         {
             arg_Row.EndEdit();
@@ -186,7 +181,6 @@ namespace customs_bll
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string isDeclare(Int64 arg_customsid)
         {
             string declareText = Op.GetValue("  select '+'||work_name||' [ '||to_char(date_time,'YYYY/MM/DD HH24:MI:SS')||']: '||note_text  from  workwareall where (status='Y' or status='N') and record_id='" + arg_customsid.ToString() + "'");
@@ -194,7 +188,6 @@ namespace customs_bll
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string isRead(Int64 arg_customsid)
         {
             string readText = Op.GetValue("  select  '+ '||WORK_NAME||' [ '||to_char(DATE_TIME,'YYYY-MM-DD HH24:MI:SS')||']: '||note_text from  workwareall where status='X' and record_id = '" + arg_customsid.ToString() + "'");
@@ -202,7 +195,6 @@ namespace customs_bll
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string BondinvtNo(string arg_customsid)
         {
             string bondinvtNo = Op.GetValue("select cu_bondinvtno from customs where cu_customsid= '" + EscapeSqlText(arg_customsid.ToString()) + "'");
@@ -215,7 +207,6 @@ namespace customs_bll
         /// </summary>
         /// <param name="CustomsID">报关单CU_CUSTOMSID</param>
         /// <returns>报关单返回信息</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public int ReadyXml(string CustomsID)
         {
             string sqlstr = "begin prcproceduce_starttokenuptounload(" + Int64.Parse(CustomsID).ToString() + "); end;";
@@ -228,7 +219,6 @@ namespace customs_bll
         /// </summary>
         /// <param name="CustomsID">报关单CU_CUSTOMSID</param>
         /// <returns>报关单返回信息</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public int ReReadyXml(string CustomsID)
         {
             string customsId = Int64.Parse(CustomsID).ToString();
@@ -238,7 +228,6 @@ namespace customs_bll
             return sqlint;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable InCustomsXmlList(string Arg_where)
         {
             string sqlstr = "select d.opname,p.rsaorgname,v.orgname,cu_customsid,x.customsxml_sn,x.customsxml_id,x.customsxmltype,"
@@ -252,7 +241,6 @@ namespace customs_bll
             return Op.GetDt(sqlstr);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool CreateReportXml(Int64 arg_customsid, string arg_stype, string arg_path)
         {
             string path;

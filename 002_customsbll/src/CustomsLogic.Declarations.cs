@@ -10,7 +10,6 @@ namespace customs_bll
         ///<summary>
         ///查询空记录
         ///</summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.Data.DataSet InsertRow(string arg_type)
         {
             long vvSn;
@@ -103,7 +102,6 @@ namespace customs_bll
         ///<summary>
         ///查询空记录
         ///</summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.Data.DataSet InsertRow2(string arg_type)
         {
 
@@ -176,7 +174,6 @@ namespace customs_bll
 
 
         //查询数据
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.Data.DataSet RetrieveRow(long arg_customid)
         {
 
@@ -201,7 +198,6 @@ namespace customs_bll
         /// <summary>
         /// 通用查询列表
         ///</summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.Data.DataTable RetrieveRowList(string arg_type, string arg_where)
         {
             //主表查询（不含子表查询条件）
@@ -219,7 +215,6 @@ namespace customs_bll
         /// <summary>
         /// 通用查询列表 - 限制范围
         ///</summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.Data.DataTable OtherRetrieveRowList(string arg_type, string arg_where)
         {
 
@@ -237,7 +232,6 @@ namespace customs_bll
         /// <summary>
         /// 通用查询列表 - 限制范围
         ///</summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.Data.DataTable DownCustomsList(string arg_where)
         {
 
@@ -255,7 +249,6 @@ namespace customs_bll
         /// <summary>
         /// 通用查询列表 - 限制范围
         ///</summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.Data.DataTable CustomsAuditList(string arg_where)
         {
             string MainSql;
@@ -275,7 +268,6 @@ namespace customs_bll
         /// <summary>
         /// 通用查询列表 - 限制范围
         ///</summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.Data.DataTable RetrieveRowList(string arg_where)
         {
 
@@ -293,7 +285,6 @@ namespace customs_bll
         /// <summary>
         /// 审核查询 
         ///</summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.Data.DataTable CheckAuditList(string arg_where)
         {
             string MainSql;
@@ -308,7 +299,6 @@ namespace customs_bll
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int InsertCustomsdetail(string stype, System.Data.DataTable arg_table, long arg_customid, int index, int rowcount)
         {
             int v_return = 0;
@@ -337,7 +327,6 @@ namespace customs_bll
             return v_return;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int InsertCustomstruck(System.Data.DataTable arg_table, long arg_customid, int index, int rowcount)
         {
             int v_return = 0;
@@ -360,7 +349,6 @@ namespace customs_bll
             return v_return;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int InsertCustomsbill(System.Data.DataTable arg_table, long arg_customid, int index, int rowcount)
         {
             int v_return = 0;
@@ -384,7 +372,6 @@ namespace customs_bll
         }
 
         //查询报关单是否可删除
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int isCanDel(long arg_customid)
         {
             System.Data.DataTable dt;
@@ -400,7 +387,6 @@ namespace customs_bll
         /// <summary>
         /// 删除单据
         ///</summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int DeleBill(long arg_customid)
         {
             string strSql;
@@ -418,7 +404,6 @@ namespace customs_bll
         /// <summary>
         /// 删除所有
         ///</summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int DeleAll(long arg_customid)
         {
             string strSql;
@@ -438,7 +423,6 @@ namespace customs_bll
         /// <summary>
         /// 通用保存数据
         ///</summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int SaveData(System.Data.DataSet arg_set)
         {
 
@@ -479,7 +463,6 @@ namespace customs_bll
         /// <summary>
         /// 读出代码
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.Data.DataView Codeview(string arg_type)
         {
 
@@ -496,7 +479,6 @@ namespace customs_bll
         /// <summary>
         /// 读出代码
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string Codename(string arg_type)
         {
 

@@ -10,7 +10,6 @@ namespace customs_bll
         ///  新建列表清单表
         /// </summary>
         /// <param name="arg_table"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void IniCustomsdetail(DataTable arg_table)
         {
 
@@ -64,7 +63,6 @@ namespace customs_bll
         /// </summary>
         /// <param name="arg_type"></param>
         /// <returns>新增后的数据集</returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataSet HandbookInsertRow(string arg_type)
         {
             long Tableid;
@@ -110,7 +108,6 @@ namespace customs_bll
         /// <param name="rowcount"></param>
         /// <param name="arg_stype"></param>
         /// <returns>新增行的位置</returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int HandbookInsertDetailRow(DataTable arg_table, long arg_customid, int index, int rowcount, string arg_stype)
         {
             int retint = 0;
@@ -138,7 +135,6 @@ namespace customs_bll
         /// </summary>
         /// <param name="arg_customid"></param>
         /// <returns></returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataSet HandbookRetrieveRow(long arg_customid)
         {
             string T1 = "select * from customs where customs_id = " + arg_customid.ToString();
@@ -163,7 +159,6 @@ namespace customs_bll
         /// <param name="arg_type"></param>
         /// <param name="arg_where"></param>
         /// <returns></returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable HandbookRetrieveList(string arg_type, string arg_where)
         {
             string T1 = @" select 
@@ -187,7 +182,6 @@ namespace customs_bll
         /// <param name="Arg_SelectRow"></param>
         /// <param name="arg_stype"></param>
         /// <returns></returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int HandbookAddGoods(DataTable Arg_Table, DataRow Arg_Currentrow, long Arg_customsid, int Arg_index, DataRow[] Arg_SelectRow, string arg_stype)
         {
             int i_return = 0;
@@ -227,7 +221,6 @@ namespace customs_bll
         /// <param name="arg_type"></param>
         /// <param name="is_history"></param>
         /// <returns></returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int AddGoods(DataTable Arg_Table, DataRow Arg_Currentrow, long Arg_customsid, int Arg_index, DataRow[] Arg_SelectRow, string arg_type, bool is_history)
         {
             int i_return = 0;
@@ -264,7 +257,6 @@ namespace customs_bll
         /// <param name="Arg_FromRow"></param>
         /// <param name="Arg_ToRow"></param>
         /// <returns></returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int HandbookCopyRows(DataRow Arg_FromRow, DataRow Arg_ToRow, string Arg_type)
         {
             int iret_code = 0;
@@ -305,7 +297,6 @@ namespace customs_bll
         /// </summary>
         /// <param name="arg_set"></param>
         /// <param name="Arg_type"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int HandbookSaveData(DataSet arg_set, string Arg_type)
         {
             int iret_code = 0;

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Data;
-using System.Runtime.CompilerServices;
 
 namespace customs_bll
 {
@@ -12,7 +11,6 @@ namespace customs_bll
         /// </summary>
         /// <param name="arg_customsid"></param>
         /// <param name="Myset"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool CustomsVerification(long arg_customsid, DataSet Myset)
         {
             // Starts true and is only ever set to false. No check returns early, so one pass

@@ -17,7 +17,6 @@ namespace customs_bll
         /// 初始化表格列
         /// </summary>
         /// <param name="arg_table">报关信息表</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void IniCustoms(System.Data.DataTable arg_table)
         {
             // Columns are appended in this order, so ItemArray and index-based access depend on
