@@ -50,23 +50,23 @@ namespace customs_bll
             string fd_clientno = ds.Tables[0].Rows[0]["fd_clientno"].ToString();
 
             //客户商标
-            arg_set.Tables[0].Rows[0]["clientno"] = (object)clientno;
-            arg_set.Tables[0].Rows[0]["fd_clientno"] = (object)fd_clientno;
+            arg_set.Tables[0].Rows[0]["clientno"] = clientno;
+            arg_set.Tables[0].Rows[0]["fd_clientno"] = fd_clientno;
 
             //发件人资料
             DataTable dt = this.GetShf(clientno);
             if (dt.Rows.Count > 0)
             {
-                arg_set.Tables[0].Rows[0]["发件说明"] = (object)dt.Rows[0]["office_other"];
-                arg_set.Tables[0].Rows[0]["发件人"] = (object)(dt.Rows[0]["office_license"].ToString() + dt.Rows[0]["office_tel"].ToString());
+                arg_set.Tables[0].Rows[0]["发件说明"] = dt.Rows[0]["office_other"];
+                arg_set.Tables[0].Rows[0]["发件人"] = dt.Rows[0]["office_license"].ToString() + dt.Rows[0]["office_tel"].ToString();
             }
 
             //收货人资料
             dt = this.GetJwShf(fd_clientno);
             if (dt.Rows.Count > 0)
             {
-                arg_set.Tables[0].Rows[0]["收件说明"] = (object)dt.Rows[0]["office_other"];
-                arg_set.Tables[0].Rows[0]["收件人"] = (object)(dt.Rows[0]["office_license"].ToString() + dt.Rows[0]["office_tel"].ToString());
+                arg_set.Tables[0].Rows[0]["收件说明"] = dt.Rows[0]["office_other"];
+                arg_set.Tables[0].Rows[0]["收件人"] = dt.Rows[0]["office_license"].ToString() + dt.Rows[0]["office_tel"].ToString();
             }
 
             //港口代码
@@ -104,11 +104,11 @@ namespace customs_bll
                 inrow = arg_set.Tables[1].NewRow();
                 arg_set.Tables[1].Rows.Add(inrow);
 
-                inrow["MawB"] = (object)mawb_n;
-                inrow["customs_declare_id"] = (object)cust_id;
-                inrow["uniquementcode"] = (object)mawb_n;
-                inrow["customstype"] = (object)"出口报关";
-                inrow["declare_id"] = (object)cust_id;
+                inrow["MawB"] = mawb_n;
+                inrow["customs_declare_id"] = cust_id;
+                inrow["uniquementcode"] = mawb_n;
+                inrow["customstype"] = "出口报关";
+                inrow["declare_id"] = cust_id;
 
                 inrow["customs_declare_clientno"] = drw["customs_declare_clientno"];            //客户代码
                 inrow["customs_declare_fd_clientno"] = drw["customs_declare_fd_clientno"];      //客户代码
@@ -151,8 +151,8 @@ namespace customs_bll
             string fd_clientno = ds.Tables[0].Rows[0]["fd_clientno"].ToString();
 
             //客户商标
-            arg_set.Tables[0].Rows[0]["clientno"] = (object)clientno;
-            arg_set.Tables[0].Rows[0]["fd_clientno"] = (object)fd_clientno;
+            arg_set.Tables[0].Rows[0]["clientno"] = clientno;
+            arg_set.Tables[0].Rows[0]["fd_clientno"] = fd_clientno;
 
             //港口代码
             arg_set.Tables[0].Rows[0][@"HoudaiCode"] = ds.Tables[0].Rows[0]["HoudaiCode"];

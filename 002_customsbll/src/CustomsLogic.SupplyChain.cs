@@ -19,60 +19,60 @@ namespace customs_bll
         public int CopyRows(DataTable Arg_Table, DataRow Arg_FromRow, DataRow Arg_ToRow, string Arg_type, bool is_history)
         {
             int li_return = 0;
-            Arg_ToRow["商品料号"] = (object)Arg_FromRow["商品料号"];
-            Arg_ToRow["中文名称"] = (object)Arg_FromRow["中文名称"];
-            Arg_ToRow["HSCODE编码"] = (object)Arg_FromRow["HSCODE编码"];
-            Arg_ToRow["申报要素"] = (object)Arg_FromRow["申报要素"];
-            Arg_ToRow["qty"] = (object)1;
-            Arg_ToRow["备案序号"] = (object)Arg_FromRow["备案序号"];
-            Arg_ToRow["HS完整编码"] = (object)Arg_FromRow["HS完整编码"];
-            Arg_ToRow["报关单位"] = (object)Arg_FromRow["报关单位"];
-            Arg_ToRow["规格型号"] = (object)Arg_FromRow["规格型号"];
-            Arg_ToRow["品牌"] = (object)Arg_FromRow["品牌"];
-            Arg_ToRow["款号"] = (object)Arg_FromRow["款号"];
-            Arg_ToRow["颜色"] = (object)Arg_FromRow["颜色"];
-            Arg_ToRow["币制"] = (object)Arg_FromRow["币制"];
-            Arg_ToRow["单价"] = (object)Arg_FromRow["单价"];
-            Arg_ToRow["申报币制"] = (object)Arg_FromRow["币制"];
-            Arg_ToRow["申报单价"] = (object)Arg_FromRow["单价"];
-            Arg_ToRow["数量"] = (object)Arg_FromRow["数量"];
-            Arg_ToRow["申报数量"] = (object)Arg_FromRow["数量"];
-            Arg_ToRow["总价"] = (object)Arg_FromRow["总价"];
-            Arg_ToRow["货名"] = (object)Arg_FromRow["货名"];
-            Arg_ToRow["产地"] = (object)Arg_FromRow["产地"];
-            Arg_ToRow["HS备案号"] = (object)Arg_FromRow["HS备案号"];
-            Arg_ToRow["应缴税金"] = (object)Arg_FromRow["应缴税金"];
-            Arg_ToRow["法定单位"] = (object)Arg_FromRow["法定单位"];
-            Arg_ToRow["法定数量"] = (object)Arg_FromRow["法定数量"];
-            Arg_ToRow["第二单位"] = (object)Arg_FromRow["第二单位"];
-            Arg_ToRow["备注"] = (object)Arg_FromRow["备注"];
-            Arg_ToRow["第二数量"] = (object)Arg_FromRow["第二数量"];
-            Arg_ToRow["用途"] = (object)Arg_FromRow["用途"];
-            Arg_ToRow["征免方式"] = (object)Arg_FromRow["征免方式"];
-            Arg_ToRow["最终目的国"] = (object)Arg_FromRow["最终目的国"];
-            Arg_ToRow["标记"] = (object)"";
+            Arg_ToRow["商品料号"] = Arg_FromRow["商品料号"];
+            Arg_ToRow["中文名称"] = Arg_FromRow["中文名称"];
+            Arg_ToRow["HSCODE编码"] = Arg_FromRow["HSCODE编码"];
+            Arg_ToRow["申报要素"] = Arg_FromRow["申报要素"];
+            Arg_ToRow["qty"] = 1;
+            Arg_ToRow["备案序号"] = Arg_FromRow["备案序号"];
+            Arg_ToRow["HS完整编码"] = Arg_FromRow["HS完整编码"];
+            Arg_ToRow["报关单位"] = Arg_FromRow["报关单位"];
+            Arg_ToRow["规格型号"] = Arg_FromRow["规格型号"];
+            Arg_ToRow["品牌"] = Arg_FromRow["品牌"];
+            Arg_ToRow["款号"] = Arg_FromRow["款号"];
+            Arg_ToRow["颜色"] = Arg_FromRow["颜色"];
+            Arg_ToRow["币制"] = Arg_FromRow["币制"];
+            Arg_ToRow["单价"] = Arg_FromRow["单价"];
+            Arg_ToRow["申报币制"] = Arg_FromRow["币制"];
+            Arg_ToRow["申报单价"] = Arg_FromRow["单价"];
+            Arg_ToRow["数量"] = Arg_FromRow["数量"];
+            Arg_ToRow["申报数量"] = Arg_FromRow["数量"];
+            Arg_ToRow["总价"] = Arg_FromRow["总价"];
+            Arg_ToRow["货名"] = Arg_FromRow["货名"];
+            Arg_ToRow["产地"] = Arg_FromRow["产地"];
+            Arg_ToRow["HS备案号"] = Arg_FromRow["HS备案号"];
+            Arg_ToRow["应缴税金"] = Arg_FromRow["应缴税金"];
+            Arg_ToRow["法定单位"] = Arg_FromRow["法定单位"];
+            Arg_ToRow["法定数量"] = Arg_FromRow["法定数量"];
+            Arg_ToRow["第二单位"] = Arg_FromRow["第二单位"];
+            Arg_ToRow["备注"] = Arg_FromRow["备注"];
+            Arg_ToRow["第二数量"] = Arg_FromRow["第二数量"];
+            Arg_ToRow["用途"] = Arg_FromRow["用途"];
+            Arg_ToRow["征免方式"] = Arg_FromRow["征免方式"];
+            Arg_ToRow["最终目的国"] = Arg_FromRow["最终目的国"];
+            Arg_ToRow["标记"] = "";
             if (!is_history)
             {
                 if (Arg_type == "decl" || Arg_type == "trader")
                 {
-                    Arg_ToRow["成交方式"] = (object)Arg_FromRow["0"];
+                    Arg_ToRow["成交方式"] = Arg_FromRow["0"];
                 }
                 if (Arg_type == "capa" || Arg_type == "contr_item")
                 {
-                    Arg_ToRow["成交方式"] = (object)"PPP";
+                    Arg_ToRow["成交方式"] = "PPP";
                 }
             }
             else
             {
                 if (Arg_type == "capa" || Arg_type == "contr_item")
                 {
-                    Arg_ToRow["成交方式"] = (object)Arg_FromRow["成交方式"];
-                    Arg_ToRow["0"] = (object)"";
+                    Arg_ToRow["成交方式"] = Arg_FromRow["成交方式"];
+                    Arg_ToRow["0"] = "";
                 }
                 if (Arg_type == "decl" || Arg_type == "trader")
                 {
-                    Arg_ToRow["成交方式"] = (object)"";
-                    Arg_ToRow["0"] = (object)Arg_FromRow["0"];
+                    Arg_ToRow["成交方式"] = "";
+                    Arg_ToRow["0"] = Arg_FromRow["0"];
                 }
             }
             string ls_gdsSeqNo = Arg_ToRow["中文名称"].ToString();
@@ -81,15 +81,15 @@ namespace customs_bll
             if (ldt_return != null)
             {
                 DataRow ldr_return = ldt_return.Rows[0];
-                Arg_ToRow["报关单位"] = (object)ldr_return["Measure_name"].ToString();
+                Arg_ToRow["报关单位"] = ldr_return["Measure_name"].ToString();
                 string ls_CodeTs = ldr_return["CodeTs"].ToString();
                 if (ls_CodeTs != "null")
                 {
-                    Arg_ToRow["HS完整编码"] = (object)ls_CodeTs;
+                    Arg_ToRow["HS完整编码"] = ls_CodeTs;
                 }
                 else
                 {
-                    Arg_ToRow["HS完整编码"] = (object)"";
+                    Arg_ToRow["HS完整编码"] = "";
                 }
                 Arg_ToRow["中文名称"] = ldr_return["full_name_cn"];
                 Arg_ToRow["货名"] = ldr_return["goods_name_cn"];
@@ -98,7 +98,7 @@ namespace customs_bll
             }
             else
             {
-                Arg_ToRow["中文名称"] = (object)"";
+                Arg_ToRow["中文名称"] = "";
             }
             return li_return;
         }
