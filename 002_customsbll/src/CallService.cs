@@ -127,7 +127,7 @@ namespace customs_bll
         public int ExcStr(String arg_sql)
         {
             string RESULT = Service.ExcStr(arg_sql);
-            string[] r = RESULT.Split(new char[1] { '|' });
+            string[] r = RESULT.Split('|');
             int i = int.Parse(r[0]);
             string s = r[1];
 

@@ -82,24 +82,21 @@ namespace customs_bll
                     // Each tariff row gets its own new ID, and each is tied to this line's BillID
                     // and the header ID.
                     Int64 HSID = Op.GetTableId("KC_STOREUISAVEHSCODE");
-                    string mm = HSID.ToString();
-                    Row_HSCode(Hsrow, mm, BillID, ID, SystemDate);
+                    Row_HSCode(Hsrow, HSID.ToString(), BillID, ID, SystemDate);
                 }
                 //修改成分表
                 DataRow[] chengfen = MySet.Tables[6].Select("FMasterID=" + FMasterID, "FSEQID ASC");
                 foreach (DataRow crow in chengfen)
                 {
                     Int64 chengfenID = Op.GetTableId("KC_STOREUISAVEINGRE");
-                    string cc = chengfenID.ToString();
-                    Row_Ingred(crow, cc, BillID, ID, SystemDate);
+                    Row_Ingred(crow, chengfenID.ToString(), BillID, ID, SystemDate);
                 }
                 //修改地区表
                 DataRow[] diqu = MySet.Tables[7].Select("FMasterID=" + FMasterID, "FSEQID ASC");
                 foreach (DataRow drow in diqu)
                 {
                     Int64 diquID = Op.GetTableId("KC_STOREUISAVEORGPARTER");
-                    string dd = diquID.ToString();
-                    Row_Orgparter(drow, dd, BillID, ID, SystemDate);
+                    Row_Orgparter(drow, diquID.ToString(), BillID, ID, SystemDate);
                 }
             }
 

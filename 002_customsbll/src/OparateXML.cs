@@ -259,8 +259,7 @@ namespace customs_bll
                         string strColumnName = dtDecLobData.Columns[j].ColumnName;
                         if (strColumnName == "LOBDATA")
                         {
-                            object objBytes = dtDecLobData.Rows[i][j];
-                            strValue = Convert.ToBase64String((byte[])objBytes);
+                            strValue = Convert.ToBase64String((byte[])dtDecLobData.Rows[i][j]);
                         }
                         else
                         {
