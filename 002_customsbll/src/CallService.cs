@@ -126,18 +126,18 @@ namespace customs_bll
         /// <returns></returns>
         public int ExcStr(String arg_sql)
         {
-            string RESULT = Service.ExcStr(arg_sql);
-            string[] r = RESULT.Split('|');
-            int i = int.Parse(r[0]);
-            string s = r[1];
+            string reply = Service.ExcStr(arg_sql);
+            string[] parts = reply.Split('|');
+            int count = int.Parse(parts[0]);
+            string status = parts[1];
 
-            if (s != "OK")
+            if (status != "OK")
             {
 
-                LogTool.WriteEduAppLog(s, "");
+                LogTool.WriteEduAppLog(status, "");
             }
 
-            return i;
+            return count;
         }
 
 
@@ -212,9 +212,9 @@ namespace customs_bll
         {
             CompressionHelper cs = new CompressionHelper();
             byte[] bytedata = cs.DecompressToBytes(zipBuffer);
-            BinaryFormatter b = new BinaryFormatter();
-            DataSetSurrogate ff = b.Deserialize(new MemoryStream(bytedata)) as DataSetSurrogate;
-            DataSet ds = ff.ConvertToDataSet();
+            BinaryFormatter formatter = new BinaryFormatter();
+            DataSetSurrogate surrogate = formatter.Deserialize(new MemoryStream(bytedata)) as DataSetSurrogate;
+            DataSet ds = surrogate.ConvertToDataSet();
             return ds;
         }
         /// <summary>
@@ -621,8 +621,8 @@ namespace customs_bll
             string val;
             StringBuilder tempstrvalue = new StringBuilder();
 
-            DataRow[] aaa = arg_table.Select(null, null, DataViewRowState.Added);
-            foreach (DataRow c in aaa)
+            DataRow[] addedRows = arg_table.Select(null, null, DataViewRowState.Added);
+            foreach (DataRow c in addedRows)
             {
                 StringBuilder strval = new StringBuilder("");
                 foreach (DataColumn dc in arg_table.Columns)
@@ -695,8 +695,8 @@ namespace customs_bll
             StringBuilder sb = new StringBuilder();
             String tempkeyvalue = "";
             String tempkeyname = "";
-            DataRow[] aaa = arg_table.Select(null, null, DataViewRowState.ModifiedCurrent);
-            foreach (DataRow c in aaa)
+            DataRow[] modifiedRows = arg_table.Select(null, null, DataViewRowState.ModifiedCurrent);
+            foreach (DataRow c in modifiedRows)
             {
                 StringBuilder strsql = new StringBuilder("");
                 tempkeyname = "";
@@ -784,13 +784,13 @@ namespace customs_bll
             StringBuilder StrSql = new StringBuilder();
             StringBuilder templine = new StringBuilder();
             StringBuilder strsql;
-            DataRow[] aaa = arg_table.Select(null, null, DataViewRowState.Deleted);
-            if (aaa.Length <= 0)
+            DataRow[] deletedRows = arg_table.Select(null, null, DataViewRowState.Deleted);
+            if (deletedRows.Length <= 0)
             {
                 return StrSql.ToString();
             }
             templine.Append("DELETE FROM ").Append(tablename).Append(" WHERE {0} \r\n");
-            foreach (DataRow c in aaa)
+            foreach (DataRow c in deletedRows)
             {
                 strsql = new StringBuilder("");
                 foreach (string key in keyname.Split(','))
@@ -934,10 +934,10 @@ namespace customs_bll
         private byte[] ReturnZipBuffer(System.Data.DataSet arg_set)
         {
 
-            DataSetSurrogate ds = new DataSetSurrogate(arg_set);
+            DataSetSurrogate surrogate = new DataSetSurrogate(arg_set);
             BinaryFormatter bfw = new BinaryFormatter();
             MemoryStream mss = new MemoryStream();
-            bfw.Serialize(mss, ds);
+            bfw.Serialize(mss, surrogate);
             byte[] bytedata = mss.ToArray();
             CompressionHelper cs = new CompressionHelper(CompressionLevel.Fastest);
             byte[] zipbuffer = cs.CompressToBytes(bytedata);

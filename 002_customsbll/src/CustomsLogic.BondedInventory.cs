@@ -78,25 +78,25 @@ namespace customs_bll
                 // i is the 1-based position of the child. It is used to give a repeated element
                 // name a unique column name, such as "a3" for a second "a" at position 3.
                 i++;
-                DataColumn columnn = new DataColumn(xn.Name, System.Type.GetType("System.String"));
+                DataColumn column = new DataColumn(xn.Name, System.Type.GetType("System.String"));
                 if (table.Columns.Contains(xn.Name))
-                    table.Columns.Add(columnn.ColumnName = columnn.ColumnName + i.ToString());
+                    table.Columns.Add(column.ColumnName = column.ColumnName + i.ToString());
                 else
                 {
-                    table.Columns.Add(columnn);
+                    table.Columns.Add(column);
                 }
             }
 
             int ColumnsLen = table.Columns.Count;
 
-            for (int i1 = 0; i1 < xnl.Count; i1++)
+            for (int rowIndex = 0; rowIndex < xnl.Count; rowIndex++)
             {
                 DataRow dr = table.NewRow();
                 for (int j = 0; j < ColumnsLen; j++)
                 {
                     // Cells are filled by child position, not by name. A later node with fewer
                     // children than the first throws, and any extra children are ignored.
-                    dr[j] = xnl.Item(i1).ChildNodes[j].InnerText;
+                    dr[j] = xnl.Item(rowIndex).ChildNodes[j].InnerText;
                 }
                 table.Rows.Add(dr);
             }

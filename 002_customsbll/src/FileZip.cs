@@ -122,7 +122,7 @@ namespace customs_bll
                 Directory.CreateDirectory(arg_dir);
             }
 
-            ZipInputStream s1 = null;//捕建压缩文件流
+            ZipInputStream zipStream = null;//捕建压缩文件流
             ZipEntry theEntry = null;//创建一个文件流对象
             string fileName;
             FileStream streamWriter = null;
@@ -136,8 +136,8 @@ namespace customs_bll
                 {
                     baseDir += Path.DirectorySeparatorChar;
                 }
-                s1 = new ZipInputStream(File.OpenRead(arg_zipfile));
-                while ((theEntry = s1.GetNextEntry()) != null)
+                zipStream = new ZipInputStream(File.OpenRead(arg_zipfile));
+                while ((theEntry = zipStream.GetNextEntry()) != null)
                 {
                     if (theEntry.Name != String.Empty)
                     {						
@@ -166,7 +166,7 @@ namespace customs_bll
 	                        {
 	                            // Read returns 0 at the end of the current entry, not the end of
 	                            // the archive.
-	                            size = s1.Read(data, 0, data.Length);
+	                            size = zipStream.Read(data, 0, data.Length);
 	                            if (size > 0)
 	                            {
 	                                streamWriter.Write(data, 0, size);
@@ -201,10 +201,10 @@ namespace customs_bll
                 {
                     theEntry = null;
                 }
-                if (s1 != null)
+                if (zipStream != null)
                 {
-                    s1.Close();
-                    s1 = null;
+                    zipStream.Close();
+                    zipStream = null;
                 }
 				//释放引用
 				GC.Collect();

@@ -927,15 +927,15 @@ namespace customs_bll
         {
             int Length = 0;
             //data为压缩过的字符串  
-            byte[] bpy = new byte[1024 * 1024];
+            byte[] buffer = new byte[1024 * 1024];
             FileStream fs = new FileStream(fileName, FileMode.Create);
             MemoryStream ms = new MemoryStream(data);
             GZipStream zip = new GZipStream(ms, CompressionMode.Decompress, true);
             int size = 0;
             do
             {
-                size = zip.Read(bpy, 0, bpy.Length);
-                fs.Write(bpy, 0, size);
+                size = zip.Read(buffer, 0, buffer.Length);
+                fs.Write(buffer, 0, size);
                 fs.Flush();
             }
             while (size > 0);
