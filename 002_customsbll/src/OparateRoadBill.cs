@@ -50,7 +50,7 @@ namespace customs_bll
         public DataTable RetrieveList(string arg_where)
         {
             string StrSql;
-            StrSql =StrSql = "SELECT * FROM v_z_customs_roadbill WHERE 1<>1 " + arg_where + " GROUP BY RoadBillID ORDER BY RoadBillID desc";
+            StrSql = "SELECT * FROM v_z_customs_roadbill WHERE 1<>1 " + arg_where + " GROUP BY RoadBillID ORDER BY RoadBillID desc";
             return Op.GetDt(StrSql);
         }
 
