@@ -212,7 +212,7 @@ namespace customs_bll
         /// Counts how many numbered fields in a key string carry a value. Fields are marked "#0" to
         /// "#50" and each field has the form name=value.
         /// </summary>
-        private int ReplaceKey(string arg_key)
+        private int CountKeyValues(string arg_key)
         {
             int retResult = 0;
             int i = 0;

@@ -379,8 +379,8 @@ namespace customs_bll
                         string strWebResult = Op.GetValue(ResourceStrings.Get(113960) + strLookupKey.Replace("'", "''") + ResourceStrings.Get(2692));
                         // Both results are reduced to integers before comparing, so results that
                         // differ as text but give the same integer count as a match.
-                        int intWebKey = ReplaceKey(strWebResult);
-                        int intStoredKey = ReplaceKey(strStoredResult);
+                        int intWebKey = CountKeyValues(strWebResult);
+                        int intStoredKey = CountKeyValues(strStoredResult);
                         // On a mismatch the row is both failed and corrected. The web result is
                         // written back over the stored value, so a rerun of this check compares
                         // equal and passes that row.
