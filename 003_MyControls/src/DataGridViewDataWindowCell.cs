@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace MyControls
@@ -11,7 +10,6 @@ namespace MyControls
 	/// </summary>
 	public class DataGridViewDataWindowCell : DataGridViewTextBoxCell
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
 		{
 			// Mono's DataGridViewTextBoxCell puts its own TextBox in as the editing control, whatever
@@ -45,7 +43,6 @@ namespace MyControls
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void PositionEditingControl(bool setLocation, bool setSize, System.Drawing.Rectangle cellBounds, System.Drawing.Rectangle cellClip, DataGridViewCellStyle cellStyle, bool singleVerticalBorderAdded, bool singleHorizontalBorderAdded, bool isFirstDisplayedColumn, bool isFirstDisplayedRow)
 		{
 			// Mono's DataGridViewTextBoxCell places only its own TextBox.
@@ -60,7 +57,6 @@ namespace MyControls
 		[Browsable(false)]
 		public override Type EditType
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return typeof(DataGridViewDataWindowEditingControl);
@@ -69,7 +65,6 @@ namespace MyControls
 
 		public override Type ValueType
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return typeof(string);
@@ -78,7 +73,6 @@ namespace MyControls
 
 		private DataGridViewDataWindowEditingControl EditingDataWindow
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				DataGridViewDataWindowEditingControl result = base.DataGridView.EditingControl as DataGridViewDataWindowEditingControl;
@@ -86,7 +80,6 @@ namespace MyControls
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataGridViewDataWindowCell()
 		{
 		}

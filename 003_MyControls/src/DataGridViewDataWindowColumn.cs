@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using System.Windows.Forms;
 using fSxStKlmqHyEdGRUYu;
@@ -29,12 +28,10 @@ namespace MyControls
 		[Description("是否允许不存在的数据")]
 		public bool IsExists
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return isExists;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				isExists = value;
@@ -44,12 +41,10 @@ namespace MyControls
 		[Description("下拉表格显示列用逗号隔开")]
 		public string DisplayField
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return displayField;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				displayField = value;
@@ -59,12 +54,10 @@ namespace MyControls
 		[Description("设置取值列名")]
 		public string SetColName
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return setColName;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				setColName = value;
@@ -74,12 +67,10 @@ namespace MyControls
 		[Description("模糊查询关键字用逗号隔开")]
 		public string SetFilterCol
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return setFilterCol;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				setFilterCol = value;
@@ -89,12 +80,10 @@ namespace MyControls
 		[Description("数据源")]
 		public DataTable Dt
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return dt;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				dt = value;
@@ -107,12 +96,10 @@ namespace MyControls
 		/// </summary>
 		public override DataGridViewCell CellTemplate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return base.CellTemplate;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				// Null passes this check and is handed to the base setter.
@@ -124,7 +111,6 @@ namespace MyControls
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataGridViewDataWindowColumn()
 			: base(new DataGridViewDataWindowCell())
 		{
@@ -132,7 +118,6 @@ namespace MyControls
 
 		private DataGridViewDataWindowCell ComboBoxCellTemplate
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return (DataGridViewDataWindowCell)CellTemplate;

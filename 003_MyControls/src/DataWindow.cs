@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using fSxStKlmqHyEdGRUYu;
 
@@ -24,12 +23,10 @@ namespace MyControls
 
 			public int RowIndex
 			{
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
 					return _rowIndex;
 				}
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				set
 				{
 					_rowIndex = value;
@@ -38,12 +35,10 @@ namespace MyControls
 
 			public int ColumnIndex
 			{
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
 					return _columnIndex;
 				}
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				set
 				{
 					_columnIndex = value;
@@ -52,19 +47,16 @@ namespace MyControls
 
 			public DataRowView Row
 			{
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
 					return _row;
 				}
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				set
 				{
 					_row = value;
 				}
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public AfterSelectorEventArgs(int rowIndex, int columnIndex, DataRowView currentrow)
 			{
 				_rowIndex = rowIndex;
@@ -106,12 +98,10 @@ namespace MyControls
 		[Description("是否允许下拉选择日期")]
 		public bool IsDateTime
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return isDateTime;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				isDateTime = value;
@@ -123,12 +113,10 @@ namespace MyControls
 		[Browsable(true)]
 		public bool IsExists
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return isExists;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				isExists = value;
@@ -140,12 +128,10 @@ namespace MyControls
 		[Browsable(true)]
 		public string DisplayField
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return displayField;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				// An empty value falls back to a built-in default, so Split in the Dt setter
@@ -163,12 +149,10 @@ namespace MyControls
 		[Description("设置取值列名")]
 		public string SetColName
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return setcolName;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				setcolName = value;
@@ -184,12 +168,10 @@ namespace MyControls
 		[Browsable(true)]
 		public string SetFilterCol
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return setFilterCol;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				setFilterCol = value;
@@ -205,14 +187,12 @@ namespace MyControls
 		[Description("数据源")]
 		public DataTable Dt
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return dt;
 			}
 			// Set DisplayField, SetColName and PopAutosize before Dt, because the pop-up grid
 			// columns and size are built only here.
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				dt = value;
@@ -275,32 +255,27 @@ namespace MyControls
 		[Browsable(true)]
 		public bool PopAutosize
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return popautosize;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				popautosize = value;
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void Dgv_MouseClick(object sender, MouseEventArgs e)
 		{
 			SetData();
 		}
 
-		[method: MethodImpl(MethodImplOptions.NoInlining)]
 		public event AfterSelectorEventHandler AfterSelector;
 
 		/// <summary>
 		/// Builds one clause for each comma-separated filter column and joins them. The trailing
 		/// separator is trimmed off the end.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string GetRowFilterString(string arg_text)
 		{
 			string text = "";
@@ -319,7 +294,6 @@ namespace MyControls
 			return text.Trim().TrimEnd(m4bpguG5abU260W8Ln.iAGT7PZUW(782).ToCharArray());
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string GetRowFilterString()
 		{
 			string text = base.Text.Replace(m4bpguG5abU260W8Ln.iAGT7PZUW(678), m4bpguG5abU260W8Ln.iAGT7PZUW(684));
@@ -327,7 +301,6 @@ namespace MyControls
 			return result;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void OnKeyPress(KeyPressEventArgs e)
 		{
 			// When IsPaste is set, the character is swallowed. This keeps pasted text out of the
@@ -336,7 +309,6 @@ namespace MyControls
 			base.OnKeyPress(e);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
 			if (!isExists)
@@ -379,7 +351,6 @@ namespace MyControls
 			base.OnKeyDown(e);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ShowPop()
 		{
 			int num = 0;
@@ -398,7 +369,6 @@ namespace MyControls
 			IsOpen = true;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void OnLeave(EventArgs e)
 		{
 			if (_PopupControlHost != null)
@@ -429,7 +399,6 @@ namespace MyControls
 			base.OnLeave(e);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void OnTextChanged(EventArgs e)
 		{
 			// Only typed text filters the list. Text set by code clears isInput first, so it does
@@ -446,7 +415,6 @@ namespace MyControls
 			base.OnTextChanged(e);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void OnSizeChanged(EventArgs e)
 		{
 			if (popautosize && _LookupContext != null)
@@ -456,7 +424,6 @@ namespace MyControls
 			base.OnSizeChanged(e);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void OnDropDown(EventArgs e)
 		{
 			if (dt != null)
@@ -497,7 +464,6 @@ namespace MyControls
 			base.OnDropDown(e);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			if (!isExists && e.Button == MouseButtons.Right)
@@ -509,7 +475,6 @@ namespace MyControls
 			base.OnMouseDown(e);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
@@ -528,7 +493,6 @@ namespace MyControls
 			base.Dispose(disposing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SetCurrentRow()
 		{
 			// Compares against the SetColName cell of each row. A null cell value would throw at
@@ -543,7 +507,6 @@ namespace MyControls
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected void SetData()
 		{
 			if (dt == null)
@@ -582,7 +545,6 @@ namespace MyControls
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void MoveUp()
 		{
 			if (dt != null && IsOpen && _LookupContext.Dgv.Rows.Count > 0 && _LookupContext.Dgv.CurrentCell.RowIndex > 0)
@@ -591,7 +553,6 @@ namespace MyControls
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void MoveDown()
 		{
 			if (dt == null)
@@ -618,7 +579,6 @@ namespace MyControls
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected void OnAfterSelector(object sender, AfterSelectorEventArgs e)
 		{
 			if (this.AfterSelector != null)
@@ -627,13 +587,11 @@ namespace MyControls
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected virtual void RaiseAfterSelector(object sender, AfterSelectorEventArgs e)
 		{
 			OnAfterSelector(sender, e);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataWindow()
 		{
 			// By default, values not in the table are allowed, and the property strings start
