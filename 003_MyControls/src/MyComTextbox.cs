@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Drawing.Text;
 
-using SunnyUI;
+using Sunny.UI;
 
 namespace MyControls
 {

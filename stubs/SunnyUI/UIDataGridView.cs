@@ -44,11 +44,3 @@ namespace Sunny.UI
         }
     }
 }
-
-namespace SunnyUI
-{
-    /// <summary>The namespace that MyComTextbox names; it holds nothing that the program uses.</summary>
-    internal static class NamespaceMarker
-    {
-    }
-}
