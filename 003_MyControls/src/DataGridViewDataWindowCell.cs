@@ -38,8 +38,7 @@ namespace MyControls
 			if (base.RowIndex >= 0)
 			{
 				// A null cell value shows as an empty box instead of throwing.
-				dataGridViewDataWindowEditingControl.Text = ((
-					Value == null) ? "" : Value.ToString());
+				dataGridViewDataWindowEditingControl.Text = (Value == null) ? "" : Value.ToString();
 			}
 		}
 
@@ -75,8 +74,7 @@ namespace MyControls
 		{
 			get
 			{
-				DataGridViewDataWindowEditingControl result = base.DataGridView.EditingControl as DataGridViewDataWindowEditingControl;
-				return result;
+				return base.DataGridView.EditingControl as DataGridViewDataWindowEditingControl;
 			}
 		}
 

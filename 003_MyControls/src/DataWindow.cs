@@ -209,19 +209,15 @@ namespace MyControls
 				}
 				_LookupContext.Dgv.Columns.Clear();
 				_LookupContext.Dgv.AutoGenerateColumns = false;
-				string[] array = displayField.Split(new char[1]
-				{
-					','
-				});
+				string[] array = displayField.Split(',');
 				int num = 0;
-				DataGridViewTextBoxColumn dataGridViewTextBoxColumn;
 				foreach (string text in array)
 				{
 					// Column weights follow position: the first column gets 30 and the second and
 					// third get 60 each, so the first takes about a fifth of three columns. Later
 					// columns keep the default weight.
 					num++;
-					dataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
+					DataGridViewTextBoxColumn dataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
 					dataGridViewTextBoxColumn.Name = text;
 					dataGridViewTextBoxColumn.DataPropertyName = text;
 					_LookupContext.Dgv.Columns.Add(dataGridViewTextBoxColumn);
@@ -279,15 +275,11 @@ namespace MyControls
 		private string GetRowFilterString(string arg_text)
 		{
 			string text = "";
-			string[] array = setFilterCol.Split(new char[1]
-			{
-				','
-			});
+			string[] array = setFilterCol.Split(',');
 			// The typed text is escaped before it goes inside the quoted RowFilter literal, so a
 			// quote typed by the user does not break the expression.
 			arg_text = arg_text.Replace(m4bpguG5abU260W8Ln.iAGT7PZUW(678), m4bpguG5abU260W8Ln.iAGT7PZUW(684));
-			string[] array2 = array;
-			foreach (string text2 in array2)
+			foreach (string text2 in array)
 			{
 				text = text + m4bpguG5abU260W8Ln.iAGT7PZUW(692) + text2 + m4bpguG5abU260W8Ln.iAGT7PZUW(712) + arg_text + m4bpguG5abU260W8Ln.iAGT7PZUW(766);
 			}
@@ -297,8 +289,7 @@ namespace MyControls
 		private string GetRowFilterString()
 		{
 			string text = base.Text.Replace(m4bpguG5abU260W8Ln.iAGT7PZUW(678), m4bpguG5abU260W8Ln.iAGT7PZUW(684));
-			string result = setcolName + m4bpguG5abU260W8Ln.iAGT7PZUW(790) + text + m4bpguG5abU260W8Ln.iAGT7PZUW(678);
-			return result;
+			return setcolName + m4bpguG5abU260W8Ln.iAGT7PZUW(790) + text + m4bpguG5abU260W8Ln.iAGT7PZUW(678);
 		}
 
 		protected override void OnKeyPress(KeyPressEventArgs e)
@@ -315,7 +306,7 @@ namespace MyControls
 			{
 				// The flag is recomputed on every key press, so it only stays set for the key
 				// combination checked here.
-				if (e.Control && ((object)e.KeyCode).ToString().ToUpper() == m4bpguG5abU260W8Ln.iAGT7PZUW(798))
+				if (e.Control && e.KeyCode.ToString().ToUpper() == m4bpguG5abU260W8Ln.iAGT7PZUW(798))
 				{
 					IsPaste = true;
 				}
