@@ -21,24 +21,24 @@ namespace MyControls
 			}
 			// Configuration is copied from the column on every edit, so changes made to the column
 			// take effect the next time a cell enters edit mode.
-			DataGridViewDataWindowEditingControl dataGridViewDataWindowEditingControl = base.DataGridView.EditingControl as DataGridViewDataWindowEditingControl;
-			DataGridViewDataWindowColumn dataGridViewDataWindowColumn = (DataGridViewDataWindowColumn)OwningColumn;
-			dataGridViewDataWindowEditingControl.SetColName = dataGridViewDataWindowColumn.SetColName;
-			dataGridViewDataWindowEditingControl.DisplayField = dataGridViewDataWindowColumn.DisplayField;
-			dataGridViewDataWindowEditingControl.SetFilterCol = dataGridViewDataWindowColumn.SetFilterCol;
-			dataGridViewDataWindowEditingControl.IsExists = dataGridViewDataWindowColumn.IsExists;
-			dataGridViewDataWindowEditingControl.Dt = dataGridViewDataWindowColumn.Dt;
+			DataGridViewDataWindowEditingControl editingControl = base.DataGridView.EditingControl as DataGridViewDataWindowEditingControl;
+			DataGridViewDataWindowColumn column = (DataGridViewDataWindowColumn)OwningColumn;
+			editingControl.SetColName = column.SetColName;
+			editingControl.DisplayField = column.DisplayField;
+			editingControl.SetFilterCol = column.SetFilterCol;
+			editingControl.IsExists = column.IsExists;
+			editingControl.Dt = column.Dt;
 			if (mono)
 			{
-				dataGridViewDataWindowEditingControl.EditingControlDataGridView = base.DataGridView;
-				dataGridViewDataWindowEditingControl.ApplyCellStyleToEditingControl(dataGridViewCellStyle);
+				editingControl.EditingControlDataGridView = base.DataGridView;
+				editingControl.ApplyCellStyleToEditingControl(dataGridViewCellStyle);
 			}
 			// A negative row index means the shared template row, which has no value of its own to
 			// show.
 			if (base.RowIndex >= 0)
 			{
 				// A null cell value shows as an empty box instead of throwing.
-				dataGridViewDataWindowEditingControl.Text = (Value == null) ? "" : Value.ToString();
+				editingControl.Text = (Value == null) ? "" : Value.ToString();
 			}
 		}
 

@@ -92,7 +92,7 @@ namespace MyControls
 
 		/// <summary>
 		/// Only a DataGridViewDataWindowCell, or a type it can be assigned to, is accepted as the
-		/// template, so the cast in ComboBoxCellTemplate always holds.
+		/// template, so the cast in DataWindowCellTemplate always holds.
 		/// </summary>
 		public override DataGridViewCell CellTemplate
 		{
@@ -116,7 +116,7 @@ namespace MyControls
 		{
 		}
 
-		private DataGridViewDataWindowCell ComboBoxCellTemplate
+		private DataGridViewDataWindowCell DataWindowCellTemplate
 		{
 			get
 			{

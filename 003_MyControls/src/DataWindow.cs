@@ -209,29 +209,29 @@ namespace MyControls
 				}
 				_LookupContext.Dgv.Columns.Clear();
 				_LookupContext.Dgv.AutoGenerateColumns = false;
-				string[] array = displayField.Split(',');
-				int num = 0;
-				foreach (string text in array)
+				string[] names = displayField.Split(',');
+				int position = 0;
+				foreach (string name in names)
 				{
 					// Column weights follow position: the first column gets 30 and the second and
 					// third get 60 each, so the first takes about a fifth of three columns. Later
 					// columns keep the default weight.
-					num++;
-					DataGridViewTextBoxColumn dataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-					dataGridViewTextBoxColumn.Name = text;
-					dataGridViewTextBoxColumn.DataPropertyName = text;
-					_LookupContext.Dgv.Columns.Add(dataGridViewTextBoxColumn);
-					if (num == 1)
+					position++;
+					DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
+					column.Name = name;
+					column.DataPropertyName = name;
+					_LookupContext.Dgv.Columns.Add(column);
+					if (position == 1)
 					{
-						dataGridViewTextBoxColumn.FillWeight = 30f;
+						column.FillWeight = 30f;
 					}
-					if (num == 2)
+					if (position == 2)
 					{
-						dataGridViewTextBoxColumn.FillWeight = 60f;
+						column.FillWeight = 60f;
 					}
-					if (num == 3)
+					if (position == 3)
 					{
-						dataGridViewTextBoxColumn.FillWeight = 60f;
+						column.FillWeight = 60f;
 					}
 				}
 				_LookupContext.Dgv.DataSource = dt;
@@ -274,22 +274,22 @@ namespace MyControls
 		/// </summary>
 		private string GetRowFilterString(string arg_text)
 		{
-			string text = "";
-			string[] array = setFilterCol.Split(',');
+			string filter = "";
+			string[] columns = setFilterCol.Split(',');
 			// The typed text is escaped before it goes inside the quoted RowFilter literal, so a
 			// quote typed by the user does not break the expression.
 			arg_text = arg_text.Replace(m4bpguG5abU260W8Ln.iAGT7PZUW(678), m4bpguG5abU260W8Ln.iAGT7PZUW(684));
-			foreach (string text2 in array)
+			foreach (string column in columns)
 			{
-				text = text + m4bpguG5abU260W8Ln.iAGT7PZUW(692) + text2 + m4bpguG5abU260W8Ln.iAGT7PZUW(712) + arg_text + m4bpguG5abU260W8Ln.iAGT7PZUW(766);
+				filter = filter + m4bpguG5abU260W8Ln.iAGT7PZUW(692) + column + m4bpguG5abU260W8Ln.iAGT7PZUW(712) + arg_text + m4bpguG5abU260W8Ln.iAGT7PZUW(766);
 			}
-			return text.Trim().TrimEnd(m4bpguG5abU260W8Ln.iAGT7PZUW(782).ToCharArray());
+			return filter.Trim().TrimEnd(m4bpguG5abU260W8Ln.iAGT7PZUW(782).ToCharArray());
 		}
 
 		private string GetRowFilterString()
 		{
-			string text = base.Text.Replace(m4bpguG5abU260W8Ln.iAGT7PZUW(678), m4bpguG5abU260W8Ln.iAGT7PZUW(684));
-			return setcolName + m4bpguG5abU260W8Ln.iAGT7PZUW(790) + text + m4bpguG5abU260W8Ln.iAGT7PZUW(678);
+			string escapedText = base.Text.Replace(m4bpguG5abU260W8Ln.iAGT7PZUW(678), m4bpguG5abU260W8Ln.iAGT7PZUW(684));
+			return setcolName + m4bpguG5abU260W8Ln.iAGT7PZUW(790) + escapedText + m4bpguG5abU260W8Ln.iAGT7PZUW(678);
 		}
 
 		protected override void OnKeyPress(KeyPressEventArgs e)
@@ -344,18 +344,18 @@ namespace MyControls
 
 		private void ShowPop()
 		{
-			int num = 0;
+			int height = 0;
 			// Height example: 4 rows give 4*21+6 = 90 pixels. With more than 6 rows the height is
 			// capped at 136, the same as the autosize height.
 			if (_LookupContext.Dgv.Rows.Count <= 6)
 			{
-				num = _LookupContext.Dgv.Rows.Count * 21 + 6;
+				height = _LookupContext.Dgv.Rows.Count * 21 + 6;
 			}
 			else
 			{
-				num = 136;
+				height = 136;
 			}
-			_LookupContext.Size = new Size(_LookupContext.Size.Width, num);
+			_LookupContext.Size = new Size(_LookupContext.Size.Width, height);
 			_PopupControlHost.Show(this);
 			IsOpen = true;
 		}
@@ -432,23 +432,23 @@ namespace MyControls
 			}
 			else if (IsDateTime)
 			{
-				string defaultValue = m4bpguG5abU260W8Ln.iAGT7PZUW(818);
+				string format = m4bpguG5abU260W8Ln.iAGT7PZUW(818);
 				base.DropDownHeight = 1;
-				FrmDate frmDate = new FrmDate(this, defaultValue);
+				FrmDate frmDate = new FrmDate(this, format);
 				Point point = base.Parent.PointToScreen(base.Location);
-				int num = point.X;
-				int num2 = point.Y + base.Height;
+				int x = point.X;
+				int y = point.Y + base.Height;
 				// The date form is flipped left or above the box when it would run past the
 				// primary screen's working area.
 				if (point.X + frmDate.Width > Screen.PrimaryScreen.WorkingArea.Width)
 				{
-					num = point.X - frmDate.Width + base.Width;
+					x = point.X - frmDate.Width + base.Width;
 				}
 				if (point.Y + base.Height + frmDate.Height > Screen.PrimaryScreen.WorkingArea.Height)
 				{
-					num2 = point.Y - frmDate.Height;
+					y = point.Y - frmDate.Height;
 				}
-				frmDate.Location = new Point(num, num2);
+				frmDate.Location = new Point(x, y);
 				frmDate.Owner = FindForm();
 				frmDate.Show();
 			}
