@@ -151,9 +151,8 @@ namespace MyControls
                 e.Handled = true;
             }
 
-            // Key value 16 is Shift. While it is held, cell clicks mark a range of rows in
-            // SelectColName.
-            if (e.KeyValue == 16)
+            // While Shift is held, cell clicks mark a range of rows in SelectColName.
+            if (e.KeyCode == Keys.ShiftKey)
             {
                 KeyShift = true;
                 this.Cursor = Cursors.Hand;
@@ -163,7 +162,7 @@ namespace MyControls
         }
         protected override void OnKeyUp(KeyEventArgs e)
         {
-            if (e.KeyValue == 16)
+            if (e.KeyCode == Keys.ShiftKey)
             {
                 KeyShift = false;
                 // Resetting to -1 makes the next Shift-click start a new range instead of
