@@ -477,7 +477,7 @@ namespace MyControls
         {
             // One handler serves every picker column, so it branches on the current column's name,
             // lower-cased.
-            string strCol = this.MainList.Columns[this.MainList.CurrentCell.ColumnIndex].Name.ToString().ToLower();
+            string strCol = this.MainList.Columns[this.MainList.CurrentCell.ColumnIndex].Name.ToLower();
             if (strCol == "coltext")
             {////当查询左边的列名
                 DataRowView dataRowView = e.Row;
@@ -521,8 +521,7 @@ namespace MyControls
             double data = 0;
             // The parse uses the current culture, so the decimal separator accepted here follows
             // the user's settings.
-            bool temp = Double.TryParse(arg_data, out data);
-            return temp;
+            return Double.TryParse(arg_data, out data);
         }
         /// <summary>
         /// 判断是否时间格式
@@ -534,8 +533,7 @@ namespace MyControls
             DateTime data = DateTime.Parse("2014-10-01");
             // The date is only validated. The text the user typed is what goes into the clause,
             // not a normalized date.
-            bool temp = DateTime.TryParse(arg_data,out data);
-            return temp;
+            return DateTime.TryParse(arg_data, out data);
         }
         /// <summary>
         /// DataGridView的选择单元格改变事件
