@@ -149,23 +149,23 @@ namespace MyControls
                     foreach (string item in fields)
                     {
                         i++;
-                        DataGridViewTextBoxColumn firstcol = new DataGridViewTextBoxColumn();
-                        firstcol.Name = item;
-                        firstcol.DataPropertyName = item;
-                        _LookupContext.Dgv.Columns.Add(firstcol);
+                        DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
+                        column.Name = item;
+                        column.DataPropertyName = item;
+                        _LookupContext.Dgv.Columns.Add(column);
                         // Only the first three columns get weights 30/60/60. Any later ones keep
                         // the default weight in Fill mode.
                         if (i == 1)
                         {
-                            firstcol.FillWeight = 30;
+                            column.FillWeight = 30;
                         }
                         if (i == 2)
                         {
-                            firstcol.FillWeight = 60;
+                            column.FillWeight = 60;
                         }
                         if (i == 3)
                         {
-                            firstcol.FillWeight = 60;
+                            column.FillWeight = 60;
                         }
                     }
                     // The grid is bound to dt's DefaultView, so each RowFilter set on it changes

@@ -121,25 +121,25 @@ namespace MyControls
                     // the first three columns get fill weights.
                     string[] columnlist = displayField.Split(',');
                     int j = 0;
-                    foreach (string i in columnlist)
+                    foreach (string name in columnlist)
                     {
                         j++;
-                        var dgv = new DataGridViewTextBoxColumn();
-                        dgv.Name = i;
-                        dgv.DataPropertyName = i;
-                        _LookupContext.Dgv.Columns.Add(dgv);
+                        var column = new DataGridViewTextBoxColumn();
+                        column.Name = name;
+                        column.DataPropertyName = name;
+                        _LookupContext.Dgv.Columns.Add(column);
                         if (j == 1)
                         {
-                            dgv.FillWeight = 30;   //第一列
+                            column.FillWeight = 30;   //第一列
                         }
 
                         if (j == 2)
                         {
-                            dgv.FillWeight = 60;   //第二列
+                            column.FillWeight = 60;   //第二列
                         }
                         if (j == 3)
                         {
-                            dgv.FillWeight = 60;    //第三列
+                            column.FillWeight = 60;    //第三列
                         }
                     }
                     _LookupContext.Dgv.DataSource = dt;
@@ -208,11 +208,11 @@ namespace MyControls
             // typed "a*b" is matched as text and not refused as a bad pattern.
             arg_text = arg_text.Replace("'", "''");
             arg_text = System.Text.RegularExpressions.Regex.Replace(arg_text, @"[\[\]*%]", "[$0]");
-            foreach (var i in likecolumn)
+            foreach (var column in likecolumn)
             {
                 // Builds "col like '%text%' or " once per column in SetFilterCol. With "a,b" and
                 // text x this gives "a like '%x%' or b like '%x%' or " before the tail is trimmed.
-                FilterText += @"" + i + " like '%" + arg_text + "%' or ";
+                FilterText += column + " like '%" + arg_text + "%' or ";
             }
 
             // TrimEnd treats "or" as a set of characters, so it strips every trailing 'o' and 'r',
@@ -225,9 +225,9 @@ namespace MyControls
         private string GetRowFilterString()
         {
             string FilterText = "";
-            string filtertext1 = base.Text.Replace("'", "''");
+            string escapedText = base.Text.Replace("'", "''");
             // An exact match on the key column, so "12" matches neither "A12" nor "123".
-            FilterText = setcolName + "='" + filtertext1 + "'";
+            FilterText = setcolName + "='" + escapedText + "'";
 
             return FilterText;
         }
