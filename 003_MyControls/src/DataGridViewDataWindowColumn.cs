@@ -91,8 +91,8 @@ namespace MyControls
 		}
 
 		/// <summary>
-		/// Only a DataGridViewDataWindowCell, or a type it can be assigned to, is accepted as the
-		/// template, so the cast in DataWindowCellTemplate always holds.
+		/// A DataGridViewDataWindowCell, or a cell of a type it can be assigned to (a base type), is
+		/// accepted as the template; the cast in DataWindowCellTemplate holds only for the first.
 		/// </summary>
 		public override DataGridViewCell CellTemplate
 		{

@@ -301,7 +301,7 @@ namespace MyControls
             if (isInput && dt != null && !isExists)
             {
                 // Applying the filter here is what fills the grid's row count checked below. The
-                // text counts as found when at least one row matches by this end-anchored pattern.
+                // text counts as found when the key column of at least one row equals it exactly.
                 dt.DefaultView.RowFilter = GetRowFilterString();
                 if (_LookupContext.Dgv.Rows.Count == 0)
                 {
