@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace MyControls
@@ -11,7 +10,6 @@ namespace MyControls
 	/// </summary>
 	public class DataGridViewDataWindowCell : DataGridViewTextBoxCell
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
 		{
 			// Mono's DataGridViewTextBoxCell puts its own TextBox in as the editing control, whatever
@@ -23,29 +21,27 @@ namespace MyControls
 			}
 			// Configuration is copied from the column on every edit, so changes made to the column
 			// take effect the next time a cell enters edit mode.
-			DataGridViewDataWindowEditingControl dataGridViewDataWindowEditingControl = base.DataGridView.EditingControl as DataGridViewDataWindowEditingControl;
-			DataGridViewDataWindowColumn dataGridViewDataWindowColumn = (DataGridViewDataWindowColumn)OwningColumn;
-			dataGridViewDataWindowEditingControl.SetColName = dataGridViewDataWindowColumn.SetColName;
-			dataGridViewDataWindowEditingControl.DisplayField = dataGridViewDataWindowColumn.DisplayField;
-			dataGridViewDataWindowEditingControl.SetFilterCol = dataGridViewDataWindowColumn.SetFilterCol;
-			dataGridViewDataWindowEditingControl.IsExists = dataGridViewDataWindowColumn.IsExists;
-			dataGridViewDataWindowEditingControl.Dt = dataGridViewDataWindowColumn.Dt;
+			DataGridViewDataWindowEditingControl editingControl = base.DataGridView.EditingControl as DataGridViewDataWindowEditingControl;
+			DataGridViewDataWindowColumn column = (DataGridViewDataWindowColumn)OwningColumn;
+			editingControl.SetColName = column.SetColName;
+			editingControl.DisplayField = column.DisplayField;
+			editingControl.SetFilterCol = column.SetFilterCol;
+			editingControl.IsExists = column.IsExists;
+			editingControl.Dt = column.Dt;
 			if (mono)
 			{
-				dataGridViewDataWindowEditingControl.EditingControlDataGridView = base.DataGridView;
-				dataGridViewDataWindowEditingControl.ApplyCellStyleToEditingControl(dataGridViewCellStyle);
+				editingControl.EditingControlDataGridView = base.DataGridView;
+				editingControl.ApplyCellStyleToEditingControl(dataGridViewCellStyle);
 			}
 			// A negative row index means the shared template row, which has no value of its own to
 			// show.
 			if (base.RowIndex >= 0)
 			{
 				// A null cell value shows as an empty box instead of throwing.
-				dataGridViewDataWindowEditingControl.Text = ((
-					Value == null) ? "" : Value.ToString());
+				editingControl.Text = (Value == null) ? "" : Value.ToString();
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void PositionEditingControl(bool setLocation, bool setSize, System.Drawing.Rectangle cellBounds, System.Drawing.Rectangle cellClip, DataGridViewCellStyle cellStyle, bool singleVerticalBorderAdded, bool singleHorizontalBorderAdded, bool isFirstDisplayedColumn, bool isFirstDisplayedRow)
 		{
 			// Mono's DataGridViewTextBoxCell places only its own TextBox.
@@ -60,7 +56,6 @@ namespace MyControls
 		[Browsable(false)]
 		public override Type EditType
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return typeof(DataGridViewDataWindowEditingControl);
@@ -69,7 +64,6 @@ namespace MyControls
 
 		public override Type ValueType
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return typeof(string);
@@ -78,15 +72,12 @@ namespace MyControls
 
 		private DataGridViewDataWindowEditingControl EditingDataWindow
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				DataGridViewDataWindowEditingControl result = base.DataGridView.EditingControl as DataGridViewDataWindowEditingControl;
-				return result;
+				return base.DataGridView.EditingControl as DataGridViewDataWindowEditingControl;
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataGridViewDataWindowCell()
 		{
 		}

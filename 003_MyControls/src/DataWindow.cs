@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using fSxStKlmqHyEdGRUYu;
 
@@ -24,12 +23,10 @@ namespace MyControls
 
 			public int RowIndex
 			{
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
 					return _rowIndex;
 				}
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				set
 				{
 					_rowIndex = value;
@@ -38,12 +35,10 @@ namespace MyControls
 
 			public int ColumnIndex
 			{
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
 					return _columnIndex;
 				}
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				set
 				{
 					_columnIndex = value;
@@ -52,19 +47,16 @@ namespace MyControls
 
 			public DataRowView Row
 			{
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
 					return _row;
 				}
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				set
 				{
 					_row = value;
 				}
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public AfterSelectorEventArgs(int rowIndex, int columnIndex, DataRowView currentrow)
 			{
 				_rowIndex = rowIndex;
@@ -106,12 +98,10 @@ namespace MyControls
 		[Description("是否允许下拉选择日期")]
 		public bool IsDateTime
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return isDateTime;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				isDateTime = value;
@@ -123,12 +113,10 @@ namespace MyControls
 		[Browsable(true)]
 		public bool IsExists
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return isExists;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				isExists = value;
@@ -140,12 +128,10 @@ namespace MyControls
 		[Browsable(true)]
 		public string DisplayField
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return displayField;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				// An empty value falls back to a built-in default, so Split in the Dt setter
@@ -163,12 +149,10 @@ namespace MyControls
 		[Description("设置取值列名")]
 		public string SetColName
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return setcolName;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				setcolName = value;
@@ -184,12 +168,10 @@ namespace MyControls
 		[Browsable(true)]
 		public string SetFilterCol
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return setFilterCol;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				setFilterCol = value;
@@ -205,14 +187,12 @@ namespace MyControls
 		[Description("数据源")]
 		public DataTable Dt
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return dt;
 			}
 			// Set DisplayField, SetColName and PopAutosize before Dt, because the pop-up grid
 			// columns and size are built only here.
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				dt = value;
@@ -229,33 +209,29 @@ namespace MyControls
 				}
 				_LookupContext.Dgv.Columns.Clear();
 				_LookupContext.Dgv.AutoGenerateColumns = false;
-				string[] array = displayField.Split(new char[1]
-				{
-					','
-				});
-				int num = 0;
-				DataGridViewTextBoxColumn dataGridViewTextBoxColumn;
-				foreach (string text in array)
+				string[] names = displayField.Split(',');
+				int position = 0;
+				foreach (string name in names)
 				{
 					// Column weights follow position: the first column gets 30 and the second and
 					// third get 60 each, so the first takes about a fifth of three columns. Later
 					// columns keep the default weight.
-					num++;
-					dataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-					dataGridViewTextBoxColumn.Name = text;
-					dataGridViewTextBoxColumn.DataPropertyName = text;
-					_LookupContext.Dgv.Columns.Add(dataGridViewTextBoxColumn);
-					if (num == 1)
+					position++;
+					DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
+					column.Name = name;
+					column.DataPropertyName = name;
+					_LookupContext.Dgv.Columns.Add(column);
+					if (position == 1)
 					{
-						dataGridViewTextBoxColumn.FillWeight = 30f;
+						column.FillWeight = 30f;
 					}
-					if (num == 2)
+					if (position == 2)
 					{
-						dataGridViewTextBoxColumn.FillWeight = 60f;
+						column.FillWeight = 60f;
 					}
-					if (num == 3)
+					if (position == 3)
 					{
-						dataGridViewTextBoxColumn.FillWeight = 60f;
+						column.FillWeight = 60f;
 					}
 				}
 				_LookupContext.Dgv.DataSource = dt;
@@ -275,59 +251,47 @@ namespace MyControls
 		[Browsable(true)]
 		public bool PopAutosize
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return popautosize;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				popautosize = value;
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void Dgv_MouseClick(object sender, MouseEventArgs e)
 		{
 			SetData();
 		}
 
-		[method: MethodImpl(MethodImplOptions.NoInlining)]
 		public event AfterSelectorEventHandler AfterSelector;
 
 		/// <summary>
 		/// Builds one clause for each comma-separated filter column and joins them. The trailing
 		/// separator is trimmed off the end.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string GetRowFilterString(string arg_text)
 		{
-			string text = "";
-			string[] array = setFilterCol.Split(new char[1]
-			{
-				','
-			});
+			string filter = "";
+			string[] columns = setFilterCol.Split(',');
 			// The typed text is escaped before it goes inside the quoted RowFilter literal, so a
 			// quote typed by the user does not break the expression.
 			arg_text = arg_text.Replace(m4bpguG5abU260W8Ln.iAGT7PZUW(678), m4bpguG5abU260W8Ln.iAGT7PZUW(684));
-			string[] array2 = array;
-			foreach (string text2 in array2)
+			foreach (string column in columns)
 			{
-				text = text + m4bpguG5abU260W8Ln.iAGT7PZUW(692) + text2 + m4bpguG5abU260W8Ln.iAGT7PZUW(712) + arg_text + m4bpguG5abU260W8Ln.iAGT7PZUW(766);
+				filter = filter + m4bpguG5abU260W8Ln.iAGT7PZUW(692) + column + m4bpguG5abU260W8Ln.iAGT7PZUW(712) + arg_text + m4bpguG5abU260W8Ln.iAGT7PZUW(766);
 			}
-			return text.Trim().TrimEnd(m4bpguG5abU260W8Ln.iAGT7PZUW(782).ToCharArray());
+			return filter.Trim().TrimEnd(m4bpguG5abU260W8Ln.iAGT7PZUW(782).ToCharArray());
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string GetRowFilterString()
 		{
-			string text = base.Text.Replace(m4bpguG5abU260W8Ln.iAGT7PZUW(678), m4bpguG5abU260W8Ln.iAGT7PZUW(684));
-			string result = setcolName + m4bpguG5abU260W8Ln.iAGT7PZUW(790) + text + m4bpguG5abU260W8Ln.iAGT7PZUW(678);
-			return result;
+			string escapedText = base.Text.Replace(m4bpguG5abU260W8Ln.iAGT7PZUW(678), m4bpguG5abU260W8Ln.iAGT7PZUW(684));
+			return setcolName + m4bpguG5abU260W8Ln.iAGT7PZUW(790) + escapedText + m4bpguG5abU260W8Ln.iAGT7PZUW(678);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void OnKeyPress(KeyPressEventArgs e)
 		{
 			// When IsPaste is set, the character is swallowed. This keeps pasted text out of the
@@ -336,14 +300,13 @@ namespace MyControls
 			base.OnKeyPress(e);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
 			if (!isExists)
 			{
 				// The flag is recomputed on every key press, so it only stays set for the key
 				// combination checked here.
-				if (e.Control && ((object)e.KeyCode).ToString().ToUpper() == m4bpguG5abU260W8Ln.iAGT7PZUW(798))
+				if (e.Control && e.KeyCode.ToString().ToUpper() == m4bpguG5abU260W8Ln.iAGT7PZUW(798))
 				{
 					IsPaste = true;
 				}
@@ -379,26 +342,24 @@ namespace MyControls
 			base.OnKeyDown(e);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ShowPop()
 		{
-			int num = 0;
+			int height = 0;
 			// Height example: 4 rows give 4*21+6 = 90 pixels. With more than 6 rows the height is
 			// capped at 136, the same as the autosize height.
 			if (_LookupContext.Dgv.Rows.Count <= 6)
 			{
-				num = _LookupContext.Dgv.Rows.Count * 21 + 6;
+				height = _LookupContext.Dgv.Rows.Count * 21 + 6;
 			}
 			else
 			{
-				num = 136;
+				height = 136;
 			}
-			_LookupContext.Size = new Size(_LookupContext.Size.Width, num);
+			_LookupContext.Size = new Size(_LookupContext.Size.Width, height);
 			_PopupControlHost.Show(this);
 			IsOpen = true;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void OnLeave(EventArgs e)
 		{
 			if (_PopupControlHost != null)
@@ -429,7 +390,6 @@ namespace MyControls
 			base.OnLeave(e);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void OnTextChanged(EventArgs e)
 		{
 			// Only typed text filters the list. Text set by code clears isInput first, so it does
@@ -446,7 +406,6 @@ namespace MyControls
 			base.OnTextChanged(e);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void OnSizeChanged(EventArgs e)
 		{
 			if (popautosize && _LookupContext != null)
@@ -456,7 +415,6 @@ namespace MyControls
 			base.OnSizeChanged(e);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void OnDropDown(EventArgs e)
 		{
 			if (dt != null)
@@ -474,30 +432,29 @@ namespace MyControls
 			}
 			else if (IsDateTime)
 			{
-				string defaultValue = m4bpguG5abU260W8Ln.iAGT7PZUW(818);
+				string format = m4bpguG5abU260W8Ln.iAGT7PZUW(818);
 				base.DropDownHeight = 1;
-				FrmDate frmDate = new FrmDate(this, defaultValue);
+				FrmDate frmDate = new FrmDate(this, format);
 				Point point = base.Parent.PointToScreen(base.Location);
-				int num = point.X;
-				int num2 = point.Y + base.Height;
+				int x = point.X;
+				int y = point.Y + base.Height;
 				// The date form is flipped left or above the box when it would run past the
 				// primary screen's working area.
 				if (point.X + frmDate.Width > Screen.PrimaryScreen.WorkingArea.Width)
 				{
-					num = point.X - frmDate.Width + base.Width;
+					x = point.X - frmDate.Width + base.Width;
 				}
 				if (point.Y + base.Height + frmDate.Height > Screen.PrimaryScreen.WorkingArea.Height)
 				{
-					num2 = point.Y - frmDate.Height;
+					y = point.Y - frmDate.Height;
 				}
-				frmDate.Location = new Point(num, num2);
+				frmDate.Location = new Point(x, y);
 				frmDate.Owner = FindForm();
 				frmDate.Show();
 			}
 			base.OnDropDown(e);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			if (!isExists && e.Button == MouseButtons.Right)
@@ -509,7 +466,6 @@ namespace MyControls
 			base.OnMouseDown(e);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
@@ -528,7 +484,6 @@ namespace MyControls
 			base.Dispose(disposing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SetCurrentRow()
 		{
 			// Compares against the SetColName cell of each row. A null cell value would throw at
@@ -543,7 +498,6 @@ namespace MyControls
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected void SetData()
 		{
 			if (dt == null)
@@ -582,7 +536,6 @@ namespace MyControls
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void MoveUp()
 		{
 			if (dt != null && IsOpen && _LookupContext.Dgv.Rows.Count > 0 && _LookupContext.Dgv.CurrentCell.RowIndex > 0)
@@ -591,7 +544,6 @@ namespace MyControls
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void MoveDown()
 		{
 			if (dt == null)
@@ -618,7 +570,6 @@ namespace MyControls
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected void OnAfterSelector(object sender, AfterSelectorEventArgs e)
 		{
 			if (this.AfterSelector != null)
@@ -627,13 +578,11 @@ namespace MyControls
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected virtual void RaiseAfterSelector(object sender, AfterSelectorEventArgs e)
 		{
 			OnAfterSelector(sender, e);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataWindow()
 		{
 			// By default, values not in the table are allowed, and the property strings start
