@@ -5,10 +5,8 @@ namespace customs_bll.customswebservice {
             if ((this.ExcStrOperationCompleted == null)) {
                 this.ExcStrOperationCompleted = new System.Threading.SendOrPostCallback(this.OnExcStrOperationCompleted);
             }
-            string as1 = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176408);
-            object[] e1 = new object[1];
-            e1[0] = arg_sql;
-            this.InvokeAsync(as1, e1, this.ExcStrOperationCompleted, userState);
+            this.InvokeAsync(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176408), new object[] {
+                        arg_sql}, this.ExcStrOperationCompleted, userState);
         }
         
         private void OnExcStrOperationCompleted(object arg) {
@@ -50,11 +48,9 @@ namespace customs_bll.customswebservice {
             if ((this.BatchAddOperationCompleted == null)) {
                 this.BatchAddOperationCompleted = new System.Threading.SendOrPostCallback(this.OnBatchAddOperationCompleted);
             }
-            string as2 = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176454);
-            object[] e2 = new object[2];
-            e2[0] = zipBuffer;
-            e2[1] = tablename;
-            this.InvokeAsync(as2, e2, this.BatchAddOperationCompleted, userState);
+            this.InvokeAsync(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176454), new object[] {
+                        zipBuffer,
+                        tablename}, this.BatchAddOperationCompleted, userState);
         }
         
         private void OnBatchAddOperationCompleted(object arg) {
@@ -80,10 +76,8 @@ namespace customs_bll.customswebservice {
             if ((this.MulBatchAddOperationCompleted == null)) {
                 this.MulBatchAddOperationCompleted = new System.Threading.SendOrPostCallback(this.OnMulBatchAddOperationCompleted);
             }
-            string as3 = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176474);
-            object[] e3 = new object[1];
-            e3[0] = zipBuffer;
-            this.InvokeAsync(as3, e3, this.MulBatchAddOperationCompleted, userState);
+            this.InvokeAsync(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176474), new object[] {
+                        zipBuffer}, this.MulBatchAddOperationCompleted, userState);
         }
         
         private void OnMulBatchAddOperationCompleted(object arg) {
@@ -108,10 +102,8 @@ namespace customs_bll.customswebservice {
             if ((this.Still_AmtOperationCompleted == null)) {
                 this.Still_AmtOperationCompleted = new System.Threading.SendOrPostCallback(this.OnStill_AmtOperationCompleted);
             }
-            string as4 = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176500);
-            object[] e4 = new object[1];
-            e4[0] = arg_csno;
-            this.InvokeAsync(as4, e4, this.Still_AmtOperationCompleted, userState);
+            this.InvokeAsync(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176500), new object[] {
+                        arg_csno}, this.Still_AmtOperationCompleted, userState);
         }
         
         private void OnStill_AmtOperationCompleted(object arg) {
@@ -137,12 +129,10 @@ namespace customs_bll.customswebservice {
             if ((this.GatheringSummaryOperationCompleted == null)) {
                 this.GatheringSummaryOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGatheringSummaryOperationCompleted);
             }
-            string as5 = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176522);
-            object[] e5 = new object[3];
-            e5[0] = arg_csno;
-            e5[1] = arg_bgdate;
-            e5[2] = arg_eddate;
-            this.InvokeAsync(as5, e5, this.GatheringSummaryOperationCompleted, userState);
+            this.InvokeAsync(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176522), new object[] {
+                        arg_csno,
+                        arg_bgdate,
+                        arg_eddate}, this.GatheringSummaryOperationCompleted, userState);
         }
         
         private void OnGatheringSummaryOperationCompleted(object arg) {
@@ -170,12 +160,10 @@ namespace customs_bll.customswebservice {
             if ((this.PaySummaryOperationCompleted == null)) {
                 this.PaySummaryOperationCompleted = new System.Threading.SendOrPostCallback(this.OnPaySummaryOperationCompleted);
             }
-            string as6 = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176558);
-            object[] e6 = new object[3];
-            e6[0] = arg_csno;
-            e6[1] = arg_bgdate;
-            e6[2] = arg_eddate;
-            this.InvokeAsync(as6, e6, this.PaySummaryOperationCompleted, userState);
+            this.InvokeAsync(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176558), new object[] {
+                        arg_csno,
+                        arg_bgdate,
+                        arg_eddate}, this.PaySummaryOperationCompleted, userState);
         }
         
         private void OnPaySummaryOperationCompleted(object arg) {
@@ -203,12 +191,10 @@ namespace customs_bll.customswebservice {
             if ((this.ProfitsOperationCompleted == null)) {
                 this.ProfitsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnProfitsOperationCompleted);
             }
-            string as7 = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176582);
-            object[] e7 = new object[3];
-            e7[0] = arg_csno;
-            e7[1] = arg_bgdate;
-            e7[2] = arg_eddate;
-            this.InvokeAsync(as7, e7, this.ProfitsOperationCompleted, userState);
+            this.InvokeAsync(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176582), new object[] {
+                        arg_csno,
+                        arg_bgdate,
+                        arg_eddate}, this.ProfitsOperationCompleted, userState);
         }
         
         private void OnProfitsOperationCompleted(object arg) {
@@ -236,13 +222,11 @@ namespace customs_bll.customswebservice {
             if ((this.ReceiveReportOperationCompleted == null)) {
                 this.ReceiveReportOperationCompleted = new System.Threading.SendOrPostCallback(this.OnReceiveReportOperationCompleted);
             }
-            string as8 = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176600);
-            object[] e8 = new object[4];
-            e8[0] = arg_csno;
-            e8[1] = arg_bgdate;
-            e8[2] = arg_eddate;
-            e8[3] = arg_feetype;
-            this.InvokeAsync(as8, e8, this.ReceiveReportOperationCompleted, userState);
+            this.InvokeAsync(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176600), new object[] {
+                        arg_csno,
+                        arg_bgdate,
+                        arg_eddate,
+                        arg_feetype}, this.ReceiveReportOperationCompleted, userState);
         }
         
         private void OnReceiveReportOperationCompleted(object arg) {
@@ -271,13 +255,11 @@ namespace customs_bll.customswebservice {
             if ((this.InsertLogOperationCompleted == null)) {
                 this.InsertLogOperationCompleted = new System.Threading.SendOrPostCallback(this.OnInsertLogOperationCompleted);
             }
-            string as9 = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176630);
-            object[] e9 = new object[4];
-            e9[0] = arg_username;
-            e9[1] = arg_computename;
-            e9[2] = arg_computeip;
-            e9[3] = arg_oparatememo;
-            this.InvokeAsync(as9, e9, this.InsertLogOperationCompleted, userState);
+            this.InvokeAsync(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176630), new object[] {
+                        arg_username,
+                        arg_computename,
+                        arg_computeip,
+                        arg_oparatememo}, this.InsertLogOperationCompleted, userState);
         }
         
         private void OnInsertLogOperationCompleted(object arg) {
@@ -304,12 +286,10 @@ namespace customs_bll.customswebservice {
             if ((this.InsertTrendOperationCompleted == null)) {
                 this.InsertTrendOperationCompleted = new System.Threading.SendOrPostCallback(this.OnInsertTrendOperationCompleted);
             }
-            string as10 = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176652);
-            object[] e10 = new object[3];
-            e10[0] = arg_userid;
-            e10[1] = arg_tile;
-            e10[2] = arg_memo;
-            this.InvokeAsync(as10, e10, this.InsertTrendOperationCompleted, userState);
+            this.InvokeAsync(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176652), new object[] {
+                        arg_userid,
+                        arg_tile,
+                        arg_memo}, this.InsertTrendOperationCompleted, userState);
         }
         
         private void OnInsertTrendOperationCompleted(object arg) {
@@ -335,10 +315,8 @@ namespace customs_bll.customswebservice {
             if ((this.SaveAsOperationCompleted == null)) {
                 this.SaveAsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSaveAsOperationCompleted);
             }
-            string as11 = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176678);
-            object[] e11 = new object[1];
-            e11[0] = arg_customsid;
-            this.InvokeAsync(as11, e11, this.SaveAsOperationCompleted, userState);
+            this.InvokeAsync(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176678), new object[] {
+                        arg_customsid}, this.SaveAsOperationCompleted, userState);
         }
         
         private void OnSaveAsOperationCompleted(object arg) {
@@ -363,12 +341,10 @@ namespace customs_bll.customswebservice {
             if ((this.ComstomSaveAsOperationCompleted == null)) {
                 this.ComstomSaveAsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnComstomSaveAsOperationCompleted);
             }
-            string as12 = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176694);
-            object[] e12 = new object[3];
-            e12[0] = arg_customsid;
-            e12[1] = arg_customno;
-            e12[2] = arg_type;
-            this.InvokeAsync(as12, e12, this.ComstomSaveAsOperationCompleted, userState);
+            this.InvokeAsync(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(176694), new object[] {
+                        arg_customsid,
+                        arg_customno,
+                        arg_type}, this.ComstomSaveAsOperationCompleted, userState);
         }
         
         private void OnComstomSaveAsOperationCompleted(object arg) {
