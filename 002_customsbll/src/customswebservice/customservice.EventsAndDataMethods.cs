@@ -11,282 +11,62 @@ namespace customs_bll.customswebservice
     {
         public event RenameFolderCompletedEventHandler RenameFolderCompleted
         {
-            add
-            {
-                RenameFolderCompletedEventHandler renameFolderCompletedEventHandler = renameFolderCompleted;
-                RenameFolderCompletedEventHandler renameFolderCompletedEventHandler2;
-                do
-                {
-                    renameFolderCompletedEventHandler2 = renameFolderCompletedEventHandler;
-                    RenameFolderCompletedEventHandler value2 = (RenameFolderCompletedEventHandler)System.Delegate.Combine(renameFolderCompletedEventHandler2, value);
-                    renameFolderCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref renameFolderCompleted, value2, renameFolderCompletedEventHandler2);
-                }
-                while ((object)renameFolderCompletedEventHandler != renameFolderCompletedEventHandler2);
-            }
-            remove
-            {
-                RenameFolderCompletedEventHandler renameFolderCompletedEventHandler = renameFolderCompleted;
-                RenameFolderCompletedEventHandler renameFolderCompletedEventHandler2;
-                do
-                {
-                    renameFolderCompletedEventHandler2 = renameFolderCompletedEventHandler;
-                    RenameFolderCompletedEventHandler value2 = (RenameFolderCompletedEventHandler)System.Delegate.Remove(renameFolderCompletedEventHandler2, value);
-                    renameFolderCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref renameFolderCompleted, value2, renameFolderCompletedEventHandler2);
-                }
-                while ((object)renameFolderCompletedEventHandler != renameFolderCompletedEventHandler2);
-            }
+            add { renameFolderCompleted += value; }
+            remove { renameFolderCompleted -= value; }
         }
 
         public event GetFilesCompletedEventHandler GetFilesCompleted
         {
-            add
-            {
-                GetFilesCompletedEventHandler getFilesCompletedEventHandler = getFilesCompleted;
-                GetFilesCompletedEventHandler getFilesCompletedEventHandler2;
-                do
-                {
-                    getFilesCompletedEventHandler2 = getFilesCompletedEventHandler;
-                    GetFilesCompletedEventHandler value2 = (GetFilesCompletedEventHandler)System.Delegate.Combine(getFilesCompletedEventHandler2, value);
-                    getFilesCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref getFilesCompleted, value2, getFilesCompletedEventHandler2);
-                }
-                while ((object)getFilesCompletedEventHandler != getFilesCompletedEventHandler2);
-            }
-            remove
-            {
-                GetFilesCompletedEventHandler getFilesCompletedEventHandler = getFilesCompleted;
-                GetFilesCompletedEventHandler getFilesCompletedEventHandler2;
-                do
-                {
-                    getFilesCompletedEventHandler2 = getFilesCompletedEventHandler;
-                    GetFilesCompletedEventHandler value2 = (GetFilesCompletedEventHandler)System.Delegate.Remove(getFilesCompletedEventHandler2, value);
-                    getFilesCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref getFilesCompleted, value2, getFilesCompletedEventHandler2);
-                }
-                while ((object)getFilesCompletedEventHandler != getFilesCompletedEventHandler2);
-            }
+            add { getFilesCompleted += value; }
+            remove { getFilesCompleted -= value; }
         }
 
         public event ComputeDataCompletedEventHandler ComputeDataCompleted
         {
-            add
-            {
-                ComputeDataCompletedEventHandler computeDataCompletedEventHandler = computeDataCompleted;
-                ComputeDataCompletedEventHandler computeDataCompletedEventHandler2;
-                do
-                {
-                    computeDataCompletedEventHandler2 = computeDataCompletedEventHandler;
-                    ComputeDataCompletedEventHandler value2 = (ComputeDataCompletedEventHandler)System.Delegate.Combine(computeDataCompletedEventHandler2, value);
-                    computeDataCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref computeDataCompleted, value2, computeDataCompletedEventHandler2);
-                }
-                while ((object)computeDataCompletedEventHandler != computeDataCompletedEventHandler2);
-            }
-            remove
-            {
-                ComputeDataCompletedEventHandler computeDataCompletedEventHandler = computeDataCompleted;
-                ComputeDataCompletedEventHandler computeDataCompletedEventHandler2;
-                do
-                {
-                    computeDataCompletedEventHandler2 = computeDataCompletedEventHandler;
-                    ComputeDataCompletedEventHandler value2 = (ComputeDataCompletedEventHandler)System.Delegate.Remove(computeDataCompletedEventHandler2, value);
-                    computeDataCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref computeDataCompleted, value2, computeDataCompletedEventHandler2);
-                }
-                while ((object)computeDataCompletedEventHandler != computeDataCompletedEventHandler2);
-            }
+            add { computeDataCompleted += value; }
+            remove { computeDataCompleted -= value; }
         }
 
         public event StatFeeCompletedEventHandler StatFeeCompleted
         {
-            add
-            {
-                StatFeeCompletedEventHandler statFeeCompletedEventHandler = statFeeCompleted;
-                StatFeeCompletedEventHandler statFeeCompletedEventHandler2;
-                do
-                {
-                    statFeeCompletedEventHandler2 = statFeeCompletedEventHandler;
-                    StatFeeCompletedEventHandler value2 = (StatFeeCompletedEventHandler)System.Delegate.Combine(statFeeCompletedEventHandler2, value);
-                    statFeeCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref statFeeCompleted, value2, statFeeCompletedEventHandler2);
-                }
-                while ((object)statFeeCompletedEventHandler != statFeeCompletedEventHandler2);
-            }
-            remove
-            {
-                StatFeeCompletedEventHandler statFeeCompletedEventHandler = statFeeCompleted;
-                StatFeeCompletedEventHandler statFeeCompletedEventHandler2;
-                do
-                {
-                    statFeeCompletedEventHandler2 = statFeeCompletedEventHandler;
-                    StatFeeCompletedEventHandler value2 = (StatFeeCompletedEventHandler)System.Delegate.Remove(statFeeCompletedEventHandler2, value);
-                    statFeeCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref statFeeCompleted, value2, statFeeCompletedEventHandler2);
-                }
-                while ((object)statFeeCompletedEventHandler != statFeeCompletedEventHandler2);
-            }
+            add { statFeeCompleted += value; }
+            remove { statFeeCompleted -= value; }
         }
 
         public event StatTabFeeCompletedEventHandler StatTabFeeCompleted
         {
-            add
-            {
-                StatTabFeeCompletedEventHandler statTabFeeCompletedEventHandler = statTabFeeCompleted;
-                StatTabFeeCompletedEventHandler statTabFeeCompletedEventHandler2;
-                do
-                {
-                    statTabFeeCompletedEventHandler2 = statTabFeeCompletedEventHandler;
-                    StatTabFeeCompletedEventHandler value2 = (StatTabFeeCompletedEventHandler)System.Delegate.Combine(statTabFeeCompletedEventHandler2, value);
-                    statTabFeeCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref statTabFeeCompleted, value2, statTabFeeCompletedEventHandler2);
-                }
-                while ((object)statTabFeeCompletedEventHandler != statTabFeeCompletedEventHandler2);
-            }
-            remove
-            {
-                StatTabFeeCompletedEventHandler statTabFeeCompletedEventHandler = statTabFeeCompleted;
-                StatTabFeeCompletedEventHandler statTabFeeCompletedEventHandler2;
-                do
-                {
-                    statTabFeeCompletedEventHandler2 = statTabFeeCompletedEventHandler;
-                    StatTabFeeCompletedEventHandler value2 = (StatTabFeeCompletedEventHandler)System.Delegate.Remove(statTabFeeCompletedEventHandler2, value);
-                    statTabFeeCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref statTabFeeCompleted, value2, statTabFeeCompletedEventHandler2);
-                }
-                while ((object)statTabFeeCompletedEventHandler != statTabFeeCompletedEventHandler2);
-            }
+            add { statTabFeeCompleted += value; }
+            remove { statTabFeeCompleted -= value; }
         }
 
         public event StatFeeDetailCompletedEventHandler StatFeeDetailCompleted
         {
-            add
-            {
-                StatFeeDetailCompletedEventHandler statFeeDetailCompletedEventHandler = statFeeDetailCompleted;
-                StatFeeDetailCompletedEventHandler statFeeDetailCompletedEventHandler2;
-                do
-                {
-                    statFeeDetailCompletedEventHandler2 = statFeeDetailCompletedEventHandler;
-                    StatFeeDetailCompletedEventHandler value2 = (StatFeeDetailCompletedEventHandler)System.Delegate.Combine(statFeeDetailCompletedEventHandler2, value);
-                    statFeeDetailCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref statFeeDetailCompleted, value2, statFeeDetailCompletedEventHandler2);
-                }
-                while ((object)statFeeDetailCompletedEventHandler != statFeeDetailCompletedEventHandler2);
-            }
-            remove
-            {
-                StatFeeDetailCompletedEventHandler statFeeDetailCompletedEventHandler = statFeeDetailCompleted;
-                StatFeeDetailCompletedEventHandler statFeeDetailCompletedEventHandler2;
-                do
-                {
-                    statFeeDetailCompletedEventHandler2 = statFeeDetailCompletedEventHandler;
-                    StatFeeDetailCompletedEventHandler value2 = (StatFeeDetailCompletedEventHandler)System.Delegate.Remove(statFeeDetailCompletedEventHandler2, value);
-                    statFeeDetailCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref statFeeDetailCompleted, value2, statFeeDetailCompletedEventHandler2);
-                }
-                while ((object)statFeeDetailCompletedEventHandler != statFeeDetailCompletedEventHandler2);
-            }
+            add { statFeeDetailCompleted += value; }
+            remove { statFeeDetailCompleted -= value; }
         }
 
         public event FeeAmtCompletedEventHandler FeeAmtCompleted
         {
-            add
-            {
-                FeeAmtCompletedEventHandler feeAmtCompletedEventHandler = feeAmtCompleted;
-                FeeAmtCompletedEventHandler feeAmtCompletedEventHandler2;
-                do
-                {
-                    feeAmtCompletedEventHandler2 = feeAmtCompletedEventHandler;
-                    FeeAmtCompletedEventHandler value2 = (FeeAmtCompletedEventHandler)System.Delegate.Combine(feeAmtCompletedEventHandler2, value);
-                    feeAmtCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref feeAmtCompleted, value2, feeAmtCompletedEventHandler2);
-                }
-                while ((object)feeAmtCompletedEventHandler != feeAmtCompletedEventHandler2);
-            }
-            remove
-            {
-                FeeAmtCompletedEventHandler feeAmtCompletedEventHandler = feeAmtCompleted;
-                FeeAmtCompletedEventHandler feeAmtCompletedEventHandler2;
-                do
-                {
-                    feeAmtCompletedEventHandler2 = feeAmtCompletedEventHandler;
-                    FeeAmtCompletedEventHandler value2 = (FeeAmtCompletedEventHandler)System.Delegate.Remove(feeAmtCompletedEventHandler2, value);
-                    feeAmtCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref feeAmtCompleted, value2, feeAmtCompletedEventHandler2);
-                }
-                while ((object)feeAmtCompletedEventHandler != feeAmtCompletedEventHandler2);
-            }
+            add { feeAmtCompleted += value; }
+            remove { feeAmtCompleted -= value; }
         }
 
         public event FeeAmtDetailCompletedEventHandler FeeAmtDetailCompleted
         {
-            add
-            {
-                FeeAmtDetailCompletedEventHandler feeAmtDetailCompletedEventHandler = feeAmtDetailCompleted;
-                FeeAmtDetailCompletedEventHandler feeAmtDetailCompletedEventHandler2;
-                do
-                {
-                    feeAmtDetailCompletedEventHandler2 = feeAmtDetailCompletedEventHandler;
-                    FeeAmtDetailCompletedEventHandler value2 = (FeeAmtDetailCompletedEventHandler)System.Delegate.Combine(feeAmtDetailCompletedEventHandler2, value);
-                    feeAmtDetailCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref feeAmtDetailCompleted, value2, feeAmtDetailCompletedEventHandler2);
-                }
-                while ((object)feeAmtDetailCompletedEventHandler != feeAmtDetailCompletedEventHandler2);
-            }
-            remove
-            {
-                FeeAmtDetailCompletedEventHandler feeAmtDetailCompletedEventHandler = feeAmtDetailCompleted;
-                FeeAmtDetailCompletedEventHandler feeAmtDetailCompletedEventHandler2;
-                do
-                {
-                    feeAmtDetailCompletedEventHandler2 = feeAmtDetailCompletedEventHandler;
-                    FeeAmtDetailCompletedEventHandler value2 = (FeeAmtDetailCompletedEventHandler)System.Delegate.Remove(feeAmtDetailCompletedEventHandler2, value);
-                    feeAmtDetailCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref feeAmtDetailCompleted, value2, feeAmtDetailCompletedEventHandler2);
-                }
-                while ((object)feeAmtDetailCompletedEventHandler != feeAmtDetailCompletedEventHandler2);
-            }
+            add { feeAmtDetailCompleted += value; }
+            remove { feeAmtDetailCompleted -= value; }
         }
 
         public event CustomsXMLCompletedEventHandler CustomsXMLCompleted
         {
-            add
-            {
-                CustomsXMLCompletedEventHandler customsXMLCompletedEventHandler = customsXMLCompleted;
-                CustomsXMLCompletedEventHandler customsXMLCompletedEventHandler2;
-                do
-                {
-                    customsXMLCompletedEventHandler2 = customsXMLCompletedEventHandler;
-                    CustomsXMLCompletedEventHandler value2 = (CustomsXMLCompletedEventHandler)System.Delegate.Combine(customsXMLCompletedEventHandler2, value);
-                    customsXMLCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref customsXMLCompleted, value2, customsXMLCompletedEventHandler2);
-                }
-                while ((object)customsXMLCompletedEventHandler != customsXMLCompletedEventHandler2);
-            }
-            remove
-            {
-                CustomsXMLCompletedEventHandler customsXMLCompletedEventHandler = customsXMLCompleted;
-                CustomsXMLCompletedEventHandler customsXMLCompletedEventHandler2;
-                do
-                {
-                    customsXMLCompletedEventHandler2 = customsXMLCompletedEventHandler;
-                    CustomsXMLCompletedEventHandler value2 = (CustomsXMLCompletedEventHandler)System.Delegate.Remove(customsXMLCompletedEventHandler2, value);
-                    customsXMLCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref customsXMLCompleted, value2, customsXMLCompletedEventHandler2);
-                }
-                while ((object)customsXMLCompletedEventHandler != customsXMLCompletedEventHandler2);
-            }
+            add { customsXMLCompleted += value; }
+            remove { customsXMLCompleted -= value; }
         }
 
         public event SingleXMLCompletedEventHandler SingleXMLCompleted
         {
-            add
-            {
-                SingleXMLCompletedEventHandler singleXMLCompletedEventHandler = singleXMLCompleted;
-                SingleXMLCompletedEventHandler singleXMLCompletedEventHandler2;
-                do
-                {
-                    singleXMLCompletedEventHandler2 = singleXMLCompletedEventHandler;
-                    SingleXMLCompletedEventHandler value2 = (SingleXMLCompletedEventHandler)System.Delegate.Combine(singleXMLCompletedEventHandler2, value);
-                    singleXMLCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref singleXMLCompleted, value2, singleXMLCompletedEventHandler2);
-                }
-                while ((object)singleXMLCompletedEventHandler != singleXMLCompletedEventHandler2);
-            }
-            remove
-            {
-                SingleXMLCompletedEventHandler singleXMLCompletedEventHandler = singleXMLCompleted;
-                SingleXMLCompletedEventHandler singleXMLCompletedEventHandler2;
-                do
-                {
-                    singleXMLCompletedEventHandler2 = singleXMLCompletedEventHandler;
-                    SingleXMLCompletedEventHandler value2 = (SingleXMLCompletedEventHandler)System.Delegate.Remove(singleXMLCompletedEventHandler2, value);
-                    singleXMLCompletedEventHandler = System.Threading.Interlocked.CompareExchange(ref singleXMLCompleted, value2, singleXMLCompletedEventHandler2);
-                }
-                while ((object)singleXMLCompletedEventHandler != singleXMLCompletedEventHandler2);
-            }
+            add { singleXMLCompleted += value; }
+            remove { singleXMLCompleted -= value; }
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Login", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
